@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.Text;
+
+public class Load1 : MonoBehaviour {
+    public byte[] key;
+    public static Load1 intance;
+
+    void Awake() {
+		// Key bytes come from the device id in the platform default encoding, so they differ per
+		// device.
+		key = Encoding.Default.GetBytes(SystemInfo.deviceUniqueIdentifier);
+        intance = this;
+    }
+    public string url
+    {
+        get
+        {
+            return "http://203.0.113.10:7006";
+        }
+    }
+}

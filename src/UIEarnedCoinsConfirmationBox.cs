@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class UIEarnedCoinsConfirmationBox : UIConfirmationBox
+{
+	public UILabel amountLabel;
+	
+	public void SetAmountLabel(string amountText)
+	{
+		amountLabel.text = amountText;
+	}
+}

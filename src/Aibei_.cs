@@ -1,4 +1,3 @@
-using com.elvodor.Manager;
 using System.Runtime.InteropServices;
 using UnityEngine;
 

@@ -8,8 +8,6 @@ using ProtoBuf;
 using System.Text;
 using Ionic.Zlib;
 
-using com.ootii.MD5;
-using UniExtensions;
 
 using System.Security.Cryptography;
 using System.Linq;

@@ -157,7 +157,7 @@ public class Common_clamp : MonoBehaviour {
     }
     #region 计算竟然哈希值,序列号用到这个
     //计算竟然哈希值
-    public static uint get_liner_hash(string i_key, uint initVal)
+    public static uint get_liner_hash(string i_key, uint initVal = 0)
     {
         // Hashes the UTF-8 bytes, so the same text always yields the same value for the same
         // initVal.

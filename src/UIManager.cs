@@ -286,7 +286,7 @@ public class UIManager : Singleton<UIManager>
 		return UICamera.eventHandler.eventReceiverMask != -1 ;
 	}
 
-	public void ShowDialog( string descriptionText, string acceptText, string acceptText2, string titleText, System.Action< int > acceptCallback )
+	public void ShowDialog( string descriptionText, string acceptText, string acceptText2 = null, string titleText = null, System.Action< int > acceptCallback = null )
 	{
 		// The confirm box is a cached instance, so a second call reconfigures the same box.
 		GameObject spawnedDialog = this.SpawnPrefab( confirmBoxPrefab );

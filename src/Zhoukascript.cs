@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using ProtoBuf;
 using com.elvodor.model;
-using AppBilling;
 
 public class Zhoukascript:UIDialogBox {
     public static Zhoukascript intance;

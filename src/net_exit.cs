@@ -2,7 +2,6 @@ using UnityEngine;
 using ProtoBuf;
 using com.elvodor.model;
 using SearchRequest;
-using AppBilling;
 
 
 public class net_exit : MonoBehaviour

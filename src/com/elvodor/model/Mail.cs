@@ -1,8 +1,6 @@
 using System;
 using ProtoBuf;
 using System.ComponentModel;
-using com.elvodor.csharpProtoStruct;
-using com.elvodor.logiccore;
 
 namespace com.elvodor.model
 {

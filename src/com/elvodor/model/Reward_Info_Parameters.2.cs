@@ -2,8 +2,6 @@ using System;
 using ProtoBuf;
 using System.ComponentModel;
 using System.Collections.Generic;
-using com.elvodor.csharpProtoStruct;
-using com.elvodor.logiccore;
 
 namespace com.elvodor.model
 {

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CheckpointBehavior : MonoBehaviour
+{
+	public virtual void SaveState() { }
+	public virtual void RestoreState() { }
+}

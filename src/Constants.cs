@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public static class Constants 
+{
+	public enum Layers { }
+	public enum ActionKeyMap { }
+}

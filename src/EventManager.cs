@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public static class EventManager 
+{
+	public delegate void FourButtonEventHandler();
+}

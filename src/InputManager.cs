@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InputManager : Singleton<InputManager>
+{
+	public enum KeyType { }
+}

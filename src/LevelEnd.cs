@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LevelEnd : MonoBehaviour
+{
+	public class ResultsInfo { }
+}

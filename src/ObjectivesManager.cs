@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ObjectivesManager : Singleton<ObjectivesManager>
+{
+	public enum ObjectiveType { }
+}

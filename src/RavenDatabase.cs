@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class RavenDatabase : Singleton<RavenDatabase>
+{
+	public class RavenInfo { }
+}

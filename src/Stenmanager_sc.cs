@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Stenmanager_sc : MonoBehaviour
+{
+}

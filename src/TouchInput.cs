@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TouchInput : Singleton<TouchInput>
+{
+	public class TouchRecord { }
+}

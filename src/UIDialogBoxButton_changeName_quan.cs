@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class UIDialogBoxButton_changeName_quan : MonoBehaviour
+{
+}

@@ -1,0 +1,12 @@
+using ProtoBuf;
+
+namespace com.elvodor.model
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Update_Equip_a_Parameter")]
+	public class Update_Equip_a_Parameter : global::ProtoBuf.IExtensible
+	{
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

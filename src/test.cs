@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class test : MonoBehaviour
+{
+	public delegate void testdelegateHandle();
+}

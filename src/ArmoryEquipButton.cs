@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class ArmoryEquipButton : MonoBehaviour
 {
+	public static string itemName;
 }

@@ -2,4 +2,10 @@ using UnityEngine;
 
 public class BowlingPinCounter : MonoBehaviour
 {
+	private TrackObjectives objectives;
+
+	public void SetUp(TrackObjectives trackObjectives)
+	{
+		objectives = trackObjectives;
+	}
 }

@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class DisableInTournamentMode : MonoBehaviour
 {
+	public bool disableInTournament;
 }

@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class Enemy : MonoBehaviour
 {
+	public float runSpeed;
 }

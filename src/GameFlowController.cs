@@ -2,4 +2,10 @@ using UnityEngine;
 
 public class GameFlowController : Singleton<GameFlowController>
 {
+	public bool TutorialOn;
+
+	public void Unpause()
+	{
+		throw new System.NotImplementedException();
+	}
 }

@@ -2,4 +2,8 @@ using UnityEngine;
 
 public class KnightAnimation : MonoBehaviour
 {
+	public void SetIdle()
+	{
+		throw new System.NotImplementedException();
+	}
 }

@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class LevelCheckpoint : MonoBehaviour
 {
+	public GameObject spawnWindupKeyPosition;
 }

@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class Rewardtemset : MonoBehaviour
 {
+	public int nowid;
 }

@@ -2,4 +2,8 @@ using UnityEngine;
 
 public class RollingRock : MonoBehaviour
 {
+	public void StoppedRolling()
+	{
+		throw new System.NotImplementedException();
+	}
 }

@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class ScrollingPanelContents : MonoBehaviour
 {
+	public ScrollingPanel scrollingPanel;
 }

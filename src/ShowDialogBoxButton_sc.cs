@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class ShowDialogBoxButton_sc : MonoBehaviour
 {
+	public static string itemName;
 }

@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class ShowitemFH : MonoBehaviour
 {
+	public int show_itemID;
 }

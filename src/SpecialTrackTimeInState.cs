@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class SpecialTrackTimeInState : MonoBehaviour
 {
+	public float targetSeconds;
 }

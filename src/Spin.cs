@@ -2,4 +2,10 @@ using UnityEngine;
 
 public class Spin : MonoBehaviour
 {
+	public Vector3 speed;
+
+	void Update()
+	{
+		transform.Rotate(speed * Time.deltaTime);
+	}
 }

@@ -1,5 +1,9 @@
 using UnityEngine;
 
-public class UIUnlockFullGameScreen : MonoBehaviour
+public class UIUnlockFullGameScreen : UIDialogBox
 {
+	public void Setup(System.Action completeCallback)
+	{
+		throw new System.NotImplementedException();
+	}
 }

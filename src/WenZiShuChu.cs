@@ -2,4 +2,5 @@ using UnityEngine;
 
 public class WenZiShuChu : MonoBehaviour
 {
+	public string m_JieShuoNeiRong;
 }

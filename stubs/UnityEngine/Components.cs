@@ -53,6 +53,7 @@ namespace UnityEngine
 	}
 
 	public class AnimationClip : Object { public float length = 1f; }
+	public class AudioClip : Object { public float length = 1f; }
 	public class AnimationState { public string name; public float time, speed = 1f, normalizedTime; public AnimationClip clip; }
 	public class AnimationEvent { public string stringParameter; public float floatParameter; public int intParameter; }
 

@@ -102,7 +102,7 @@ namespace UnityEngine
 	public class Texture2D : Texture { }
 	public class AssetBundle : Object { }
 	public class Shader : Object { public static Shader Find(string name) { return new Shader { name = name }; } }
-	public class Material : Object { public Shader shader; public Texture mainTexture; public Color color = Color.white; }
+	public class Material : Object { public Shader shader; public Vector2 mainTextureOffset; }
 
 	/// <summary>Reads the game's resources from src/Resources (the folder GAME_RESOURCES names, else found upward from the program).</summary>
 	public static class Resources

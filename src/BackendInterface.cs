@@ -362,6 +362,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 	/// pending-transaction loop in SaveGameStateResult does not send anything either.
 	/// </summary>
 	public void SaveGameState(bool syncAfterSave, bool writeTransactionsOnly) {
+		QueueTransactions();
 		if(!writeTransactionsOnly){
 			KnightmareSaveData t = InventoryManager.Instance.GetSaveData();
 

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
 using UnityEngine;
 using com.elvodor.model;
 
 /// <summary>
 /// The player's wallets, items, progress flags and settings, held in the save message that is
-/// synced with the server.
+/// synced with the server. Every change is kept on the device at once and handed to the backend
+/// as a save once the first sync with the server is done.
 /// </summary>
 public class InventoryManager : Singleton<InventoryManager>
 {
@@ -20,57 +23,159 @@ public class InventoryManager : Singleton<InventoryManager>
 	[Serializable]
 	public class SaveData { }
 
-	public enum ConfigurableKey { }
+	/// <summary>
+	/// The gamepad actions the player can map, in the order of Constants.ActionKeyMap.
+	/// </summary>
+	public enum ConfigurableKey
+	{
+		Jump,
+		Sword,
+		Slide,
+		ShieldUp
+	}
 
-	public enum SpecialEvents { }
+	/// <summary>
+	/// The social offers of the free-offers screen, each granted once.
+	/// </summary>
+	public enum SpecialEvents
+	{
+		FacebookLike,
+		TwitterFollow,
+		GooglePlus1
+	}
 
 	public enum Count
 	{
 		ArmoryPurchases
 	}
 
+	/// <summary>
+	/// One wallet change: currency 1 crystals, 2 arena scores, 3 coins; an item bought names the
+	/// item as its reason.
+	/// </summary>
+	[Serializable]
+	public class Transaction
+	{
+		public int currency;
+		public long amount;
+		public string reason;
+	}
+
+	const string PREFS_KEY = "inventory";
+
+	/// <summary>
+	/// The arrows, as Constants.ActionToKey maps the actions; indexed by ConfigurableKey.
+	/// </summary>
+	static readonly string[] defaultKeys = { "up", "right", "down", "left" };
+
 	KnightmareSaveData data = new KnightmareSaveData();
+	List<Transaction> transactions = new List<Transaction>();
+	/// <summary>Changes made so far, those the save in flight carries, and those the server holds.</summary>
+	int changes, changesSent, changesSaved;
+
+	void Awake()
+	{
+		string saved = PlayerPrefs.GetString(PREFS_KEY, string.Empty);
+		Take(saved.Length > 0 ? ProtoBuf.Serializer.Deserialize<KnightmareSaveData>(new MemoryStream(Convert.FromBase64String(saved))) : new KnightmareSaveData());
+	}
+
+	/// <summary>
+	/// Nothing goes to the server before the first sync, so a save never overwrites a state that
+	/// has not been read yet.
+	/// </summary>
+	void Update()
+	{
+		if (changesSaved != changes && Singleton<BackendInterface>.Exists && BackendInterface.Instance.FirstSyncComplete && BackendInterface.Instance.CanSaveGameState())
+		{
+			changesSent = changes;
+			BackendInterface.Instance.SaveGameState(true, false);
+		}
+	}
+
+	/// <summary>
+	/// Replaces the state; the trial's offer timer starts with a state that has none.
+	/// </summary>
+	void Take(KnightmareSaveData save)
+	{
+		data = save;
+		if (data.offer_time_start == 0)
+		{
+			data.offer_time_start = Utils.TimeSinceEpoch();
+		}
+		Store();
+	}
+
+	void Store()
+	{
+		MemoryStream stream = new MemoryStream();
+		ProtoBuf.Serializer.Serialize(stream, data);
+		PlayerPrefs.SetString(PREFS_KEY, Convert.ToBase64String(stream.ToArray()));
+		PlayerPrefs.Save();
+	}
+
+	void Changed()
+	{
+		Store();
+		changes++;
+	}
 
 	#region Save data
 
+	/// <summary>
+	/// The wallets come from the login's user info, the rest from the saved state it carries.
+	/// </summary>
 	public void InitFromUserinfo(KnightmareSaveData save, UserInfo userInfo)
 	{
-		throw new NotImplementedException();
+		save.coins = (uint)userInfo.coins;
+		save.crystals = (uint)userInfo.crystal;
+		save.scores = (uint)userInfo.arena_score;
+		Take(save);
 	}
 
 	public void FromNetData(KnightmareSaveData save)
 	{
-		throw new NotImplementedException();
+		Take(save);
 	}
 
 	public KnightmareSaveData GetSaveData()
 	{
-		throw new NotImplementedException();
+		return data;
 	}
 
+	/// <summary>
+	/// The whole state, for a save that overwrites the server's copy.
+	/// </summary>
 	public KnightmareSaveData GetForceData()
 	{
-		throw new NotImplementedException();
+		return data;
 	}
 
+	/// <summary>
+	/// The wallet changes since the last ClearTransactions as a JSON array; "[]" when there are none.
+	/// </summary>
 	public string SerializeTransactions()
 	{
-		throw new NotImplementedException();
+		return JsonSerializer.Serialize(transactions, new JsonSerializerOptions { IncludeFields = true });
 	}
 
 	public void ClearTransactions()
 	{
-		throw new NotImplementedException();
+		transactions.Clear();
 	}
 
+	/// <summary>
+	/// The save's round trip is over and the server sent nothing back: it holds the state as sent,
+	/// and changes made since go with the next save.
+	/// </summary>
 	public void NetworkSaveCompletedWithoutUpdates()
 	{
-		throw new NotImplementedException();
+		changesSaved = changesSent;
 	}
 
 	public void Clear()
 	{
-		throw new NotImplementedException();
+		transactions.Clear();
+		Take(new KnightmareSaveData());
 	}
 
 	#endregion
@@ -92,19 +197,80 @@ public class InventoryManager : Singleton<InventoryManager>
 		return data.scores;
 	}
 
+	uint GetWallet(int currency)
+	{
+		return currency == 1 ? data.crystals : currency == 2 ? data.scores : data.coins;
+	}
+
+	void Pay(int currency, long amount, string reason)
+	{
+		uint value = (uint)(GetWallet(currency) + amount);
+		if (currency == 1)
+		{
+			data.crystals = value;
+		}
+		else if (currency == 2)
+		{
+			data.scores = value;
+		}
+		else
+		{
+			data.coins = value;
+		}
+		Transaction transaction = new Transaction();
+		transaction.currency = currency;
+		transaction.amount = amount;
+		transaction.reason = reason;
+		transactions.Add(transaction);
+		Changed();
+	}
+
+	/// <summary>
+	/// type 1 crystals, 2 arena scores, 3 coins, 4 coins counted in ten thousands (万).
+	/// </summary>
 	public void Addcoin(int type, int amount, string reason)
 	{
-		throw new NotImplementedException();
+		if (type == 4)
+		{
+			Pay(3, amount * 10000L, reason);
+		}
+		else
+		{
+			Pay(type, amount, reason);
+		}
 	}
 
+	/// <summary>
+	/// Takes the price from the wallet of the currency (1 crystals, 2 arena scores, 3 coins, as
+	/// GM.ReturnCurrentID gives them); false and nothing taken when the wallet is short.
+	/// </summary>
 	public bool Buycontinue(int currency, uint price)
 	{
-		throw new NotImplementedException();
+		if (GetWallet(currency) < price)
+		{
+			return false;
+		}
+		Pay(currency, -(long)price, null);
+		return true;
 	}
 
+	/// <summary>
+	/// Paid in the currency the store shows for the item (UIStoremanager_sc.icoinname); the item
+	/// is then owned, not yet equipped.
+	/// </summary>
 	public bool BuyItem(string item, uint cost)
 	{
-		throw new NotImplementedException();
+		int currency = UIStoremanager_sc.icoinname == "icon_coins" ? 3 : UIStoremanager_sc.icoinname == "zuanshi" ? 1 : 2;
+		if (GetWallet(currency) < cost)
+		{
+			return false;
+		}
+		if (!data.owned_items.ContainsKey(item))
+		{
+			data.owned_items[item] = false;
+		}
+		Pay(currency, -(long)cost, item);
+		return true;
 	}
 
 	public Dictionary<string, bool> GetOwnedItems()
@@ -121,6 +287,7 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void SetEquipped(string item, bool equipped)
 	{
 		data.owned_items[item] = equipped;
+		Changed();
 	}
 
 	#endregion
@@ -136,6 +303,7 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void SetotherData(string key, uint value)
 	{
 		data.other_data[key] = value;
+		Changed();
 	}
 
 	public void SetotherData(string key, int value)
@@ -157,6 +325,7 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void SetAchievementStatus(string key, float value)
 	{
 		data.achievement_status[key] = value;
+		Changed();
 	}
 
 	/// <summary>
@@ -168,9 +337,13 @@ public class InventoryManager : Singleton<InventoryManager>
 		return data.user_data.TryGetValue(key, out value) ? value : string.Empty;
 	}
 
+	/// <summary>
+	/// The value picks an avatar frame: 0 is "UI_PlayerInfo_Frame", n the frame numbered n + 1.
+	/// </summary>
 	public void SetUser(string key, int value)
 	{
-		throw new NotImplementedException();
+		data.user_data[key] = "UI_PlayerInfo_Frame" + (value == 0 ? string.Empty : (value + 1).ToString());
+		Changed();
 	}
 
 	public int GetCount(Count count)
@@ -182,6 +355,7 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void IncrementCount(Count count)
 	{
 		data.counts[(int)count] = GetCount(count) + 1;
+		Changed();
 	}
 
 	public bool GetEvent(SpecialEvents specialEvent)
@@ -193,6 +367,7 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void SetEvent(SpecialEvents specialEvent, bool value)
 	{
 		data.events[(int)specialEvent] = value;
+		Changed();
 	}
 
 	public long GetOfferTimeStart()
@@ -203,6 +378,15 @@ public class InventoryManager : Singleton<InventoryManager>
 	public bool GetUnlockedFullGame()
 	{
 		return data.unlocked_full_game;
+	}
+
+	/// <summary>
+	/// Only GameUnlockManager calls this, for a purchase that billing counts.
+	/// </summary>
+	public void UnlockFullGame()
+	{
+		data.unlocked_full_game = true;
+		Changed();
 	}
 
 	#endregion
@@ -217,6 +401,7 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void SetSoundOn(bool on)
 	{
 		data.sound_on = on;
+		Changed();
 	}
 
 	public bool GetMusicOn()
@@ -227,6 +412,7 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void SetMusicOn(bool on)
 	{
 		data.music_on = on;
+		Changed();
 	}
 
 	public bool GetCheckpointsOn()
@@ -237,6 +423,7 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void SetCheckpointsOn(bool on)
 	{
 		data.checkpoints_on = on;
+		Changed();
 	}
 
 	public double GetSampledQualityMean()
@@ -247,6 +434,7 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void SetSampledQualityMean(double mean)
 	{
 		data.sampled_quality_mean = mean;
+		Changed();
 	}
 
 	public double GetSampledQualityDeviation()
@@ -257,19 +445,32 @@ public class InventoryManager : Singleton<InventoryManager>
 	public void SetSampledQualityDeviation(double deviation)
 	{
 		data.sampled_quality_deviation = deviation;
+		Changed();
 	}
 
 	/// <summary>
-	/// A null key from SetControllerMapping restores the default mapping.
+	/// A key with no mapping of its own answers its default arrow.
 	/// </summary>
 	public string GetControllerMapping(ConfigurableKey key)
 	{
-		throw new NotImplementedException();
+		string keyName;
+		return data.controller_mapping.TryGetValue((int)key, out keyName) ? keyName : defaultKeys[(int)key];
 	}
 
+	/// <summary>
+	/// A null key name restores the default mapping.
+	/// </summary>
 	public void SetControllerMapping(ConfigurableKey key, string keyName)
 	{
-		throw new NotImplementedException();
+		if (keyName == null)
+		{
+			data.controller_mapping.Remove((int)key);
+		}
+		else
+		{
+			data.controller_mapping[(int)key] = keyName;
+		}
+		Changed();
 	}
 
 	#endregion

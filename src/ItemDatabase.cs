@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 
+/// <summary>
+/// The items as set on the object, by name, with their sprite and description keys.
+/// </summary>
 public class ItemDatabase : Singleton<ItemDatabase>
 {
 	/// <summary>
@@ -30,6 +33,9 @@ public class ItemDatabase : Singleton<ItemDatabase>
 	{
 		public string name;
 		public AttachInfo attachInfo;
+		public string spriteName;
+		/// <summary>The language key of the description; a {0} in its text takes the item's level.</summary>
+		public string description;
 	}
 
 	/// <summary>
@@ -38,16 +44,26 @@ public class ItemDatabase : Singleton<ItemDatabase>
 	public static Dictionary<string, string> nowSpritename = new Dictionary<string, string>();
 	public static Dictionary<string, string> nowItemdes = new Dictionary<string, string>();
 
+	/// <summary>The store lists the items in this order.</summary>
+	public ItemInfo[] itemList = new ItemInfo[0];
+
 	Dictionary<string, ItemInfo> items = new Dictionary<string, ItemInfo>();
 
 	public void Awake()
 	{
-		throw new System.NotImplementedException();
+		foreach (ItemInfo item in itemList)
+		{
+			items[item.name] = item;
+			nowSpritename[item.name] = item.spriteName;
+			nowItemdes[item.name] = item.description;
+		}
 	}
 
 	public void Clear()
 	{
-		throw new System.NotImplementedException();
+		items.Clear();
+		nowSpritename.Clear();
+		nowItemdes.Clear();
 	}
 
 	/// <summary>
@@ -61,6 +77,6 @@ public class ItemDatabase : Singleton<ItemDatabase>
 
 	public string[] GetItemNames()
 	{
-		throw new System.NotImplementedException();
+		return new List<string>(items.Keys).ToArray();
 	}
 }

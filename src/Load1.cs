@@ -15,7 +15,8 @@ public class Load1 : MonoBehaviour {
     {
         get
         {
-            return "http://203.0.113.10:7006";
+            string setting = System.Environment.GetEnvironmentVariable("GAME_SERVER_URL");
+            return string.IsNullOrEmpty(setting) ? "http://203.0.113.10:7006" : setting;
         }
     }
 }

@@ -1,29 +1,61 @@
 using UnityEngine;
 
+/// <summary>
+/// The background music, looped; it plays only while music is turned on in the settings.
+/// </summary>
 public class MusicController : Singleton<MusicController>
 {
+	public AudioClip music;
+
+	AudioSource source;
+
+	void Awake()
+	{
+		source = gameObject.AddComponent<AudioSource>();
+		source.clip = music;
+		source.loop = true;
+	}
+
+	void Start()
+	{
+		StartMusic();
+	}
+
 	public void StartMusic()
 	{
-		throw new System.NotImplementedException();
+		if (Singleton<InventoryManager>.Instance.GetMusicOn())
+		{
+			source.Play();
+		}
 	}
 
 	public void StopMusic()
 	{
-		throw new System.NotImplementedException();
+		source.Stop();
 	}
 
 	public void PauseMusic()
 	{
-		throw new System.NotImplementedException();
+		source.Pause();
 	}
 
 	public void ResumeMusic()
 	{
-		throw new System.NotImplementedException();
+		StartMusic();
 	}
 
+	/// <summary>
+	/// Called after the setting has changed: starts or stops the music to match it.
+	/// </summary>
 	public void ToggleMusic()
 	{
-		throw new System.NotImplementedException();
+		if (Singleton<InventoryManager>.Instance.GetMusicOn())
+		{
+			StartMusic();
+		}
+		else
+		{
+			StopMusic();
+		}
 	}
 }

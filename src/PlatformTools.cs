@@ -1,25 +1,38 @@
 using UnityEngine;
 
+/// <summary>
+/// The game's side of the device platform. The services behind it (sign-in, the achievements
+/// board, the offer wall, the social pages) are not on this machine: plain stand-ins answer for
+/// them, and the offer wall never has points to give.
+/// </summary>
 public class PlatformTools : Singleton<PlatformTools>
 {
+	const string USER_ID_KEY = "PlatformUserID";
+
+	bool signedIn;
+
+	/// <summary>
+	/// The id saved by SaveUserID, else this device's id.
+	/// </summary>
 	public string GetUserID()
 	{
-		throw new System.NotImplementedException();
+		return PlayerPrefs.GetString(USER_ID_KEY, SystemInfo.deviceUniqueIdentifier);
 	}
 
 	public void SaveUserID(string userID)
 	{
-		throw new System.NotImplementedException();
+		PlayerPrefs.SetString(USER_ID_KEY, userID);
+		PlayerPrefs.Save();
 	}
 
 	public string GetLocale()
 	{
-		throw new System.NotImplementedException();
+		return "zh";
 	}
 
 	public bool IsTV()
 	{
-		throw new System.NotImplementedException();
+		return false;
 	}
 
 	public void OpenURL(string url)
@@ -29,46 +42,55 @@ public class PlatformTools : Singleton<PlatformTools>
 
 	public bool GetSignedIn()
 	{
-		throw new System.NotImplementedException();
+		return signedIn;
 	}
 
 	public void SignIn(bool userInitiated)
 	{
-		throw new System.NotImplementedException();
+		signedIn = true;
 	}
 
 	public void SignOut()
 	{
-		throw new System.NotImplementedException();
+		signedIn = false;
 	}
 
 	public void ShowAchievements()
 	{
-		throw new System.NotImplementedException();
+		Logger.Log("No achievements board on this platform");
 	}
 
 	public void ShowFreeOffers()
 	{
-		throw new System.NotImplementedException();
+		Logger.Log("No offer wall on this platform");
 	}
 
 	public void RefreshEarnedPoints()
 	{
-		throw new System.NotImplementedException();
+		Logger.Log("No offer wall on this platform");
+	}
+
+	/// <summary>
+	/// The points earned on the offer wall since the last call, which FreeOffersManager turns into
+	/// coins: none here.
+	/// </summary>
+	public int TakeEarnedPoints()
+	{
+		return 0;
 	}
 
 	public void FacebookLike()
 	{
-		throw new System.NotImplementedException();
+		Logger.Log("No Facebook on this platform");
 	}
 
 	public void TwitterFollow()
 	{
-		throw new System.NotImplementedException();
+		Logger.Log("No Twitter on this platform");
 	}
 
 	public void GooglePlus1()
 	{
-		throw new System.NotImplementedException();
+		Logger.Log("No Google+ on this platform");
 	}
 }

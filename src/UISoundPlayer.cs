@@ -1,14 +1,20 @@
 using UnityEngine;
 
+/// <summary>
+/// The menu sounds for a confirmed and a cancelled choice.
+/// </summary>
 public class UISoundPlayer : Singleton<UISoundPlayer>
 {
+	public AudioSet confirmSFX;
+	public AudioSet cancelSFX;
+
 	public void PlayConfirm()
 	{
-		throw new System.NotImplementedException();
+		confirmSFX.Play();
 	}
 
 	public void PlayCancel()
 	{
-		throw new System.NotImplementedException();
+		cancelSFX.Play();
 	}
 }

@@ -54,6 +54,16 @@ namespace UnityEngine
 
 	public class AnimationClip : Object { public float length = 1f; }
 	public class AudioClip : Object { public float length = 1f; }
+	/// <summary>No speaker here: keeps its clip and whether it plays; a paused source plays on from Play.</summary>
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public bool loop;
+		public bool isPlaying { get; private set; }
+		public void Play() { isPlaying = clip != null; }
+		public void Pause() { isPlaying = false; }
+		public void Stop() { isPlaying = false; }
+	}
 	public class AnimationState { public string name; public float time, speed = 1f, normalizedTime; public AnimationClip clip; }
 	public class AnimationEvent { public string stringParameter; public float floatParameter; public int intParameter; }
 

@@ -367,7 +367,7 @@ namespace UnityEngine
 			{
 				if (DateTime.UtcNow > end) return false;
 				Frame();
-				if (coroutines.Any(c => c.waitingFor is WWW w && !w.isDone)) System.Threading.Thread.Sleep(5);
+				System.Threading.Thread.Sleep(2);
 			}
 			return true;
 		}

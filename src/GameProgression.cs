@@ -2,7 +2,10 @@ using UnityEngine;
 
 public class GameProgression : Singleton<GameProgression>
 {
-	private string pendingLevel;
+	/// <summary>
+	/// The start's GoToPendingLevel goes on to the title screen.
+	/// </summary>
+	private string pendingLevel = "Title";
 
 	public string PendingLevel
 	{
@@ -24,9 +27,13 @@ public class GameProgression : Singleton<GameProgression>
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>
+	/// The screens spawned for the level go with it.
+	/// </summary>
 	public void GoToLevel(string levelName)
 	{
-		throw new System.NotImplementedException();
+		Singleton<UIManager>.Instance.FlushLevelUI();
+		Application.LoadLevel(levelName);
 	}
 
 	public void GoToTitle()

@@ -15,6 +15,7 @@ public class test : MonoBehaviour
 
 	public GameObject Tishiscreen;
 	public GameObject Tishiscreen_onekey;
+	public GameObject Loadingscreen;
 
 	public string[] touxiangSpriteName;
 	public string[] randomusername;
@@ -61,9 +62,25 @@ public class test : MonoBehaviour
 		return username;
 	}
 
+	/// <summary>
+	/// A name as the lists show it: without the "sbl" ending, at most six characters.
+	/// </summary>
 	public string CutUsername(string name)
 	{
-		throw new System.NotImplementedException();
+		string text = string.Empty;
+		if (name != null)
+		{
+			text = name;
+		}
+		if (text.Length >= 3 && text.Substring(text.Length - 3) == "sbl")
+		{
+			text = text.Substring(0, text.Length - 3);
+		}
+		if (text.Length > 6)
+		{
+			text = text.Substring(0, 6);
+		}
+		return text;
 	}
 
 	public string FindPingbiFonts(string name)
@@ -81,19 +98,27 @@ public class test : MonoBehaviour
 		throw new System.NotImplementedException();
 	}
 
+	/// <summary>
+	/// A tip with one button, over whatever the screen shows.
+	/// </summary>
 	public void TipsScreenshow(string content, string title)
 	{
-		throw new System.NotImplementedException();
+		UIConfirmationBox tips = Singleton<UIManager>.Instance.SpawnPrefab(Tishiscreen).GetComponent<UIConfirmationBox>();
+		tips.SetUp(content, "AcceptButton", null, title, null);
+		Singleton<WindowManager>.Instance.ShowDialog(tips);
 	}
 
+	/// <summary>
+	/// Covers the screen while a request is on its way.
+	/// </summary>
 	public void Loading_Screenshow()
 	{
-		throw new System.NotImplementedException();
+		Singleton<UIManager>.Instance.SpawnPrefab(Loadingscreen).SetActive(true);
 	}
 
 	public void Loading_Screenunshow()
 	{
-		throw new System.NotImplementedException();
+		Singleton<UIManager>.Instance.SpawnPrefab(Loadingscreen).SetActive(false);
 	}
 
 	public void askforinfo_(int userId)

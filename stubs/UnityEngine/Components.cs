@@ -28,8 +28,59 @@ namespace UnityEngine
 
 	public struct RaycastHit { public Collider collider; public Vector3 point; public float distance; }
 
+	/// <summary>No physics engine: bodies move by their velocity (and fall), and a contact message goes out when two boxes first meet.</summary>
 	public static class Physics
 	{
+		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+
+		internal static void Step(IEnumerable<GameObject> live, float dt)
+		{
+			List<GameObject> active = live.Where(g => g.activeInHierarchy).ToList();
+			foreach (Rigidbody body in active.SelectMany(g => g.GetComponents<Rigidbody>()).Where(b => !b.isKinematic))
+			{
+				if (body.useGravity) body.velocity += new Vector3(0, -9.81f, 0) * dt;
+				body.transform.position += body.velocity * dt;
+			}
+			var colliders = active.SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled).Select(c => (c, body: c.attachedRigidbody)).ToList();
+			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
+			for (int i = 0; i < colliders.Count; i++)
+				for (int j = i + 1; j < colliders.Count; j++)
+				{
+					Collider a = colliders[i].c, b = colliders[j].c;
+					if (colliders[i].body is null && colliders[j].body is null || ReferenceEquals(colliders[i].body, colliders[j].body) || !Overlap(a, b)) continue;
+					now.Add((a, b));
+					if (touching.Contains((a, b))) continue;
+					Contact(a, b);
+					Contact(b, a);
+				}
+			touching = now;
+		}
+
+		static void Contact(Collider self, Collider other)
+		{
+			if (self == null || other == null || !self.gameObject.activeInHierarchy) return;
+			bool trigger = self.isTrigger || other.isTrigger;
+			object message = trigger ? (object)other : new Collision(other);
+			GameObject target = self.attachedRigidbody != null ? self.attachedRigidbody.gameObject : self.gameObject;
+			self.gameObject.SendMessage(trigger ? "OnTriggerEnter" : "OnCollisionEnter", message);
+			if (target != self.gameObject) target.SendMessage(trigger ? "OnTriggerEnter" : "OnCollisionEnter", message);
+		}
+
+		static bool Overlap(Collider a, Collider b)
+		{
+			Box(a, out Vector3 ca, out Vector3 ha);
+			Box(b, out Vector3 cb, out Vector3 hb);
+			return Mathf.Abs(ca.x - cb.x) <= ha.x + hb.x && Mathf.Abs(ca.y - cb.y) <= ha.y + hb.y && Mathf.Abs(ca.z - cb.z) <= ha.z + hb.z;
+		}
+
+		static void Box(Collider c, out Vector3 center, out Vector3 half)
+		{
+			BoxCollider box = c as BoxCollider;
+			center = c.transform.TransformPoint(box != null ? box.center : Vector3.zero);
+			Vector3 s = Vector3.Scale(c.transform.lossyScale, box != null ? box.size : Vector3.one) * 0.5f;
+			half = new Vector3(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z));
+		}
+
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, int layerMask)
 		{
 			hit = default(RaycastHit);

@@ -46,6 +46,8 @@ namespace UnityEngine
 		/// <summary>Seconds of game time that one frame advances.</summary>
 		public static float FrameTime = 0.05f;
 		public static int FrameCount { get; private set; }
+		/// <summary>Network requests (WWW, HTTP.Request) sent and not yet answered.</summary>
+		public static int RequestsInFlight;
 		public static string LoadedLevel { get; private set; } = "";
 
 		public static void RegisterScene(string name, Action builder) { scenes[name] = builder; }
@@ -351,6 +353,7 @@ namespace UnityEngine
 				coroutines.RemoveAll(c => c.done || c.owner.destroyed);
 				foreach (MonoBehaviour mb in running)
 					if (mb.started && mb.enabled && !mb.destroyed && mb.go.activeInHierarchy) Call(mb, "LateUpdate");
+				Physics.Step(Live(), Time.deltaTime);
 				foreach (var d in doomed.Where(d => d.at <= Time.time).ToList()) { doomed.Remove(d); DestroyNow(d.obj); }
 			}
 			finally { inFrame = false; }

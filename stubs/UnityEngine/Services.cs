@@ -144,6 +144,7 @@ namespace UnityEngine
 		public WWW(string url, byte[] postData)
 		{
 			this.url = url;
+			System.Threading.Interlocked.Increment(ref EngineHost.RequestsInFlight);
 			task = Fetch(url, postData);
 		}
 		async Task Fetch(string url, byte[] postData)
@@ -157,6 +158,7 @@ namespace UnityEngine
 				if (!reply.IsSuccessStatusCode) failure = (int)reply.StatusCode + " " + reply.ReasonPhrase;
 			}
 			catch (Exception e) { failure = e.Message; body = new byte[0]; }
+			finally { System.Threading.Interlocked.Decrement(ref EngineHost.RequestsInFlight); }
 		}
 		public string url { get; }
 		public bool isDone { get { return task.IsCompleted; } }

@@ -107,7 +107,7 @@ public class NetworkTests
 		Assert.Equal(0u, Net.Crystals);
 	}
 
-	[Fact(Skip = "Needs test.Loading_Screenshow, Loading_Screenunshow and CutUsername (class test, not in this issue), which every sender in Updateuserinfo calls")]
+	[Fact(Skip = "Needs test.copyRoot, test.showPlayers and ShowDialogBoxButton_evdevan.ShowDialog, which dravanixUserInfo calls for a player with no equipment; and Net.Login's test object then needs its Loadingscreen and Tishiscreen prefabs")]
 	public void APlayerRenamesChangesIconAndIsLookedUpByAnother()
 	{
 		Net.NewServer();

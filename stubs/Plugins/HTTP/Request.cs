@@ -54,6 +54,7 @@ namespace HTTP
             }
             response = null;
             exception = null;
+            System.Threading.Interlocked.Increment(ref UnityEngine.EngineHost.RequestsInFlight);
             Task.Run(Run);
         }
 
@@ -89,6 +90,7 @@ namespace HTTP
             }
             finally
             {
+                System.Threading.Interlocked.Decrement(ref UnityEngine.EngineHost.RequestsInFlight);
                 done = true;
             }
         }

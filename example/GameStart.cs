@@ -14,6 +14,9 @@ public static class GameStart
 		EngineHost.RegisterScene("Bootstrap", Scenes.First);
 		EngineHost.RegisterScene("Startup", Scenes.Startup);
 		EngineHost.RegisterScene("Title", Scenes.Title);
+		EngineHost.RegisterScene("Tournament", Social.Tournament);
+		Screens.Register();
+		Level.Register();
 	}
 
 	public static void Boot()
@@ -83,7 +86,7 @@ public static class GameStart
 		{
 			if (line.Trim().Length == 0) continue;
 			Console.WriteLine("> " + line.Trim());
-			if (!Tap(line.Trim())) Console.WriteLine("(nothing active is named " + line.Trim() + ")");
+			if (!Level.Deliver(line.Trim()) && !Tap(line.Trim())) Console.WriteLine("(nothing active is named " + line.Trim() + ")");
 			Settle();
 			Console.Write(Screen());
 		}

@@ -29,10 +29,14 @@ static class Scenes
 		tests.Tishiscreen = Make.Prefab(ref tips, TipsScreen);
 		tests.Loadingscreen = Make.Prefab(ref loading, () => Make.Add<UIPanel>("UI Loading").gameObject);
 		Make.Field(Make.Add<VersionManager>("VersionManager", managers), "versionString", "1.0.11");
-		Make.Add<UIManager>("UIManager", managers).rootPrefab = Make.Prefab(ref uiRoot, () => UIRoot("UI Root Default (2D)").gameObject);
+		UIManager ui = Make.Add<UIManager>("UIManager", managers);
+		ui.rootPrefab = Make.Prefab(ref uiRoot, () => UIRoot("UI Root Default (2D)").gameObject);
+		ui.resultsUI = Level.Results();
 		Make.Add<QualityControlManager>("QualityControlManager", managers);
 		Make.Add<GameProgression>("GameProgression", managers);
 		Make.Add<GoToPendingLevel>("GoToPendingLevel");
+		Screens.Managers(managers);
+		Social.Startup(managers);
 	}
 
 	/// <summary>The main menu under the scene's UI root.</summary>
@@ -44,6 +48,8 @@ static class Scenes
 		menu.playLabel = Make.Add<UILabel>("Play Label", Make.Obj("Play Button", menu).transform);
 		menu.unlockBox = Make.Obj("Unlock Box", menu);
 		menu.versionText = Make.Add<UILabel>("Version", menu);
+		Screens.Menu(menu);
+		Social.Menu(menu);
 	}
 
 	/// <summary>A UI root with its camera.</summary>

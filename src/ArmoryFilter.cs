@@ -1,9 +1,14 @@
 using UnityEngine;
 
+/// <summary>
+/// Marks a store entry with the slot its item is worn in.
+/// </summary>
 public class ArmoryFilter : MonoBehaviour
 {
+	public UISprite slotIcon;
+
 	public void SetUp(ItemDatabase.AttachPoint attachPoint)
 	{
-		throw new System.NotImplementedException();
+		slotIcon.spriteName = "slot_" + attachPoint;
 	}
 }

@@ -1,9 +1,14 @@
 using UnityEngine;
 
+/// <summary>
+/// A tournament special in place of a coin: the knight's sword (layer 17) breaks it into a row of
+/// coins from the tournament's coin pool, with a burst from the effect pool.
+/// </summary>
 public class CoinPinata : MonoBehaviour
 {
 	public GameObject prefab;
 	public GameObject prefabFX;
+	public int coins;
 
 	public ObjectPool Pool;
 	public ObjectPool FXPool;
@@ -16,5 +21,19 @@ public class CoinPinata : MonoBehaviour
 	public GameObject PrefabFX
 	{
 		get { return prefabFX; }
+	}
+
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.layer == 17)
+		{
+			FXPool.PoolInstantiate(prefabFX, transform.position, Quaternion.identity);
+			for (int i = 0; i < coins; i++)
+			{
+				GameObject coin = Pool.PoolInstantiate(prefab, transform.position + Vector3.right * i, Quaternion.identity);
+				coin.GetComponent<GravityCollectible>().FXPool = FXPool;
+			}
+			Singleton<CheckpointRegistry>.Instance.DestroyObject(gameObject);
+		}
 	}
 }

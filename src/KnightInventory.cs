@@ -1,6 +1,12 @@
+using System.Collections.Generic;
 using UnityEngine;
 
-public class KnightInventory : MonoBehaviour
+/// <summary>
+/// What the knight may do and carries in a run: its moves, the items it wears (at first those
+/// equipped in the player's inventory), and the coins and fairies picked up, which a checkpoint
+/// restart takes back to what they were there.
+/// </summary>
+public class KnightInventory : CheckpointBehavior
 {
 	public bool JumpAllowed;
 	public bool DoubleJumpAllowed;
@@ -9,24 +15,78 @@ public class KnightInventory : MonoBehaviour
 	public bool SlideAllowed;
 	public bool ShieldAllowed;
 	public int CoinCount;
+	public AudioSet actionSFX;
 
+	private int fairyCount;
+	private int checkpointCoins;
+	private int checkpointFairies;
+	private List<string> equipped = new List<string>();
+
+	void Start()
+	{
+		foreach (KeyValuePair<string, bool> item in Singleton<InventoryManager>.Instance.GetOwnedItems())
+		{
+			if (item.Value)
+			{
+				equipped.Add(item.Key);
+			}
+		}
+	}
+
+	/// <summary>
+	/// A hazard the knight dealt with (a shot blocked or sent back) plays the knight's cheer.
+	/// </summary>
 	public void ActionSuccessful()
 	{
-		throw new System.NotImplementedException();
+		actionSFX.Play();
+	}
+
+	/// <summary>
+	/// A pickup the knight reached: a fairy counts toward the fairy objective, anything else is a coin.
+	/// </summary>
+	public void Collect(GameObject pickup)
+	{
+		if (pickup.CompareTag("Fairy"))
+		{
+			fairyCount++;
+			Singleton<TrackObjectives>.Instance.SetFairyCount(fairyCount);
+		}
+		else
+		{
+			CoinCount++;
+			Singleton<TrackObjectives>.Instance.SetCoinCount(CoinCount);
+		}
 	}
 
 	public void Equip(string item)
 	{
-		throw new System.NotImplementedException();
+		if (!equipped.Contains(item))
+		{
+			equipped.Add(item);
+		}
 	}
 
 	public void Unequip(string item)
 	{
-		throw new System.NotImplementedException();
+		equipped.Remove(item);
 	}
 
 	public bool IsEquipped(string item)
 	{
-		throw new System.NotImplementedException();
+		return equipped.Contains(item);
+	}
+
+	public override void SaveState()
+	{
+		checkpointCoins = CoinCount;
+		checkpointFairies = fairyCount;
+	}
+
+	public override void RestoreState()
+	{
+		CoinCount = checkpointCoins;
+		fairyCount = checkpointFairies;
+		Singleton<TrackObjectives>.Instance.SetCoinCount(CoinCount);
+		Singleton<TrackObjectives>.Instance.SetFairyCount(fairyCount);
 	}
 }

@@ -1,8 +1,24 @@
 using UnityEngine;
 
+/// <summary>
+/// The end of a level. The knight reaching it stops there and the run is scored: the objectives met
+/// and the best grade are kept for the level, the coins go to the wallet (all of it saved and sent
+/// with the player's state), and the results screen comes up.
+/// </summary>
 public class LevelEnd : MonoBehaviour
 {
-	public class ResultsInfo { }
+	public class ResultsInfo
+	{
+		public string levelName;
+		public ObjectivesManager.ObjectiveType objective;
+		public bool objectiveMet;
+		/// <summary>
+		/// Every coin of a level played to complete it was taken: the Coins objective is met too.
+		/// </summary>
+		public bool allCoins;
+		public int coins;
+		public InventoryManager.LevelGrade grade;
+	}
 
 	public static LevelEnd instance;
 
@@ -14,8 +30,47 @@ public class LevelEnd : MonoBehaviour
 		instance = this;
 	}
 
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.CompareTag("Player"))
+		{
+			other.GetComponent<KnightMotion>().Freeze();
+			levelendshow();
+		}
+	}
+
+	/// <summary>
+	/// The grade goes up a step with each third of the level's coins taken (S for all of them) and
+	/// down a step with each death, no lower than C. The level keeps its best grade, stored one
+	/// above the grade under "grade_" + level so that 0 means not played.
+	/// </summary>
 	public void levelendshow()
 	{
-		throw new System.NotImplementedException();
+		TrackObjectives objectives = Singleton<TrackObjectives>.Instance;
+		ResultsInfo results = new ResultsInfo();
+		results.levelName = Singleton<GameProgression>.Instance.GetCurrentLevel();
+		results.objective = objectives.selectedObjective;
+		results.objectiveMet = objectives.CalculateResults();
+		results.allCoins = objectives.CalculateCoins();
+		results.coins = GameObject.FindWithTag("Player").GetComponent<KnightInventory>().CoinCount;
+		results.grade = (InventoryManager.LevelGrade)Mathf.Clamp((int)(objectives.PercentCollectedCoins() * 3f) - test.deadtimes, 0, 3);
+
+		if (results.objectiveMet)
+		{
+			Singleton<ObjectivesManager>.Instance.CompleteObjective(results.levelName, results.objective);
+		}
+		if (results.allCoins)
+		{
+			Singleton<ObjectivesManager>.Instance.CompleteObjective(results.levelName, ObjectivesManager.ObjectiveType.Coins);
+		}
+		InventoryManager inventory = Singleton<InventoryManager>.Instance;
+		uint score = (uint)results.grade + 1;
+		if (score > inventory.GetotherData("grade_" + results.levelName))
+		{
+			inventory.SetotherData("grade_" + results.levelName, score);
+		}
+		inventory.Addcoin(3, results.coins, results.levelName);
+
+		Singleton<UIManager>.Instance.ShowResults(results);
 	}
 }

@@ -155,10 +155,10 @@ public class SwipeInput : MonoBehaviour {
 	Direction CalculateDirection(Vector2 motionDelta) {
 	
 		// compare the angle from the motion to the directions
-		Vector2 left = new Vector2(1.0f, 0.0f);
-		Vector2 right = new Vector2(-1.0f, 0.0f);
-		Vector2 down = new Vector2(0.0f, 1.0f);
-		Vector2 up = new Vector2(0.0f, -1.0f);
+		Vector2 left = new Vector2(-1.0f, 0.0f);
+		Vector2 right = new Vector2(1.0f, 0.0f);
+		Vector2 down = new Vector2(0.0f, -1.0f);
+		Vector2 up = new Vector2(0.0f, 1.0f);
 		
 		float angleLeft = Vector2.Angle(left, motionDelta);
 		float angleRight = Vector2.Angle(right, motionDelta);

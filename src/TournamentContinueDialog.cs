@@ -1,5 +1,8 @@
 using UnityEngine;
 
+/// <summary>
+/// The offer to continue a tournament run after a fall, on the offer's dialog.
+/// </summary>
 public class TournamentContinueDialog : MonoBehaviour
 {
 	public static TournamentContinueDialog intance;
@@ -9,8 +12,13 @@ public class TournamentContinueDialog : MonoBehaviour
 		intance = this;
 	}
 
+	/// <summary>
+	/// The run goes on: the dialog closes with its accept value and each continue costs twice the
+	/// one before.
+	/// </summary>
 	public void TutorialAccept()
 	{
-		throw new System.NotImplementedException();
+		Singleton<TournamentManager>.Instance.costToContinue *= 2;
+		GetComponent<UIDialogBox>().Accept(0);
 	}
 }

@@ -1,5 +1,9 @@
 using UnityEngine;
 
+/// <summary>
+/// The tournament run: whether one is on, the stages cleared (indexadd), the score carried from
+/// stage to stage and the crystals the next continue costs.
+/// </summary>
 public class TournamentManager : Singleton<TournamentManager>
 {
 	public static int indexadd;
@@ -15,13 +19,21 @@ public class TournamentManager : Singleton<TournamentManager>
 
 	public bool TournamentActive { get; private set; }
 
+	/// <summary>
+	/// The tutorial's continue is free: it takes back the rise in price that the continue made.
+	/// </summary>
 	public void JianShaoCostToContinue()
 	{
-		throw new System.NotImplementedException();
+		costToContinue /= 2;
 	}
 
+	/// <summary>
+	/// Ends the run and goes back to the tournament screen, which shows the run's stages and score
+	/// (indexadd stays for it).
+	/// </summary>
 	public void QuitTournament()
 	{
-		throw new System.NotImplementedException();
+		TournamentActive = false;
+		Singleton<GameProgression>.Instance.GoToTournament();
 	}
 }

@@ -1,5 +1,8 @@
 using UnityEngine;
 
+/// <summary>
+/// The tutorial's popups, spawned over the screen when the tutorial calls for them.
+/// </summary>
 public class TutorialGameObject : Singleton<TutorialGameObject>
 {
 	public GameObject m_CiShuBuZu;
@@ -10,18 +13,29 @@ public class TutorialGameObject : Singleton<TutorialGameObject>
 
 	public bool m_IsTutorialOn;
 
+	/// <summary>
+	/// The level being played.
+	/// </summary>
 	public string TutorialLevelName
 	{
-		get { throw new System.NotImplementedException(); }
+		get { return Singleton<GameProgression>.Instance.GetCurrentLevel(); }
 	}
 
+	/// <summary>
+	/// A new copy each time, as a popup or an animation that goes away by itself.
+	/// </summary>
 	public void CreatPrefab(GameObject prefab)
 	{
-		throw new System.NotImplementedException();
+		NGUITools.AddChild(Singleton<UIManager>.Instance.GetRoot(), prefab);
 	}
 
+	/// <summary>
+	/// The popup shown as the top dialog.
+	/// </summary>
 	public GameObject CreatPrefab_showSO(GameObject prefab)
 	{
-		throw new System.NotImplementedException();
+		GameObject popup = NGUITools.AddChild(Singleton<UIManager>.Instance.GetRoot(), prefab);
+		Singleton<WindowManager>.Instance.ShowDialog(popup.GetComponent<UIDialogBox>());
+		return popup;
 	}
 }

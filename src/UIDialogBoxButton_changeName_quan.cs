@@ -1,8 +1,15 @@
 using UnityEngine;
 
+/// <summary>
+/// On a dialog whose change the server has taken: tells the player so, and closes the dialog.
+/// </summary>
 public class UIDialogBoxButton_changeName_quan : MonoBehaviour
 {
 	public static UIDialogBoxButton_changeName_quan intance;
+
+	public UIDialogBox dialogBox;
+	public int acceptValue;
+	public string content;
 
 	void Awake()
 	{
@@ -11,11 +18,11 @@ public class UIDialogBoxButton_changeName_quan : MonoBehaviour
 
 	public void showdialog()
 	{
-		throw new System.NotImplementedException();
+		test.intance.TipsScreenshow(content, "提示");
 	}
 
 	public void Closethescreen()
 	{
-		throw new System.NotImplementedException();
+		dialogBox.Accept(acceptValue);
 	}
 }

@@ -1,8 +1,14 @@
 using UnityEngine;
 
+/// <summary>
+/// On the avatar dialog: once the server has the new avatar, the dialog closes onto the profile.
+/// </summary>
 public class UIDialogBoxButton_evdevan : MonoBehaviour
 {
 	public static UIDialogBoxButton_evdevan intance;
+
+	public UIDialogBox dialogBox;
+	public int acceptValue;
 
 	void Awake()
 	{
@@ -11,6 +17,6 @@ public class UIDialogBoxButton_evdevan : MonoBehaviour
 
 	public void Showdialog_()
 	{
-		throw new System.NotImplementedException();
+		dialogBox.Accept(acceptValue);
 	}
 }

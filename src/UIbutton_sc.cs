@@ -134,7 +134,7 @@ public class UIbutton_sc : MonoBehaviour {
 					
 					foreach(string a in GM.intance.ItemsID.Keys)
 					{
-						if(a.Equals(ArmoryEquipButton.itemName + Singleton<InventoryManager>.Instance.GetAchievementStatus_items(ArmoryEquipButton.itemName + "itemlevel"+1)))
+						if(a.Equals(ArmoryEquipButton.itemName + (Singleton<InventoryManager>.Instance.GetAchievementStatus_items(ArmoryEquipButton.itemName + "itemlevel")+1)))
 						{
 							String CurrentName_id;
 							int ItemsID_abc=GM.intance.ItemsID[a];
@@ -171,6 +171,7 @@ public class UIbutton_sc : MonoBehaviour {
 									currentActivity.Call("BuyItem",WL);
 								}
 							}
+							break;
 						}
 					}
 				}
@@ -319,6 +320,9 @@ public class UIbutton_sc : MonoBehaviour {
 			break;
 		case "Button - Info_paihang":
 			StartCoroutine(Jingjichang.dravanixRank());
+			break;
+		case "xiezhuButton":
+			StartCoroutine(Player_assist.vigossplayer_assist());
 			break;
 		case "rewarddailyButton":
 			int clickNo = Register.intance.lianxuqiandao;

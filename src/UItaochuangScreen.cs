@@ -17,7 +17,7 @@ public class UItaochuangScreen : UIDialogBox
 	
 	void SetActiveOfButton()
 	{
-		// Despite the field names, KeGouMai is shown only after the set is owned.
+		// KeGouMai (can buy) shows while the set can still be bought.
 		if(!test.intance.HaveBoughttthis(m_TaoZhuangInt))
 		{
 			m_KeGouMaiBtn.SetActive(false);

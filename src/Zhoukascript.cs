@@ -63,7 +63,7 @@ public class Zhoukascript:UIDialogBox {
 		if(value==4)
 		{
 			#if UNITY_ANDROID && !UNITY_EDITOR
-			AndroidAPP.intance.BuyThings_new((uint)1, 1,6, false);
+			AndroidAPP.intance.BuyThings_new(1, 1,6, false);
             #endif
                 
        

@@ -16,6 +16,12 @@ public class test : MonoBehaviour
 	public GameObject Tishiscreen;
 	public GameObject Tishiscreen_onekey;
 	public GameObject Loadingscreen;
+	public GameObject FHscreen;
+	public GameObject shopScreen;
+	public GameObject taozhuangScreen;
+	public GameObject mianfeizuanshiScreen;
+	public GameObject tilisetScreen;
+	public GameObject playerShow;
 
 	public string[] touxiangSpriteName;
 	public string[] randomusername;
@@ -47,6 +53,18 @@ public class test : MonoBehaviour
 	void Awake()
 	{
 		intance = this;
+	}
+
+	/// <summary>
+	/// A name taken on the profile (changenameT) goes to the server as it is kept; the flag clears
+	/// as the request leaves.
+	/// </summary>
+	void Update()
+	{
+		if (changenameT)
+		{
+			StartCoroutine(Updateuserinfo.dravanixUpdateName(username));
+		}
 	}
 
 	public void eventGo()
@@ -83,19 +101,46 @@ public class test : MonoBehaviour
 		return text;
 	}
 
+	/// <summary>
+	/// The first blocked word (GM.zikuList holds their hashes) found in the name; string.Empty when
+	/// there is none.
+	/// </summary>
 	public string FindPingbiFonts(string name)
 	{
-		throw new System.NotImplementedException();
+		for (int start = 0; start < name.Length; start++)
+		{
+			for (int length = 1; start + length <= name.Length; length++)
+			{
+				if (GM.intance.zikuList.Contains(Common_clamp.get_liner_hash(name.Substring(start, length), 0)))
+				{
+					return name.Substring(start, length);
+				}
+			}
+		}
+		return string.Empty;
 	}
 
+	/// <summary>
+	/// True while the pack can still be bought: some item of it is not owned yet.
+	/// </summary>
 	public bool HaveBoughttthis(int goodsId)
 	{
-		throw new System.NotImplementedException();
+		foreach (string itemId in GM.intance.goodsKey[goodsId].item_list.Split(','))
+		{
+			if (!Singleton<InventoryManager>.Instance.GetOwnedItems().ContainsKey(GM.intance.ItemGetKey[int.Parse(itemId)].Name))
+			{
+				return true;
+			}
+		}
+		return false;
 	}
 
+	/// <summary>
+	/// The level gate that asks for unlocklevelneed objectives is open from now on.
+	/// </summary>
 	public void UnlockLevelGate()
 	{
-		throw new System.NotImplementedException();
+		Singleton<InventoryManager>.Instance.SetotherData("LevelGate", unlocklevelneed);
 	}
 
 	/// <summary>
@@ -123,47 +168,85 @@ public class test : MonoBehaviour
 
 	public void askforinfo_(int userId)
 	{
-		throw new System.NotImplementedException();
+		StartCoroutine(Updateuserinfo.dravanixUserInfo(userId));
 	}
 
+	/// <summary>
+	/// Puts up the knight of the player show; it goes with the screen it shows over.
+	/// </summary>
 	public void copyRoot()
 	{
-		throw new System.NotImplementedException();
+		Singleton<UIManager>.Instance.SpawnPrefab(playerShow);
 	}
 
+	/// <summary>
+	/// Dresses the player show's knight: each slot (Head, Body, Weapon, Shield, Trail) shows its item.
+	/// </summary>
 	public void showPlayers(string head, string body, string weapon, string shield, string trail)
 	{
-		throw new System.NotImplementedException();
+		Transform knight = Singleton<UIManager>.Instance.SpawnPrefab(playerShow).transform;
+		string[] items = { head, body, weapon, shield, trail };
+		for (int i = 0; i < items.Length; i++)
+		{
+			knight.FindChild(((ItemDatabase.AttachPoint)i).ToString()).GetComponent<UISprite>().spriteName = items[i];
+		}
 	}
 
+	/// <summary>
+	/// The shop of coins and crystals, for a price the wallet of that currency cannot pay.
+	/// </summary>
 	public void showShop(int currencyId)
 	{
-		throw new System.NotImplementedException();
+		ShowScreen(shopScreen);
 	}
 
+	/// <summary>
+	/// The helpers to choose from for the level.
+	/// </summary>
 	public void showFHscreen()
 	{
-		throw new System.NotImplementedException();
+		Singleton<WindowManager>.Instance.ShowDialog(Singleton<UIManager>.Instance.SpawnPrefab(FHscreen).GetComponent<UIDialogBox>());
 	}
 
+	/// <summary>
+	/// The offer to buy stamina.
+	/// </summary>
 	public void showTilisetscreen()
 	{
-		throw new System.NotImplementedException();
+		ShowScreen(tilisetScreen);
 	}
 
+	/// <summary>
+	/// The suit packs.
+	/// </summary>
 	public void showtaozhuangScreen()
 	{
-		throw new System.NotImplementedException();
+		ShowScreen(taozhuangScreen);
 	}
 
+	/// <summary>
+	/// The free crystals.
+	/// </summary>
 	public void showMianfeizuanshiScreen()
 	{
-		throw new System.NotImplementedException();
+		ShowScreen(mianfeizuanshiScreen);
 	}
 
+	void ShowScreen(GameObject prefab)
+	{
+		Singleton<WindowManager>.Instance.ShowDialog(Singleton<UIManager>.Instance.SpawnPrefab(prefab).GetComponent<UIDialogBox>());
+	}
+
+	/// <summary>
+	/// Counts a label up from one number to the other in ten steps over half a second.
+	/// </summary>
 	public IEnumerator addcountforAni(int from, int to, UILabel label, int index)
 	{
-		throw new System.NotImplementedException();
+		for (int step = 1; step <= 10; step++)
+		{
+			yield return new WaitForSeconds(0.05f);
+			label.text = (from + (to - from) * step / 10).ToString();
+		}
 	}
 
 	public IEnumerator PlayeffAndOut()

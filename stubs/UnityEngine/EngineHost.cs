@@ -42,6 +42,7 @@ namespace UnityEngine
 		static List<Component> pendingAwake;
 		static string pendingLevel;
 		static bool inFrame;
+		static int sending;
 
 		/// <summary>Seconds of game time that one frame advances.</summary>
 		public static float FrameTime = 0.05f;
@@ -153,8 +154,14 @@ namespace UnityEngine
 		internal static void Send(GameObject go, string method, object value)
 		{
 			if (go.destroyed) return;
-			foreach (Component c in go.components.ToList())
-				if (c is MonoBehaviour && !c.destroyed) Call(c, method, value);
+			// A message is handled as within a frame: what it destroys goes at the frame's end.
+			sending++;
+			try
+			{
+				foreach (Component c in go.components.ToList())
+					if (c is MonoBehaviour && !c.destroyed) Call(c, method, value);
+			}
+			finally { sending--; }
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
@@ -204,7 +211,7 @@ namespace UnityEngine
 		internal static void Destroy(Object obj, float delay)
 		{
 			if (obj is null) return;
-			if (delay <= 0 && !inFrame) DestroyNow(obj);
+			if (delay <= 0 && !inFrame && sending == 0) DestroyNow(obj);
 			else doomed.Add((obj, Time.time + delay));
 		}
 
@@ -309,7 +316,7 @@ namespace UnityEngine
 				case Object o: return map.TryGetValue(o, out object mapped) ? mapped : o;
 				case Array a:
 					Array arr = (Array)a.Clone();
-					for (int i = 0; i < arr.Length; i++) arr.SetValue(CopyValue(arr.GetValue(i), map), i);
+					for (int i = 0; a.Rank == 1 && i < arr.Length; i++) arr.SetValue(CopyValue(arr.GetValue(i), map), i);
 					return arr;
 				case IList list when value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>):
 					IList copy = (IList)Activator.CreateInstance(value.GetType());

@@ -34,9 +34,14 @@ static class Net
 		{
 			new GameObject("Load1").AddComponent<Load1>();
 			new GameObject("GM").AddComponent<GM>();
-			new GameObject("test").AddComponent<test>().touxiangSpriteName = new[] { "head0", "head1", "head2" };
+			test tests = new GameObject("test").AddComponent<test>();
+			tests.touxiangSpriteName = new[] { "head0", "head1", "head2" };
+			tests.Tishiscreen = Screens.Confirm();
+			tests.Loadingscreen = EngineHost.Prefab(() => new GameObject("UI Loading"));
+			tests.playerShow = Screens.PlayerShow();
 			new GameObject("TimeManager").AddComponent<TimeManager>().tilishangxian = 3;
-			new GameObject("Register").AddComponent<Register>();
+			new GameObject("Register").AddComponent<Register>().Userinfo_ = tests.Tishiscreen;
+			new GameObject("ShowDialog").AddComponent<ShowDialogBoxButton_evdevan>();
 		});
 		Assert.True(EngineHost.RunUntil(() => Singleton<BackendInterface>.Instance.FirstSyncComplete));
 		return Singleton<BackendInterface>.Instance.GetUserID();
@@ -107,7 +112,7 @@ public class NetworkTests
 		Assert.Equal(0u, Net.Crystals);
 	}
 
-	[Fact(Skip = "Needs test.copyRoot, test.showPlayers and ShowDialogBoxButton_evdevan.ShowDialog, which dravanixUserInfo calls for a player with no equipment; and Net.Login's test object then needs its Loadingscreen and Tishiscreen prefabs")]
+	[Fact]
 	public void APlayerRenamesChangesIconAndIsLookedUpByAnother()
 	{
 		Net.NewServer();

@@ -1,0 +1,184 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>A level started through the start, and what the player sees of it.</summary>
+static class Play
+{
+	/// <summary>The game booted by the start to its main menu, then the level loaded with this objective picked.</summary>
+	public static void Start(string level, ObjectivesManager.ObjectiveType objective)
+	{
+		Boot();
+		Singleton<ObjectivesManager>.Instance.SelectedObjective = objective;
+		Singleton<GameProgression>.Instance.GoToLevel(level);
+		EngineHost.Frames(2);
+	}
+
+	public static void Boot()
+	{
+		Net.NewServer();
+		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
+		Environment.SetEnvironmentVariable("GAME_DEVICE_ID", "device-level");
+		EngineHost.Reset();
+		GM.isFirst = true;
+		GameStart.Boot();
+		Assert.True(GameStart.Settle());
+	}
+
+	public static void Tap(string path)
+	{
+		Assert.True(GameStart.Tap(path), path);
+		Assert.True(GameStart.Settle());
+	}
+
+	public static KnightMotion Knight { get { return GameObject.FindWithTag("Player").GetComponent<KnightMotion>(); } }
+	public static float X { get { return Knight.transform.position.x; } }
+
+	public static void RunTo(float x) { Assert.True(EngineHost.RunUntil(() => X >= x, 5), "knight at " + X); }
+
+	/// <summary>The active object named by the path's first name, and below it the rest of the path.</summary>
+	public static GameObject Find(string path)
+	{
+		string[] parts = path.Split(new[] { '/' }, 2);
+		GameObject top = GameObject.Find(parts[0]);
+		GameObject found = top == null || parts.Length == 1 ? top : top.transform.Find(parts[1])?.gameObject;
+		return found != null && found.activeInHierarchy ? found : null;
+	}
+	public static string Label(string path) { return Find(path).GetComponent<UILabel>().text; }
+	public static string Sprite(string path) { return Find(path).GetComponent<UISprite>().spriteName; }
+}
+
+public class LevelTests : IDisposable
+{
+	/// <summary>A save still on its way would meet the next test's new server.</summary>
+	public void Dispose()
+	{
+		System.Threading.SpinWait.SpinUntil(() => EngineHost.RequestsInFlight == 0, 5000);
+	}
+
+	[Fact]
+	public void ALevelIsPlayedThroughToItsResultsWhichAreKeptOnTheServer()
+	{
+		Play.Boot();
+		Play.Tap("Play Button");
+		Play.Tap("Next Level");
+		Play.Tap("UI Root Default (2D)(Clone)/UI Start Level(Clone)/levelstartaccept");
+		Assert.Equal("EasyBounce", Application.loadedLevelName);
+
+		Play.RunTo(11);
+		Assert.Equal("2/3", Play.Label("Collected"));
+		Assert.True(EngineHost.RunUntil(() => test.deadtimes == 1, 2));
+		EngineHost.Frames(12);
+		Assert.InRange(Play.X, 7, 8.5f);
+		Assert.True(Play.Knight.Grounded);
+
+		Play.RunTo(8.6f);
+		Level.Swipe(0, 80);
+		Assert.False(Play.Knight.Grounded);
+		Play.RunTo(17);
+		Level.Key("right");
+		Assert.Equal(KnightMotion.AttackType.Sword, Play.Knight.Attack);
+		Play.RunTo(21);
+		Assert.Null(GameObject.Find("Bat"));
+
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss Shot(Clone)") != null, 5));
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss Shot(Clone)").transform.position.x - Play.X < 4, 5));
+		Level.Swipe(-80, 0);
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss") == null, 3));
+		Assert.Equal(1, test.deadtimes);
+
+		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Results(Clone)/Grade") != null && Play.Sprite("UI Results(Clone)/Grade") != "", 20));
+		Assert.Equal("crest_flag_on", Play.Sprite("UI Results(Clone)/Objective"));
+		Assert.Equal("crest_coins_off", Play.Sprite("UI Results(Clone)/Coins Crest"));
+		Assert.Equal("2", Play.Label("UI Results(Clone)/Coins"));
+		Assert.Equal("gradeB", Play.Sprite("UI Results(Clone)/Grade"));
+
+		Assert.True(EngineHost.RunUntil(() => !Singleton<BackendInterface>.Instance.WaitingForSaveResult));
+		Net.Login("device-level");
+		Assert.Equal(2u, InventoryManager.Instance.GetWallet());
+		Assert.Equal(2u, InventoryManager.Instance.GetotherData("grade_EasyBounce"));
+		Assert.True(Singleton<ObjectivesManager>.Instance.IsObjectiveCompleted("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel));
+	}
+
+	[Fact]
+	public void TheTutorialLevelShowsItsPromptAndHandsOnTheMoveItTeaches()
+	{
+		Play.Start("Tutorial", ObjectivesManager.ObjectiveType.CompleteLevel);
+		Assert.Null(Play.Find("UI Base Game(Clone)/Buttons/Jump"));
+
+		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Base Game(Clone)/Tutorial") != null, 3));
+		Assert.Equal("向上滑动屏幕跳跃！", Play.Label("UI Base Game(Clone)/Tutorial/Prompt"));
+		Assert.True(GameFlowController.Instance.TutorialOn);
+		EngineHost.Frames(25);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.NotNull(Play.Find("UI Base Game(Clone)/Buttons/Jump"));
+
+		Level.Swipe(0, 80);
+		EngineHost.Frames(2);
+		Assert.Null(Play.Find("UI Base Game(Clone)/Tutorial"));
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(Play.Knight.Grounded);
+		Play.RunTo(15);
+		Assert.Equal(0, test.deadtimes);
+	}
+
+	[Fact]
+	public void ATournamentLevelEndsWithTheReviveOffer()
+	{
+		TournamentManager.indexadd = 1;
+		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.Tournament);
+		Assert.NotNull(GameObject.Find("Pinata(Clone)"));
+
+		Play.RunTo(11);
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("UI Tournament Continue Screen(Clone)") != null, 2));
+		EngineHost.Frames(20);
+		Assert.InRange(Play.X, 11, 11.5f);
+		Assert.Equal(0, test.deadtimes);
+	}
+
+	[Fact]
+	public void ADeathBeforeAnyCheckpointRestartsAtTheStartWithWhatWasTakenSinceBack()
+	{
+		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel);
+		Play.RunTo(6);
+		Assert.Equal("2/3", Play.Label("Collected"));
+
+		Singleton<GameFlowController>.Instance.KnightDied();
+		EngineHost.Frames(12);
+		Assert.Equal("0/3", Play.Label("Collected"));
+		Assert.InRange(Play.X, 0, 1);
+		Play.RunTo(6);
+		Assert.Equal("2/3", Play.Label("Collected"));
+	}
+
+	[Fact]
+	public void ALevelKeepsItsBestGradeAndObjectivesAreCountedByType()
+	{
+		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel);
+		Play.RunTo(6);
+		LevelEnd.instance.levelendshow();
+		test.deadtimes = 3;
+		LevelEnd.instance.levelendshow();
+		Assert.Equal((uint)InventoryManager.LevelGrade.A + 1, InventoryManager.Instance.GetotherData("grade_EasyBounce"));
+		Assert.Equal(4u, InventoryManager.Instance.GetWallet());
+
+		ObjectivesManager objectives = Singleton<ObjectivesManager>.Instance;
+		objectives.CompleteObjective("GoingUp", ObjectivesManager.ObjectiveType.RedCoins);
+		Assert.False(objectives.IsObjectiveCompleted("EasyBounce", ObjectivesManager.ObjectiveType.Coins));
+		Assert.Equal(0, objectives.CountTotalCompletedObjectivesByType(ObjectivesManager.ObjectiveType.Coins));
+		Assert.Equal(1, objectives.CountTotalCompletedObjectivesByType(ObjectivesManager.ObjectiveType.CompleteLevel));
+		Assert.Equal(2, objectives.ObjectivesComplete);
+	}
+
+	[Fact]
+	public void TheKeysAreThoseThePlayerMappedToTheMoves()
+	{
+		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel);
+		InventoryManager.Instance.SetControllerMapping(InventoryManager.ConfigurableKey.Jump, "space");
+		Level.Key("up");
+		Assert.True(Play.Knight.Grounded);
+		Level.Key("space");
+		Assert.False(Play.Knight.Grounded);
+	}
+}

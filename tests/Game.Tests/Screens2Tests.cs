@@ -1,0 +1,208 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Friends, mail, the tournament, the daily rewards and the week card, tapped through the start against the server stand-in.</summary>
+public class Screens2Tests
+{
+	const string UI = "UI Root Default (2D)(Clone)/";
+	const string Friends = UI + "UI Friends Screen(Clone)/";
+	const string Row = Friends + "Rows/UI Friends Screen friendsxinxi(Clone)/";
+
+	/// <summary>The game started on a device with fresh saved data, settled on the main menu.</summary>
+	static void Start(string device)
+	{
+		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
+		Environment.SetEnvironmentVariable("GAME_DEVICE_ID", device);
+		EngineHost.Reset();
+		GM.isFirst = true;
+		GameStart.Boot();
+		Assert.True(GameStart.Settle());
+	}
+
+	static string Tap(string path)
+	{
+		Assert.True(GameStart.Tap(path), path);
+		Assert.True(GameStart.Settle());
+		return GameStart.Screen().Replace("\r", "");
+	}
+
+	/// <summary>Another player, started without the screens, asks player a to be a friend.</summary>
+	static void Invite(string device, int a)
+	{
+		Net.Login(device);
+		GameObject button = new GameObject();
+		button.AddComponent<BoxCollider>();
+		Net.Run(Register.intance.DravanixFriend_invite_add(a, new GameObject().AddComponent<UILabel>(), new GameObject().AddComponent<UISprite>(), button));
+	}
+
+	static uint Coins { get { return InventoryManager.Instance.GetWallet(); } }
+
+	[Fact]
+	public void FriendsArePagedSearchedInvitedAcceptedSendStaminaAndHelpInALevel()
+	{
+		Net.NewServer();
+		Start("device-a");
+		Start("device-b");
+		Assert.Contains("None: 暂无", Tap("Friends Button"));
+		Assert.Contains("Name: 10001\n        Login: \n        Avatar [head0]\n        mButton [buttonGreen]\n          Label: 申请", Tap("Addfriends"));
+		Assert.Contains("mButton [buttonBlueGrey]\n          Label: 已申请", Tap(Row + "mButton"));
+		GameObject.Find(Friends + "Add Friend/Player ID").GetComponent<UILabel>().text = "10001";
+		Assert.Contains("UI Friends Screen friendsxinxiforsearch\n        Name: 10001", Tap("frsearch"));
+		for (int i = 0; i < 6; i++) Invite("device-c" + i, 10001);
+
+		Start("device-a");
+		string screen = Tap("Friends Button");
+		Assert.Contains("Page: 1/2", screen);
+		Assert.Equal(6, screen.Split("friendsxinxi(Clone)").Length - 1);
+		Assert.Contains("Name: 10002", screen);
+		screen = Tap("nextpageButton");
+		Assert.Contains("Page: 2/2", screen);
+		Assert.Equal(1, screen.Split("friendsxinxi(Clone)").Length - 1);
+		Assert.Contains("Name: 10002", Tap("uppageButton"));
+		Assert.Contains("Page: 1/1", Tap(Row + "Request/accepButton"));
+		Assert.DoesNotContain("Name: 10002", GameStart.Screen());
+		Assert.Contains("Name: 10002\n        Login: 在线", Tap("Friendslist").Replace("\r", ""));
+		screen = Tap(Row + "mButton");
+		Assert.DoesNotContain("mButton", screen);
+		Assert.Contains("Countdown: 59：5", screen);
+
+		Start("device-b");
+		Tap("Friends Button");
+		screen = Tap("Tilimail");
+		Assert.Contains("Name: 10001\n        Login: 剩余时间：2", screen);
+		Assert.Contains("Count: 今日接收体力：0/30", screen);
+		int stamina = TimeManager.tilizhi_PVE;
+		Assert.Contains("Count: 今日接收体力：1/30", Tap(Row + "mButton"));
+		Assert.Equal(stamina + 1, TimeManager.tilizhi_PVE);
+		Tap(Friends + "Close Button");
+
+		screen = Tap("xiezhuButton");
+		Assert.Contains("Assists Left: 今日可协助次数 3", screen);
+		Assert.Contains("Ach00 [buttonBrown]\n        Name: 10001", screen);
+		Assert.Contains("Ach00 [buttonYellow_on]", Tap("Ach00"));
+		Assert.Equal(10001, Player_assist.useridnow);
+		Assert.Equal(1 + 1, Player_assist.YN_fhnow);
+	}
+
+	[Fact]
+	public void NoticesAndRewardMailsAreListedAndReadForTheRewardOnceAndARequestMailIsDeleted()
+	{
+		Net.NewServer();
+		Start("device-a");
+		Invite("device-b", 10001);
+		Start("device-a");
+		Tap("Mail Button");
+		Assert.Contains("DragDropItem []\n        Title: 欢迎", Tap("Gonggao"));
+		string screen = Tap("DragDropItem");
+		Assert.Contains("UI Confirmation_sc(Clone)\n    Title: 公告\n    Description: 欢迎来到游戏！\n    AcceptButton", screen);
+		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
+		Assert.Contains("State: 未领取", Tap("Jiangli"));
+		screen = Tap("DragDropItem");
+		Assert.Contains("Coins: 1000\n      Arena Scores: 10\n      Crystals: 300", screen);
+		screen = Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu");
+		Assert.Contains("State: 已领取", screen);
+		Assert.Equal(1000u, Coins);
+		Assert.Equal(300u, InventoryManager.Instance.GetWalletZuan());
+		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
+		Tap(UI + "UI Gonggao Screen(Clone)/Close Button");
+
+		Assert.Contains("Name: 10002", Tap("Friends Button"));
+		Assert.Contains("None: 暂无", Tap(Row + "Request/accepunButton"));
+		Start("device-a");
+		Assert.Contains("None: 暂无", Tap("Friends Button"));
+		Assert.Contains("State: 已领取", Tap("Mail Button") + Tap("Jiangli"));
+	}
+
+	[Fact]
+	public void TheTournamentShowsTheRankingTheRulesAndTheLastRunAndSellsStamina()
+	{
+		Net.NewServer();
+		Start("device-b");
+		Start("device-a");
+		TournamentManager.indexadd = 0;
+		InventoryManager.Instance.SetotherData("TutorialState", 7);
+		string screen = Tap("Tournament Button");
+		Assert.Equal("Tournament", Application.loadedLevelName);
+		Assert.Contains("Light2 [ui_anniu02]\n      Stamina Time:     max\n      Stamina: 3/3", screen);
+		Assert.Contains("Record\n        Stages: 0\n        Score: 0", screen);
+
+		screen = Tap("Button - Info_paihang");
+		Assert.Contains("Ach00 [UI_PlayerInfo_Frame]\n        Rank: \n        Name: 10001\n        Stages: 0  关\n        Score: 0\n        Frame [UI_Heroes_Frame_01]", screen);
+		Assert.Contains("Ach01 [UI_PlayerInfo_Frame]\n        Rank: \n        Name: 10002", screen);
+		Assert.Contains("Rank: 2\n    Name: 10002\n    Stages: 0关", screen);
+		Tap(UI + "UI Tournament Screen paihangbang(Clone)/Close Button");
+		screen = Tap("Rules Button");
+		Assert.Contains("Rank: 当前排名：第2名\n    Best Rank: 历史未上榜", screen);
+		Assert.Contains("My Reward0: 26\n    My Reward1: 13000\n    My Reward2: 1300", screen);
+		Assert.Contains("hguizetext10\n      Rank: 第10名\n      Crystals: 10\n      Coins: 5000\n      Arena Scores: 500", screen);
+		Tap(UI + "UI Tournament Rules(Clone)/Close Button");
+
+		TimeManager.tilizhi = 0;
+		Assert.True(GameStart.Settle());
+		screen = Tap("Fresh");
+		Assert.Contains("Description: 花费2000\n    Title: 补充挑战次数", screen);
+		Assert.Contains("Stamina: 3/3", Tap("AcceptButtonTili"));
+		Assert.Equal(3, TimeManager.tilizhi);
+
+		TournamentManager.indexadd = 4;
+		Singleton<TournamentManager>.Instance.QuitTournament();
+		Assert.True(GameStart.Settle());
+		Assert.Contains("Record\n        Stages: 4\n        Score: 200", GameStart.Screen().Replace("\r", ""));
+	}
+
+	[Fact]
+	public void TheDailySignInTheAchievementsAndTheDailyTasksPayTheirRewardsOnce()
+	{
+		Net.NewServer();
+		Start("device-a");
+		string screen = Tap("Daily Button");
+		Assert.Contains("rewarddaily1\n      coinnumber: 1000\n      BG [buttonGreen]", screen);
+		screen = Tap("rewarddailyButton");
+		Assert.Contains("rewarddaily1\n      coinnumber: 1000\n      Icon1\n      BG [buttonSliced]", screen);
+		Assert.Contains("Text: 今日签到奖励：1000金币", screen);
+		Assert.Equal(1000u, Coins);
+		Tap(UI + "UI Daily Reward(Clone)/Close Button");
+
+		screen = Tap("Tasks Button");
+		Assert.Contains("Description: 第一次进入游戏\n        State: 领取", screen);
+		Assert.Contains("Description: 拥有5件装备\n        State: 未完成", screen);
+		Assert.DoesNotContain("今日登录游戏", screen);
+		Assert.Contains("Description: 恭喜您获得如下奖励！！！\n    Rewards\n      Coins: 2000", Tap(UI + "UI Task Screen(Clone)/Rows/DragDropItem1"));
+		Assert.Contains("Description: 第一次进入游戏\n        State: 已领取", Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu"));
+		Assert.Equal(3000u, Coins);
+		Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu");
+		Assert.Contains("Description: 已经领取过了", GameStart.Screen());
+		Assert.Equal(3000u, Coins);
+		Tap(UI + "UI Confirmation_sc_test(Clone)/AcceptButton");
+		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
+
+		Assert.Contains("Description: 今日登录游戏\n        State: 领取", Tap("Dailyjiangli"));
+		Tap(UI + "UI Task Screen(Clone)/Rows/DragDropItem1");
+		Assert.Contains("Description: 今日登录游戏\n        State: 已领取", Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu"));
+		Assert.Equal(4000u, Coins);
+	}
+
+	[Fact]
+	public void TheWeekCardPaysItsDailyRewardOnlyAfterAPurchaseTheSdkReports()
+	{
+		Net.NewServer();
+		Start("device-a");
+		Tap("Week Card Button");
+		Assert.Contains("Days: \n", Tap(UI + "UI Week Card(Clone)/Buy"));
+		Assert.Equal(0u, Coins);
+
+		AndroidAPP.intance.BuyThingCallBack("1,1");
+		Assert.True(GameStart.Settle());
+		string screen = GameStart.Screen().Replace("\r", "");
+		Assert.Contains("Description: 周卡购买成功！", screen);
+		Assert.Contains("Get [button3]\n      Text [Getrevord]\n    Days: 剩余天数：7天", screen);
+		Tap(UI + "UI Confirmation(Clone)/AcceptButton");
+		screen = Tap(UI + "UI Week Card(Clone)/Get");
+		Assert.Contains("Description: 周卡奖励领取成功！", screen);
+		Assert.Contains("Get [button4]\n      Text [Getedrevord]\n    Days: 剩余天数：6天", screen);
+		Assert.Equal(100000u, Coins);
+		Assert.Equal(2u, InventoryManager.Instance.GetotherData("isbuy_zhouka"));
+	}
+}

@@ -25,7 +25,7 @@ public static class GameStart
 		EngineHost.LoadLevel("Bootstrap");
 	}
 
-	/// <summary>Runs frames until ten in a row change neither the scene nor the screen and no request is in flight; false if that takes longer than the timeout.</summary>
+	/// <summary>Runs frames until ten in a row change neither the scene nor the screen, with no request in flight and no tween playing; false if that takes longer than the timeout.</summary>
 	public static bool Settle(double timeoutSeconds = 10)
 	{
 		DateTime end = DateTime.UtcNow.AddSeconds(timeoutSeconds);
@@ -35,11 +35,18 @@ public static class GameStart
 			if (DateTime.UtcNow > end) return false;
 			EngineHost.Frame();
 			string now = Application.loadedLevelName + "\n" + Screen();
-			still = now == last && EngineHost.RequestsInFlight == 0 ? still + 1 : 0;
+			still = now == last && EngineHost.RequestsInFlight == 0 && !Tweening() ? still + 1 : 0;
 			last = now;
 			Thread.Sleep(1);
 		}
 		return true;
+	}
+
+	static bool Tweening()
+	{
+		foreach (UITweener tween in UnityEngine.Object.FindObjectsOfType(typeof(UITweener)))
+			if (tween.enabled) return true;
+		return false;
 	}
 
 	/// <summary>The active objects under each UI root, indented by depth: "name: label text", "name [sprite]".</summary>

@@ -238,6 +238,7 @@ public static class Screens
 		ready.loadingMask = Make.Obj("Mask", ready);
 		ready.loadingAnimation = Make.Obj("Loading", ready);
 		ready.slideOffTween = ready.gameObject.AddComponent<TweenPosition>();
+		ready.slideOffTween.onFinished.Add(new EventDelegate(ready, "HideComplete"));
 		ready.hidePlay = ready.playButton.AddComponent<TweenPosition>();
 		ready.hideLoadingMask = ready.loadingMask.AddComponent<TweenPosition>();
 		RavenEntry raven = Make.Add<RavenEntry>("Raven", ready);

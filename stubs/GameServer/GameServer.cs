@@ -67,8 +67,12 @@ public class GameServer
 					try { lock (players) reply = Answer(Serializer.Deserialize<A8_CMD>(new MemoryStream(body.ToArray()))); }
 					catch (Exception e) { Console.Error.WriteLine(e); context.Response.StatusCode = 400; reply = new byte[0]; }
 				}
-				context.Response.OutputStream.Write(reply, 0, reply.Length);
-				context.Response.Close();
+				try
+				{
+					context.Response.OutputStream.Write(reply, 0, reply.Length);
+					context.Response.Close();
+				}
+				catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException) { return; }
 			}
 		}) { IsBackground = true }.Start();
 	}

@@ -322,6 +322,14 @@ namespace UnityEngine
 					IList copy = (IList)Activator.CreateInstance(value.GetType());
 					foreach (object item in list) copy.Add(CopyValue(item, map));
 					return copy;
+				case string _: return value;
+				case object plain when plain.GetType().IsClass && plain.GetType().IsSerializable && !(plain is Delegate) && plain.GetType().Assembly != typeof(object).Assembly:
+					if (map.TryGetValue(plain, out object done)) return done;
+					object twin = map[plain] = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(plain.GetType());
+					for (Type t = plain.GetType(); t != null; t = t.BaseType)
+						foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+							if (!f.IsNotSerialized) f.SetValue(twin, CopyValue(f.GetValue(plain), map));
+					return twin;
 				default: return value;
 			}
 		}

@@ -77,6 +77,7 @@ public class TweenPosition : UITweener
 }
 
 // Calls a parameterless method of any visibility, by name, on a behaviour.
+[System.Serializable]
 public class EventDelegate
 {
     readonly MonoBehaviour target;

@@ -92,8 +92,7 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 5f, nearClipPlane = 0.3f, fieldOfView = 60f;
-		public bool orthographic;
+		public float orthographicSize = 5f, nearClipPlane = 0.3f;
 		public static Camera main { get { return GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>(); } }
 		/// <summary>Screen pixels to world units, as an orthographic camera that looks along +z maps them.</summary>
 		public Vector3 ScreenToWorldPoint(Vector3 p)
@@ -116,7 +115,7 @@ namespace UnityEngine
 		public void Stop() { isPlaying = false; }
 	}
 	public class AnimationState { public string name; public float time, speed = 1f, normalizedTime; public AnimationClip clip; }
-	public class AnimationEvent { public string stringParameter; public float floatParameter; public int intParameter; }
+	public class AnimationEvent { public string stringParameter; }
 
 	/// <summary>Keeps which clip plays and for how long; a clip that is not looped stops after its length.</summary>
 	public class Animation : Behaviour

@@ -23,12 +23,8 @@ namespace UnityEngine
 		internal float until = -1f;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
 	public sealed class ExecuteInEditMode : Attribute { }
 	public sealed class SerializeField : Attribute { }
-	public sealed class HideInInspector : Attribute { }
-	public sealed class RequireComponent : Attribute { public RequireComponent(Type type) { } }
-	public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
 
 	/// <summary>The engine's part, driven by the start or a test: scenes, frames and the objects alive.</summary>
 	public static class EngineHost
@@ -36,7 +32,7 @@ namespace UnityEngine
 		static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
-		static readonly List<(MonoBehaviour owner, string method, float at, float repeat)> invokes = new List<(MonoBehaviour, string, float, float)>();
+		static readonly List<(MonoBehaviour owner, string method, float at)> invokes = new List<(MonoBehaviour, string, float)>();
 		static readonly List<(Object obj, float at)> doomed = new List<(Object, float)>();
 		static readonly Dictionary<(Type, string), MethodInfo[]> methods = new Dictionary<(Type, string), MethodInfo[]>();
 		static List<Component> pendingAwake;
@@ -199,14 +195,7 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner, IEnumerator routine)
-		{
-			foreach (Coroutine co in coroutines.Where(c => c.owner == (object)owner && (routine == null || c.routine == routine))) co.done = true;
-		}
-
-		internal static void Invoke(MonoBehaviour owner, string method, float delay, float repeat) { invokes.Add((owner, method, Time.time + delay, repeat)); }
-		internal static void CancelInvoke(MonoBehaviour owner, string method) { invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method)); }
-		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Any(i => i.owner == (object)owner && i.method == method); }
+		internal static void Invoke(MonoBehaviour owner, string method, float delay) { invokes.Add((owner, method, Time.time + delay)); }
 
 		internal static void Destroy(Object obj, float delay)
 		{
@@ -360,7 +349,6 @@ namespace UnityEngine
 				foreach (var inv in invokes.Where(i => i.at <= Time.time).ToList())
 				{
 					invokes.Remove(inv);
-					if (inv.repeat >= 0) invokes.Add((inv.owner, inv.method, inv.at + Math.Max(inv.repeat, FrameTime), inv.repeat));
 					if (!inv.owner.destroyed) Call(inv.owner, inv.method);
 				}
 				foreach (Coroutine co in coroutines.ToList())

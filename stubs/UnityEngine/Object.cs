@@ -27,7 +27,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) { EngineHost.Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float delay) { EngineHost.Destroy(obj, delay); }
-		public static void DestroyImmediate(Object obj) { EngineHost.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object obj)
 		{
 			GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
@@ -216,7 +215,6 @@ namespace UnityEngine
 				if (go != null && go.activeInHierarchy && go.awoken) EngineHost.Call(this, value ? "OnEnable" : "OnDisable");
 			}
 		}
-		public bool isActiveAndEnabled { get { return isEnabled && go.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -225,15 +223,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine(string method) { return EngineHost.Call(this, method) as Coroutine; }
-		public void StopCoroutine(IEnumerator routine) { EngineHost.StopCoroutines(this, routine); }
-		public void StopCoroutine(Coroutine routine) { EngineHost.StopCoroutines(this, routine?.routine); }
-		public void StopAllCoroutines() { EngineHost.StopCoroutines(this, null); }
-		public void Invoke(string method, float time) { EngineHost.Invoke(this, method, time, -1f); }
-		public void InvokeRepeating(string method, float time, float repeatRate) { EngineHost.Invoke(this, method, time, repeatRate); }
-		public void CancelInvoke() { EngineHost.CancelInvoke(this, null); }
-		public void CancelInvoke(string method) { EngineHost.CancelInvoke(this, method); }
-		public bool IsInvoking(string method) { return EngineHost.IsInvoking(this, method); }
-		public static void print(object message) { Debug.Log(message); }
+		public void Invoke(string method, float time) { EngineHost.Invoke(this, method, time); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -295,7 +285,6 @@ namespace UnityEngine
 			set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 lossyScale { get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
@@ -307,7 +296,6 @@ namespace UnityEngine
 			Vector3 s = lossyScale, local = Quaternion.Inverse(rotation) * (p - position);
 			return new Vector3(s.x == 0 ? 0 : local.x / s.x, s.y == 0 ? 0 : local.y / s.y, s.z == 0 ? 0 : local.z / s.z);
 		}
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 		public void Translate(Vector3 delta) { Translate(delta, Space.Self); }
 		public void Translate(Vector3 delta, Space relativeTo) { position += relativeTo == Space.Self ? rotation * delta : delta; }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }

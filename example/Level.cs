@@ -1,7 +1,8 @@
 // The builders of the level scenes, as a level scene holds its objects: the Game Root (HUD, checkpoints,
 // swipes), the camera, the knight, and the level root with four track segments (floor and trigger
 // each) and what lies on them. EasyBounce has coins, a checkpoint, spikes, an enemy, a coin up high,
-// the boss and the end; Tutorial teaches the jump before the spikes. x runs along the track, the floor's
+// the boss and the end; Tutorial teaches the jump before the spikes; a tournament stage has a
+// pinata, a checkpoint, spikes and the end. x runs along the track, the floor's
 // top is at y 0. The player's swipes and keys are delivered as the engine hands them on.
 using UnityEngine;
 
@@ -9,10 +10,14 @@ public static class Level
 {
 	static GameObject hud, shot, revive, results, coin, sparkle, pool, pinata;
 
+	/// <summary>The tournament's stage scenes, as TournamentManager.levels names them.</summary>
+	public static readonly string[] Stages = { "Tournament1", "Tournament2", "Tournament3" };
+
 	public static void Register()
 	{
 		EngineHost.RegisterScene("EasyBounce", EasyBounce);
 		EngineHost.RegisterScene("Tutorial", Tutorial);
+		foreach (string stage in Stages) EngineHost.RegisterScene(stage, Stage);
 	}
 
 	/// <summary>A line of the start's input that is a swipe ("swipe dx dy", in pixels) or a key ("key right"); false for any other line.</summary>
@@ -88,6 +93,15 @@ public static class Level
 		jump.minimumDisplayTime = 0.5f;
 		jump.cameraRollInDistance = 2;
 		Box<BoxCollider>("Spikes", level, 9, 0.5f, false).tag = "Hazard";
+		Box<LevelEnd>("End", level, 16, 0.5f, true);
+	}
+
+	public static void Stage()
+	{
+		Transform level = Track(true);
+		Coin(level, 4, 0.5f).AddComponent<DisableInTournamentMode>();
+		Box<LevelCheckpoint>("Checkpoint", level, 8, 0.5f, true);
+		Box<BoxCollider>("Spikes", level, 12, 0.5f, false).tag = "Hazard";
 		Box<LevelEnd>("End", level, 16, 0.5f, true);
 	}
 
@@ -257,13 +271,15 @@ public static class Level
 		return shot.gameObject;
 	}
 
-	/// <summary>The tournament's offer to revive, over the level.</summary>
+	/// <summary>The tournament's offer to revive for crystals, over the level, or to end the run.</summary>
 	static GameObject ReviveOffer()
 	{
-		UIDialogBox box = Make.Add<UIDialogBox>("UI Tournament Continue Screen");
+		TournamentContinueDialog box = Make.Add<TournamentContinueDialog>("UI Tournament Continue Screen");
 		box.gameObject.AddComponent<UIPanel>();
-		box.gameObject.AddComponent<TournamentContinueDialog>();
-		Make.Obj("AcceptButtontmd", box).AddComponent<BoxCollider>();
+		Make.Add<UIbutton_sc>("AcceptButtontmd", box);
+		UIDialogBoxButton end = Make.Add<UIDialogBoxButton>("EndTournament", box);
+		end.dialogBox = box;
+		end.action = UIDialogBoxButton.Action.Cancel;
 		return box.gameObject;
 	}
 

@@ -7,7 +7,7 @@ using UnityEngine;
 
 static class Social
 {
-	static GameObject friends, friendRow, helpers, helperRow, itemBox, mail, mailRow, tips, tasks, taskRow, daily, confirm, ranking, rankRow, rules, stamina;
+	static GameObject friends, friendRow, helpers, helperRow, itemBox, mail, mailRow, tips, tasks, taskRow, daily, confirm, ranking, rankRow, rules, stamina, tutorial;
 
 	/// <summary>What the managers of Startup need for these screens.</summary>
 	public static void Startup(Component managers)
@@ -21,6 +21,8 @@ static class Social
 		sounds.cancelSFX = Sound("Cancel", sounds);
 		UIManager ui = managers.GetComponentInChildren<UIManager>();
 		if (ui.confirmBoxPrefab == null) ui.confirmBoxPrefab = Make.Prefab(ref confirm, Confirm);
+		Make.Add<TournamentManager>("TournamentManager", managers).levels = Level.Stages;
+		managers.GetComponentInChildren<TutorialGameObject>().m_Tutorial_Tournament2 = Make.Prefab(ref tutorial, () => Make.Obj("UI Tutorial Tournament2"));
 	}
 
 	/// <summary>The main menu's buttons to these screens.</summary>
@@ -34,7 +36,7 @@ static class Social
 		Button("Tournament Button", menu).AddComponent<GoToLevelButton>().namedLevel = GoToLevelButton.NamedLevel.Tournament;
 	}
 
-	/// <summary>The Tournament scene: the player's stamina, the last run's record and the buttons to the ranking, rules and stamina offer.</summary>
+	/// <summary>The Tournament scene: the player's stamina, the last run's record, the button that starts a run and the buttons to the ranking, rules and stamina offer.</summary>
 	public static void Tournament()
 	{
 		UIRoot root = Make.Add<UIRoot>("UI Root (2D)");
@@ -48,6 +50,7 @@ static class Social
 		screen.Touxiang = Sprite("Avatar", screen);
 		screen.Touxiangframe = Sprite("Frame", screen);
 		screen.playbutton = Button("Play Button", screen);
+		screen.playbutton.AddComponent<UIbutton_sc>();
 		screen.Fresh = Opens("Fresh", screen, Make.Prefab(ref stamina, Stamina));
 		Opens("Button - Info_paihang", screen, Make.Prefab(ref ranking, Ranking)).AddComponent<UIbutton_sc>();
 		Opens("Rules Button", screen, Make.Prefab(ref rules, Rules));

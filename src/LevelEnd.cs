@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The end of a level. The knight reaching it stops there and the run is scored: the objectives met
 /// and the best grade are kept for the level, the coins go to the wallet (all of it saved and sent
-/// with the player's state), and the results screen comes up.
+/// with the player's state), and the results screen comes up; in a tournament run the next stage
+/// loads instead.
 /// </summary>
 public class LevelEnd : MonoBehaviour
 {
@@ -35,7 +36,14 @@ public class LevelEnd : MonoBehaviour
 		if (other.CompareTag("Player"))
 		{
 			other.GetComponent<KnightMotion>().Freeze();
-			levelendshow();
+			if (Singleton<TournamentManager>.Instance.TournamentActive)
+			{
+				Singleton<TournamentManager>.Instance.NextStage();
+			}
+			else
+			{
+				levelendshow();
+			}
 		}
 	}
 

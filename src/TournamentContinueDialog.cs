@@ -1,14 +1,16 @@
 using UnityEngine;
 
 /// <summary>
-/// The offer to continue a tournament run after a fall, on the offer's dialog.
+/// The offer to continue a tournament run after a fall: accepted, the knight goes on from the last
+/// checkpoint; declined, the run ends with its record.
 /// </summary>
-public class TournamentContinueDialog : MonoBehaviour
+public class TournamentContinueDialog : UIDialogBox
 {
 	public static TournamentContinueDialog intance;
 
-	void Awake()
+	public override void Awake()
 	{
+		base.Awake();
 		intance = this;
 	}
 
@@ -19,6 +21,17 @@ public class TournamentContinueDialog : MonoBehaviour
 	public void TutorialAccept()
 	{
 		Singleton<TournamentManager>.Instance.costToContinue *= 2;
-		GetComponent<UIDialogBox>().Accept(0);
+		Accept(0);
+	}
+
+	protected override void CloseWithValue(int value)
+	{
+		Singleton<GameProgression>.Instance.ResetLevel(false);
+	}
+
+	public override void Cancel()
+	{
+		base.Cancel();
+		Singleton<TournamentManager>.Instance.QuitTournament();
 	}
 }

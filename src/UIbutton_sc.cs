@@ -321,6 +321,9 @@ public class UIbutton_sc : MonoBehaviour {
 		case "Button - Info_paihang":
 			StartCoroutine(Jingjichang.dravanixRank());
 			break;
+		case "Play Button":
+			Singleton<TournamentManager>.Instance.StartTournament();
+			break;
 		case "xiezhuButton":
 			StartCoroutine(Player_assist.vigossplayer_assist());
 			break;

@@ -249,8 +249,15 @@ public class test : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// A revive potion: its effect plays for a moment, then one potion is used and the revive
+	/// dialog closes, which puts the knight back at its checkpoint (UITournamenttili.OnDisable).
+	/// </summary>
 	public IEnumerator PlayeffAndOut()
 	{
-		throw new System.NotImplementedException();
+		yield return new WaitForSeconds(0.5f);
+		TimeManager.intance.Fuhuocishu--;
+		resetnowT = true;
+		UIDialogBoxButton_changeName.intance.Closethescreen();
 	}
 }

@@ -26,6 +26,15 @@ static class Play
 		Assert.True(GameStart.Settle());
 	}
 
+	/// <summary>The game booted to its main menu, the tournament screen opened and a run started on its first stage.</summary>
+	public static void Tournament()
+	{
+		Boot();
+		InventoryManager.Instance.SetotherData("TutorialState", 7);
+		Tap("Tournament Button");
+		Tap("Play Button");
+	}
+
 	public static void Tap(string path)
 	{
 		Assert.True(GameStart.Tap(path), path);
@@ -126,8 +135,9 @@ public class LevelTests : IDisposable
 	[Fact]
 	public void ATournamentLevelEndsWithTheReviveOffer()
 	{
-		TournamentManager.indexadd = 1;
-		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.Tournament);
+		Play.Tournament();
+		Assert.Equal("Tournament1", Application.loadedLevelName);
+		Assert.Equal(2, TimeManager.tilizhi);
 		Assert.NotNull(GameObject.Find("Pinata(Clone)"));
 
 		Play.RunTo(11);
@@ -135,6 +145,29 @@ public class LevelTests : IDisposable
 		EngineHost.Frames(20);
 		Assert.InRange(Play.X, 11, 11.5f);
 		Assert.Equal(0, test.deadtimes);
+	}
+
+	[Fact]
+	public void TheRevivePaidInCrystalsPutsTheKnightBackAndTheRunGoesOnToItsRecord()
+	{
+		Play.Tournament();
+		InventoryManager.Instance.Addcoin(1, 30, "test");
+		Play.RunTo(11);
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("AcceptButtontmd") != null, 2));
+		GameStart.Tap("AcceptButtontmd");
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("AcceptButtontmd") == null, 5));
+		Assert.Equal(20u, Net.Crystals);
+		Assert.InRange(Play.X, 7, 8.5f);
+
+		Play.RunTo(8.6f);
+		Level.Swipe(0, 80);
+		Assert.True(EngineHost.RunUntil(() => Application.loadedLevelName == "Tournament2", 10));
+		Assert.True(GameStart.Settle());
+		Assert.Equal(50, Singleton<TrackObjectives>.Instance.Total);
+		Singleton<GameFlowController>.Instance.KnightDied();
+		Play.Tap("EndTournament");
+		Assert.Equal("Tournament", Application.loadedLevelName);
+		Assert.Contains("Record\n        Stages: 2\n        Score: 100", GameStart.Screen().Replace("\r", ""));
 	}
 
 	[Fact]

@@ -28,4 +28,11 @@ static class Make
 	{
 		target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
 	}
+
+	public static UILabel Label(string name, Component parent, string text = "")
+	{
+		UILabel label = Add<UILabel>(name, parent);
+		label.text = text;
+		return label;
+	}
 }

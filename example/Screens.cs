@@ -2,6 +2,7 @@
 // and of the prefabs that the managers, the main menu and these screens spawn.
 using System.Linq;
 using UnityEngine;
+using static Make;
 
 public static class Screens
 {
@@ -99,13 +100,6 @@ public static class Screens
 		button.action = value < 0 ? UIDialogBoxButton.Action.Cancel : UIDialogBoxButton.Action.Accept;
 		button.acceptValue = value;
 		return button.gameObject;
-	}
-
-	static UILabel Label(string name, Component parent, string text = "")
-	{
-		UILabel label = Make.Add<UILabel>(name, parent);
-		label.text = text;
-		return label;
 	}
 
 	static void Opens(GameObject button, GameObject dialog)

@@ -4,6 +4,7 @@
 // joins it: its UIDialogBoxButton accepts a hidden UIShowDialogBox, which spawns and shows the screen.
 using System.Linq;
 using UnityEngine;
+using static Make;
 
 static class Social
 {
@@ -374,13 +375,6 @@ static class Social
 	}
 
 	static GameObject Button(string name, GameObject parent) { return Button(name, parent.transform); }
-
-	static UILabel Label(string name, Component parent, string text = "")
-	{
-		UILabel label = Make.Add<UILabel>(name, parent);
-		label.text = text;
-		return label;
-	}
 
 	static UISprite Sprite(string name, Component parent) { return Make.Add<UISprite>(name, parent); }
 

@@ -235,10 +235,16 @@ public class Register : MonoBehaviour
 	void RecordReward (int id)
 	{
 		GM.Reward reward = GM.intance.rewarddiction [id];
-		Singleton<InventoryManager>.Instance.Addcoin (3, reward.gold, "成就奖励");
-		Singleton<InventoryManager>.Instance.Addcoin (1, reward.zuanshi, "成就奖励");
-		Singleton<InventoryManager>.Instance.Addcoin (2, reward.jifen, "成就奖励");
+		Credit (reward.gold, reward.zuanshi, reward.jifen, "成就奖励");
 		UIbutton_xinxisc.intance.vigosswaitachievement (id);
+	}
+
+	/// <summary>Coins, crystals and arena points to the wallet.</summary>
+	void Credit (int coins, int crystals, int scores, string reason)
+	{
+		Singleton<InventoryManager>.Instance.Addcoin (3, coins, reason);
+		Singleton<InventoryManager>.Instance.Addcoin (1, crystals, reason);
+		Singleton<InventoryManager>.Instance.Addcoin (2, scores, reason);
 	}
 
 	/// <summary>
@@ -253,9 +259,7 @@ public class Register : MonoBehaviour
 		MailRead_a_Parameters MailRead_a = null;
 		if (Reply (getData, CmdId.MailRead + 1, ref MailRead_a)) {
 			islingqu [mail_id] = true;
-			Singleton<InventoryManager>.Instance.Addcoin (3, (int)MailRead_a.mail_reward.coins, "邮件奖励");
-			Singleton<InventoryManager>.Instance.Addcoin (1, (int)MailRead_a.mail_reward.crystals, "邮件奖励");
-			Singleton<InventoryManager>.Instance.Addcoin (2, (int)MailRead_a.mail_reward.arena_scores, "邮件奖励");
+			Credit ((int)MailRead_a.mail_reward.coins, (int)MailRead_a.mail_reward.crystals, (int)MailRead_a.mail_reward.arena_scores, "邮件奖励");
 		}
 	}
 

@@ -20,7 +20,7 @@ public static class Level
 		foreach (string stage in Stages) EngineHost.RegisterScene(stage, Stage);
 	}
 
-	/// <summary>A line of the start's input that is a swipe ("swipe dx dy", in pixels) or a key ("key right"); false for any other line.</summary>
+	/// <summary>A line of the start's input that is a swipe ("swipe dx dy", in pixels) or a key by its full name ("key right", "key joystick button 3"); false for any other line.</summary>
 	public static bool Deliver(string line)
 	{
 		string[] words = line.Split(' ');
@@ -28,9 +28,9 @@ public static class Level
 		{
 			Swipe(float.Parse(words[1]), float.Parse(words[2]));
 		}
-		else if (words[0] == "key" && words.Length == 2)
+		else if (words[0] == "key" && words.Length >= 2)
 		{
-			Key(words[1]);
+			Key(line.Substring(4).Trim());
 		}
 		else
 		{
@@ -276,8 +276,8 @@ public static class Level
 	{
 		TournamentContinueDialog box = Make.Add<TournamentContinueDialog>("UI Tournament Continue Screen");
 		box.gameObject.AddComponent<UIPanel>();
-		Make.Add<UIbutton_sc>("AcceptButtontmd", box);
-		UIDialogBoxButton end = Make.Add<UIDialogBoxButton>("EndTournament", box);
+		Make.Button<UIbutton_sc>("AcceptButtontmd", box);
+		UIDialogBoxButton end = Make.Button<UIDialogBoxButton>("EndTournament", box);
 		end.dialogBox = box;
 		end.action = UIDialogBoxButton.Action.Cancel;
 		return box.gameObject;

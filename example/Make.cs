@@ -24,6 +24,14 @@ static class Make
 		return cache != null ? cache : cache = EngineHost.Prefab(build);
 	}
 
+	/// <summary>A component on a new object with a collider, which the UI camera needs to send it taps.</summary>
+	public static T Button<T>(string name, Component parent = null) where T : Component
+	{
+		T button = Add<T>(name, parent);
+		button.gameObject.AddComponent<BoxCollider>();
+		return button;
+	}
+
 	public static void Field(object target, string name, object value)
 	{
 		target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);

@@ -21,6 +21,8 @@ public static class Screens
 	{
 		test tests = managers.GetComponentInChildren<test>();
 		tests.touxiangSpriteName = Enumerable.Range(0, 11).Select(i => "head" + i).ToArray();
+		tests.randomusernameXing = new[] { "赵", "钱", "孙", "李" };
+		tests.randomusername = new[] { "小龙", "飞云", "长风" };
 		tests.shopScreen = Make.Prefab(ref shop, Shop);
 		tests.taozhuangScreen = Make.Prefab(ref suits, Suits);
 		tests.tilisetScreen = Make.Prefab(ref stamina, Stamina);
@@ -44,20 +46,21 @@ public static class Screens
 	/// <summary>The main menu's buttons.</summary>
 	public static void Menu(UIMainMenu menu)
 	{
+		menu.playLabel.transform.parent.gameObject.AddComponent<BoxCollider>();
 		menu.playLabel.transform.parent.gameObject.AddComponent<GoToLevelButton>().namedLevel = GoToLevelButton.NamedLevel.LevelSelect;
-		Make.Add<GoToLevelButton>("Store Button", menu).namedLevel = GoToLevelButton.NamedLevel.Store;
-		Make.Add<GoToLevelButton>("Profile Button", menu).namedLevel = GoToLevelButton.NamedLevel.Playershow;
+		Make.Button<GoToLevelButton>("Store Button", menu).namedLevel = GoToLevelButton.NamedLevel.Store;
+		Make.Button<GoToLevelButton>("Profile Button", menu).namedLevel = GoToLevelButton.NamedLevel.Playershow;
 		Opens(menu.unlockBox, Make.Prefab(ref unlock, Unlock));
 		Opens(Make.Obj("More Button", menu), Make.Prefab(ref more, More));
 		Opens(Make.Obj("Shop Button", menu), Make.Prefab(ref shop, Shop));
 		Opens(Make.Obj("Week Card Button", menu), Make.Prefab(ref weekCard, WeekCard));
-		Make.Add<GooglePlaySignInButton>("Sign In Button", menu);
-		Make.Add<QuitButton>("Quit Button", menu);
+		Make.Button<GooglePlaySignInButton>("Sign In Button", menu);
+		Make.Button<QuitButton>("Quit Button", menu);
 	}
 
 	static void LevelSelect()
 	{
-		Make.Add<GoToNextLevelButton>("Next Level", Make.Obj("Level Select Root", Root()).transform);
+		Make.Button<GoToNextLevelButton>("Next Level", Make.Obj("Level Select Root", Root()).transform);
 	}
 
 	/// <summary>The store's screen comes in as a copy of its prefab; the knight beside it wears what is equipped.</summary>
@@ -69,7 +72,7 @@ public static class Screens
 
 	static void Playershow()
 	{
-		GameObject back = Make.Obj("Back Arrow", Root());
+		GameObject back = Make.Button<BoxCollider>("Back Arrow", Root()).gameObject;
 		back.AddComponent<GoToPreviousLevelButton>();
 		back.AddComponent<UIbutton_sc>();
 		Opens(Make.Obj("Info Button", back.transform.parent), Make.Prefab(ref profile, Profile));
@@ -95,7 +98,7 @@ public static class Screens
 	/// <summary>A button that accepts the dialog with the value, or cancels it for a value below 0.</summary>
 	static GameObject Button(string name, UIDialogBox box, int value, Component parent = null)
 	{
-		UIDialogBoxButton button = Make.Add<UIDialogBoxButton>(name, parent ?? box);
+		UIDialogBoxButton button = Make.Button<UIDialogBoxButton>(name, parent ?? box);
 		button.dialogBox = box;
 		button.action = value < 0 ? UIDialogBoxButton.Action.Cancel : UIDialogBoxButton.Action.Accept;
 		button.acceptValue = value;
@@ -104,6 +107,7 @@ public static class Screens
 
 	static void Opens(GameObject button, GameObject dialog)
 	{
+		if (button.GetComponent<Collider>() == null) button.AddComponent<BoxCollider>();
 		button.AddComponent<ShowDialogBoxButton_evdevan>().dialogPrefab = dialog;
 	}
 
@@ -180,9 +184,12 @@ public static class Screens
 		UIfriendxinxiBox box = Dialog<UIfriendxinxiBox>("UI Rename");
 		box.username = Label("Name", box);
 		box.usernameInput = box.username.gameObject.AddComponent<UIInput>();
-		UIDialogBoxButton_changeName accept = Make.Add<UIDialogBoxButton_changeName>("backbuttontest", box);
+		UIDialogBoxButton_changeName accept = Make.Button<UIDialogBoxButton_changeName>("backbuttontest", box);
 		accept.dialogBox = box;
 		accept.gameObject.AddComponent<UIDialogBoxButton_changeName_quan>().content = "昵称修改成功！";
+		accept.gameObject.AddComponent<UIbutton_sc>();
+		Make.Button<UIbutton_sc>("nameInfoRanm", box);
+		Button("cancelbutton", box, -1).AddComponent<UIbutton_sc>();
 		return box.gameObject;
 	}
 
@@ -194,7 +201,7 @@ public static class Screens
 		for (int i = 0; i < box.touxiangback.Length; i++)
 		{
 			box.touxiangback[i] = Make.Add<UISprite>("Icon" + (i + 1), box);
-			Make.Add<UIbutton_sc>("changetoubutton", box.touxiangback[i]).UIBname = UIbutton_sc.UIbutton_scname.b1 + i;
+			Make.Button<UIbutton_sc>("changetoubutton", box.touxiangback[i]).UIBname = UIbutton_sc.UIbutton_scname.b1 + i;
 		}
 		return box.gameObject;
 	}
@@ -218,7 +225,7 @@ public static class Screens
 			crest.selectedIcon = Make.Obj("Selected", crest);
 			return crest;
 		}).ToArray();
-		Make.Add<UIbutton_sc>("levelstartaccept", screen);
+		Make.Button<UIbutton_sc>("levelstartaccept", screen);
 		Button("levelstartcancel", screen, -1);
 		return screen.gameObject;
 	}
@@ -335,14 +342,14 @@ public static class Screens
 		Toggle<ToggleMusicButton>("Music", more);
 		Toggle<ToggleSFXButton>("Sound", more);
 		Toggle<ToggleHardcoreModeButton>("Hardcore", more);
-		Make.Add<GoToWebLink>("Web Link", more).url = "http://www.example.com/";
+		Make.Button<GoToWebLink>("Web Link", more).url = "http://www.example.com/";
 		Button("Close", more, -1);
 		return more.gameObject;
 	}
 
 	static void Toggle<T>(string name, Component parent) where T : ToggleButton
 	{
-		T toggle = Make.Add<T>(name, parent);
+		T toggle = Make.Button<T>(name, parent);
 		toggle.sprite = toggle.gameObject.AddComponent<UISprite>();
 		toggle.label = Label("Label", toggle);
 		toggle.spriteOnName = "toggleOn";
@@ -373,7 +380,7 @@ public static class Screens
 		setup.confirmSFX = setup.conflictSFX = Sound(setup.gameObject);
 		foreach (InventoryManager.ConfigurableKey key in System.Enum.GetValues(typeof(InventoryManager.ConfigurableKey)))
 		{
-			ControllerKeySetupButton button = Make.Add<ControllerKeySetupButton>(key.ToString(), setup);
+			ControllerKeySetupButton button = Make.Button<ControllerKeySetupButton>(key.ToString(), setup);
 			button.dialog = setup;
 			button.key = key;
 			button.label = Label("Label", button);
@@ -396,8 +403,8 @@ public static class Screens
 		manager.costLabel = Label("Cost", manager);
 		manager.GradeTexture = Make.Add<UISprite>("Grade", manager);
 		manager.equippedObj = Make.Obj("Equipped", manager);
-		manager.buyButton = Make.Add<ArmoryBuyButton>("BUY", manager);
-		manager.equipButton = Make.Add<ArmoryEquipButton>("EQUIP", manager);
+		manager.buyButton = Make.Button<ArmoryBuyButton>("BUY", manager);
+		manager.equipButton = Make.Button<ArmoryEquipButton>("EQUIP", manager);
 		manager.equipButton.gameObject.SetActive(false);
 		manager.equipArmorSFX = manager.equipWeaponSFX = Sound(manager.gameObject);
 		manager.GetMoreNotesPrefab = Make.Prefab(ref moreCoins, () => GetMore("UI Get More Coins", "金币不足，去买些金币吗？"));
@@ -416,14 +423,14 @@ public static class Screens
 		panel.UISpriteInsert = Make.Add<UISprite>("Insert", manager);
 		panel.UISpriteInsert1 = Make.Add<UISprite>("Insert1", manager);
 		panel.UISpriteInsert2 = Make.Add<UISprite>("Insert2", manager);
-		Make.Add<UIbutton_sc>("TaozhuangButton", manager);
-		Make.Add<GoToPreviousLevelButton_liu>("Back Arrow", manager);
+		Make.Button<UIbutton_sc>("TaozhuangButton", manager);
+		Make.Button<GoToPreviousLevelButton_liu>("Back Arrow", manager);
 		return manager.gameObject;
 	}
 
 	static GameObject ArmoryItem()
 	{
-		ArmoryObject entry = Make.Add<ArmoryObject>("Armory Item");
+		ArmoryObject entry = Make.Button<ArmoryObject>("Armory Item");
 		entry.icon = Make.Add<UISprite>("Icon", entry);
 		entry.gameObject.AddComponent<ArmoryFilter>().slotIcon = Make.Add<UISprite>("Slot", entry);
 		entry.gameObject.AddComponent<ScrollingPanelContents>();
@@ -448,8 +455,7 @@ public static class Screens
 		strengthen.levelLabel = Label("Level", box);
 		strengthen.costLabel = Label("Cost", box);
 		strengthen.effect = Make.Obj("Effect", box);
-		strengthen.qianghuabutton = Make.Add<UIbutton_sc>("Quanghuabutton", box).gameObject;
-		strengthen.qianghuabutton.AddComponent<BoxCollider>();
+		strengthen.qianghuabutton = Make.Button<UIbutton_sc>("Quanghuabutton", box).gameObject;
 		Button("Cancel Button", box, -1).AddComponent<UIbutton_sc>();
 		return box.gameObject;
 	}

@@ -76,6 +76,7 @@ static class Social
 		screen.FrameForground = Make.Obj("Frame", screen);
 		screen.AddfrObj = Make.Obj("Add Friend", screen);
 		screen.playerID = Label("Player ID", screen.AddfrObj.transform);
+		screen.playerID.gameObject.AddComponent<UIInput>();
 		Button("frsearch", screen.AddfrObj.transform).AddComponent<UIbutton_sc>();
 		Button("refresh_tonet", screen.AddfrObj.transform).AddComponent<UIbutton_sc>();
 		screen.errorinput = Label("Error", screen.AddfrObj.transform);

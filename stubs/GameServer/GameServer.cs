@@ -141,6 +141,7 @@ public class GameServer
 			return 0;
 		case CmdId.UpdateName:
 			byte[] name = Read<UpdateName_r_Parameters>(cmd).nickname;
+			if (name == null || name.Length == 0) return CmdId.EmptyName;
 			if (players.Exists(p => p != me && p.info.nickname != null && Encoding.UTF8.GetString(p.info.nickname) == Encoding.UTF8.GetString(name))) return CmdId.NameInUse;
 			info.nickname = name;
 			reply = new UpdateName_a_Parameters { nickname = name };

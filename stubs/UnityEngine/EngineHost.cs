@@ -385,6 +385,7 @@ namespace UnityEngine
 			objects.Clear(); coroutines.Clear(); invokes.Clear(); doomed.Clear(); scenes.Clear();
 			pendingLevel = null; pendingAwake = null; LoadedLevel = ""; FrameCount = 0;
 			Time.Reset();
+			Application.Quitting = false;
 			PlayerPrefs.Reload();
 		}
 	}

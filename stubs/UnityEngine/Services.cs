@@ -17,7 +17,7 @@ namespace UnityEngine
 		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
 		public static string loadedLevelName { get { return EngineHost.LoadedLevel; } }
 		public static void LoadLevel(string name) { EngineHost.LoadLevel(name); }
-		public static bool Quitting { get; private set; }
+		public static bool Quitting { get; internal set; }
 		public static void Quit() { Quitting = true; }
 		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 	}

@@ -42,11 +42,14 @@ public class Screens1Tests
 		Assert.Contains("Name: 10001", screen);
 		Assert.Contains("Weapon [weapon_sword]", screen);
 		Tap(UI + "UI PlayerInfo(Clone)/buttontest");
-		UILabel name = GameObject.Find(UI + "UI Rename(Clone)/Name").GetComponent<UILabel>();
-		name.text = "我是管理员";
+		Assert.True(GameStart.Type(UI + "UI Rename(Clone)/Name", ""));
+		Assert.Contains("Description: 名字不能为空", Tap(UI + "UI Rename(Clone)/backbuttontest"));
+		Tap(UI + "UI Confirmation_sc_test(Clone)/AcceptButton");
+		Tap(UI + "UI PlayerInfo(Clone)/buttontest");
+		Assert.True(GameStart.Type(UI + "UI Rename(Clone)/Name", "我是管理员"));
 		Assert.Contains("Description: 名字中含有屏蔽字：管理员", Tap(UI + "UI Rename(Clone)/backbuttontest"));
 		Tap(UI + "UI Confirmation_sc_test(Clone)/AcceptButton");
-		name.text = "Knight";
+		Assert.True(GameStart.Type(UI + "UI Rename(Clone)/Name", "Knight"));
 		screen = Tap(UI + "UI Rename(Clone)/backbuttontest");
 		Assert.Contains("Description: 昵称修改成功！", screen);
 		Assert.Contains("Name: Knight", screen);

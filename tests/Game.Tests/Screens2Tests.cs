@@ -48,7 +48,7 @@ public class Screens2Tests
 		Assert.Contains("None: 暂无", Tap("Friends Button"));
 		Assert.Contains("Name: 10001\n        Login: \n        Avatar [head0]\n        mButton [buttonGreen]\n          Label: 申请", Tap("Addfriends"));
 		Assert.Contains("mButton [buttonBlueGrey]\n          Label: 已申请", Tap(Row + "mButton"));
-		GameObject.Find(Friends + "Add Friend/Player ID").GetComponent<UILabel>().text = "10001";
+		Assert.True(GameStart.Type(Friends + "Add Friend/Player ID", "10001"));
 		Assert.Contains("UI Friends Screen friendsxinxiforsearch\n        Name: 10001", Tap("frsearch"));
 		for (int i = 0; i < 6; i++) Invite("device-c" + i, 10001);
 

@@ -44,6 +44,29 @@ public class StartTests
 	}
 
 	[Fact]
+	public void TheStartTakesKeysByTheirFullNameTapsOnlyWhereACollidersTakesThemAndEndsWhenTheGameQuits()
+	{
+		Net.NewServer();
+		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
+		EngineHost.Reset();
+		GM.isFirst = true;
+		const string UI = "UI Root Default (2D)(Clone)/", keys = UI + "UI Controller Setup(Clone)/";
+		string[] lines = { "Daily Button", "rewarddailyButton", "rewarddailyButton", UI + "UI Daily Reward(Clone)/Close Button",
+			"More Button", UI + "UI More(Clone)/Controller", keys + "Jump", "key joystick button 3", keys + "Close", UI + "UI More(Clone)/Close",
+			"Quit Button", UI + "UI Confirmation(Clone)/AcceptButton", "Profile Button" };
+		StringWriter output = new StringWriter();
+		GameStart.Run(new StringReader(string.Join("\n", lines)), output);
+
+		string[] screens = output.ToString().Replace("\r", "").Split("\n> ");
+		Assert.Contains("Text: 今日签到奖励：1000金币", screens[2]);
+		Assert.StartsWith("rewarddailyButton\n(nothing active is named rewarddailyButton)", screens[3]);
+		Assert.Contains("Jump [buttonBrown]\n      Label: joystick button 3", screens[8]);
+		Assert.Equal("joystick button 3", InventoryManager.Instance.GetControllerMapping(InventoryManager.ConfigurableKey.Jump));
+		Assert.Equal(13, screens.Length);
+		Assert.True(Application.Quitting);
+	}
+
+	[Fact]
 	public void WithoutTheServerTheMenuShowsANetworkTipThatATapCloses()
 	{
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory().FullName);

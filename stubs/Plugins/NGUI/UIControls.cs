@@ -1,11 +1,18 @@
-// Stand-in for the NGUI UI kit: the input field, panel and scroll bar, holding only their values.
+// Stand-in for the NGUI UI kit: the input field (showing its text in its label), panel and scroll bar, holding only their values.
 
 using System;
 using UnityEngine;
 
 public class UIInput : MonoBehaviour
 {
-    public string value { get; set; } = "";
+    string text = "";
+
+    // What is typed shows in the label that the input edits (the one on its object).
+    public string value
+    {
+        get { return text; }
+        set { text = value; UILabel label = GetComponent<UILabel>(); if (label != null) label.text = value; }
+    }
 }
 
 public class UIPanel : MonoBehaviour

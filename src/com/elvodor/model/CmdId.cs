@@ -43,6 +43,7 @@ namespace com.elvodor.model
 		public const uint NameInUse = 4;
 		public const uint NotFound = 5;
 		public const uint AlreadyDone = 6;
+		public const uint EmptyName = 7;
 
 		public const uint MailNotice = 1;
 		public const uint MailReward = 2;

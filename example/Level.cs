@@ -239,6 +239,7 @@ public static class Level
 		buttons.shieldButtonRoot = Button("Shield", buttons);
 		buttons.downButtonRoot = Button("Down", buttons);
 		buttons.oneKeyButtonRoot = Button("OneKey", buttons);
+		Button("OneKeyOk", buttons.oneKeyButtonRoot.transform).AddComponent<UIbutton_sc>();
 		manager.buttons = buttons;
 		manager.tutorial = Make.Add<HUDTutorial>("Tutorial", manager);
 		manager.tutorial.promptLabel = Make.Add<UILabel>("Prompt", manager.tutorial);

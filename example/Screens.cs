@@ -7,7 +7,7 @@ using static Make;
 public static class Screens
 {
 	static GameObject confirm, locked, playerShow, profile, rename, icons, levelStart, levelReady, stamina, shop, suits, weekCard,
-		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins;
+		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins, oneKey, tutorial4_2, tooFewTries;
 
 	public static void Register()
 	{
@@ -27,6 +27,7 @@ public static class Screens
 		tests.taozhuangScreen = Make.Prefab(ref suits, Suits);
 		tests.tilisetScreen = Make.Prefab(ref stamina, Stamina);
 		tests.playerShow = PlayerShow();
+		tests.Tishiscreen_onekey = Make.Prefab(ref oneKey, OneKey);
 		managers.GetComponentInChildren<Register>().Userinfo_ = Make.Prefab(ref profile, Profile);
 		UIManager ui = managers.GetComponentInChildren<UIManager>();
 		ui.confirmBoxPrefab = Confirm();
@@ -37,7 +38,10 @@ public static class Screens
 			Item("body_tunic", ItemDatabase.AttachPoint.Body), Item("weapon_sword", ItemDatabase.AttachPoint.Weapon), Item("shield_wood", ItemDatabase.AttachPoint.Shield),
 			Item("trail_dust", ItemDatabase.AttachPoint.Trail), Item("weapon_butterflyNet", ItemDatabase.AttachPoint.Weapon) };
 		Make.Add<RavenDatabase>("RavenDatabase", managers).ravens = new[] { new RavenDatabase.RavenInfo { text = "举盾可以挡住飞来的东西。", levelIndex = 1 } };
-		Make.Add<TutorialGameObject>("TutorialGameObject", managers).m_Tutorial_WeiJieSuo = Make.Prefab(ref locked, Locked);
+		TutorialGameObject guide = Make.Add<TutorialGameObject>("TutorialGameObject", managers);
+		guide.m_Tutorial_WeiJieSuo = Make.Prefab(ref locked, Locked);
+		guide.m_Tutorial_4_2 = Make.Prefab(ref tutorial4_2, () => Make.Obj("UI Tutorial 4_2"));
+		guide.m_CiShuBuZu = Make.Prefab(ref tooFewTries, () => Make.Obj("UI Tutorial CiShuBuZu"));
 		Make.Add<PurchaseManager>("PurchaseManager", managers).skus = Enumerable.Range(3, 10)
 			.Select(i => new PurchaseManager.SKU { skuType = (PurchaseManager.SKUType)i, identifier = "sku" + i }).ToArray();
 		Make.Add<AndroidAPP>("AndroidAPP", managers);
@@ -60,7 +64,9 @@ public static class Screens
 
 	static void LevelSelect()
 	{
-		Make.Button<GoToNextLevelButton>("Next Level", Make.Obj("Level Select Root", Root()).transform);
+		Transform root = Make.Obj("Level Select Root", Root()).transform;
+		Make.Button<GoToNextLevelButton>("Next Level", root);
+		Make.Button<GoToLevelButton>("Back Button", root).namedLevel = GoToLevelButton.NamedLevel.Title;
 	}
 
 	/// <summary>The store's screen comes in as a copy of its prefab; the knight beside it wears what is equipped.</summary>
@@ -145,6 +151,20 @@ public static class Screens
 				Make.Add<UISprite>(slot.ToString(), show.transform);
 			return show;
 		});
+	}
+
+	/// <summary>test.Tishiscreen_onekey: the one-key buy asked for with too few crystals; its accept buys all the same, and the server refuses.</summary>
+	static GameObject OneKey()
+	{
+		UIConfirmationBox_onekey box = Dialog<UIConfirmationBox_onekey>("UI Confirmation_onekey");
+		box.descriptionLabel = Label("Description", box);
+		box.title = Make.Obj("Title", box);
+		box.titleLabel = Label("Label", box.title.transform);
+		box.acceptButton1 = Button("AcceptButton_onekey", box, 0);
+		box.acceptLabel = Label("Label", box.acceptButton1.transform);
+		box.acceptButton2 = Button("CancelButton", box, 1);
+		box.accept2Label = Label("Label", box.acceptButton2.transform);
+		return box.gameObject;
 	}
 
 	/// <summary>TutorialGameObject.m_Tutorial_WeiJieSuo: a screen not open yet.</summary>
@@ -424,7 +444,7 @@ public static class Screens
 		panel.UISpriteInsert1 = Make.Add<UISprite>("Insert1", manager);
 		panel.UISpriteInsert2 = Make.Add<UISprite>("Insert2", manager);
 		Make.Button<UIbutton_sc>("TaozhuangButton", manager);
-		Make.Button<GoToPreviousLevelButton_liu>("Back Arrow", manager);
+		Make.Button<GoToPreviousLevelButton_liu>("Back Arrow1", manager).gameObject.AddComponent<UIbutton_sc>();
 		return manager.gameObject;
 	}
 

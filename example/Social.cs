@@ -214,6 +214,7 @@ static class Social
 	{
 		Rewardtemset row = Make.Add<Rewardtemset>("DragDropItem1");
 		row.gameObject.AddComponent<BoxCollider>();
+		row.gameObject.AddComponent<UIbutton_sc>();
 		row.gameObject.AddComponent<UIbutton_xinxisc>().prefabtishi = Make.Prefab(ref tips, Tips);
 		Label("Description", row);
 		Label("State", row);

@@ -30,6 +30,9 @@ public class GameFlowController : Singleton<GameFlowController>
 	public void KnightDied()
 	{
 		GameObject.FindWithTag("Player").GetComponent<KnightMotion>().Freeze();
+		// The guide's step after a death: the one-key button shows.
+		if (Singleton<InventoryManager>.Instance.GetotherData("NowTutorialState") == Common_clamp.get_liner_hash("Tutorial_Die_2-1"))
+			HUDButtonParams.instance.oneKeyButtonRoot.SetActive(true);
 		if (Singleton<TrackObjectives>.Instance.selectedObjective == ObjectivesManager.ObjectiveType.Tournament)
 		{
 			GameObject offer = Singleton<UIManager>.Instance.SpawnPrefab(reviveOfferPrefab);

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The tutorial's popups, spawned over the screen when the tutorial calls for them.
+/// The new-player guide: its steps, moved on by EventManager.OnChangeTurorialState, and its popups,
+/// spawned over the screen when the tutorial calls for them.
 /// </summary>
 public class TutorialGameObject : Singleton<TutorialGameObject>
 {
@@ -12,6 +13,51 @@ public class TutorialGameObject : Singleton<TutorialGameObject>
 	public GameObject m_Tutorial_WeiJieSuo;
 
 	public bool m_IsTutorialOn;
+
+	/// <summary>
+	/// The new-player guide's steps, in the order of their stages (the first number of a name); the
+	/// last, of stage 7, is the tournament's tutorial revive. NowTutorialState holds the hash of the
+	/// step pending (0 before the first), TutorialState its stage, past 7 once the guide is done.
+	/// </summary>
+	static readonly string[] steps = { "Tutorial_2-1-2", "Tutorial_2-1-4", "Tutorial_Die_2-1", "Tutorial_3-2-5", "Tutorial_4-1-2", "Tutorial_5-1-2", "Tutorial_7" };
+
+	void OnEnable()
+	{
+		EventManager.OnChangeTurorialState += NextStep;
+	}
+
+	void OnDisable()
+	{
+		EventManager.OnChangeTurorialState -= NextStep;
+	}
+
+	void Update()
+	{
+		m_IsTutorialOn = Singleton<InventoryManager>.Instance.GetotherData("TutorialState") <= 7;
+	}
+
+	/// <summary>
+	/// A step done: the next one is pending, or the guide is over after the last.
+	/// </summary>
+	void NextStep()
+	{
+		InventoryManager inventory = Singleton<InventoryManager>.Instance;
+		if (inventory.GetotherData("TutorialState") > 7)
+			return;
+		uint now = inventory.GetotherData("NowTutorialState");
+		int next = System.Array.FindIndex(steps, step => Common_clamp.get_liner_hash(step, 0) == now) + 1;
+		if (next == steps.Length)
+		{
+			inventory.SetotherData("NowTutorialState", 0);
+			inventory.SetotherData("TutorialState", 8);
+		}
+		else
+		{
+			inventory.SetotherData("NowTutorialState", Common_clamp.get_liner_hash(steps[next], 0));
+			inventory.SetotherData("TutorialState", steps[next][steps[next].IndexOfAny("0123456789".ToCharArray())] - '0');
+		}
+		m_IsTutorialOn = next < steps.Length;
+	}
 
 	/// <summary>
 	/// The level being played.

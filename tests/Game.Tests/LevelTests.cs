@@ -30,7 +30,7 @@ static class Play
 	public static void Tournament()
 	{
 		Boot();
-		InventoryManager.Instance.SetotherData("TutorialState", 7);
+		InventoryManager.Instance.SetotherData("TutorialState", 8);
 		Tap("Tournament Button");
 		Tap("Play Button");
 	}

@@ -135,7 +135,7 @@ public class Screens1Tests
 		Assert.True(test.intance.HaveBoughttthis(12));
 		Tap(UI + "UI Taozhuang(Clone)/Close");
 
-		Tap("Back Arrow");
+		Tap("Back Arrow1");
 		Assert.Equal("Title", Application.loadedLevelName);
 		Assert.Contains("Weapon [weapon_butterflyNet]", Tap("Profile Button"));
 	}

@@ -7,7 +7,7 @@ using static Make;
 public static class Screens
 {
 	static GameObject confirm, locked, playerShow, profile, rename, icons, levelStart, levelReady, stamina, shop, suits, weekCard,
-		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins;
+		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins, moreCrystals, frames;
 
 	public static void Register()
 	{
@@ -35,7 +35,7 @@ public static class Screens
 		managers.GetComponentInChildren<GameProgression>().levels = new[] { "EasyBounce" };
 		Make.Add<ItemDatabase>("ItemDatabase", managers).itemList = new[] { Item("helm_feathered", ItemDatabase.AttachPoint.Head),
 			Item("body_tunic", ItemDatabase.AttachPoint.Body), Item("weapon_sword", ItemDatabase.AttachPoint.Weapon), Item("shield_wood", ItemDatabase.AttachPoint.Shield),
-			Item("trail_dust", ItemDatabase.AttachPoint.Trail), Item("weapon_butterflyNet", ItemDatabase.AttachPoint.Weapon) };
+			Item("trail_dust", ItemDatabase.AttachPoint.Trail), Item("weapon_butterflyNet", ItemDatabase.AttachPoint.Weapon), Item("shield_pacifism", ItemDatabase.AttachPoint.Shield) };
 		Make.Add<RavenDatabase>("RavenDatabase", managers).ravens = new[] { new RavenDatabase.RavenInfo { text = "举盾可以挡住飞来的东西。", levelIndex = 1 } };
 		Make.Add<TutorialGameObject>("TutorialGameObject", managers).m_Tutorial_WeiJieSuo = Make.Prefab(ref locked, Locked);
 		Make.Add<PurchaseManager>("PurchaseManager", managers).skus = Enumerable.Range(3, 10)
@@ -76,6 +76,8 @@ public static class Screens
 		back.AddComponent<GoToPreviousLevelButton>();
 		back.AddComponent<UIbutton_sc>();
 		Opens(Make.Obj("Info Button", back.transform.parent), Make.Prefab(ref profile, Profile));
+		Make.Add<playershowmanager>("playershowmanager", back.transform.parent).camerashow = Make.Obj("Knight Camera", back.transform.parent);
+		Make.Button<UIbgMask>("UIbgMask", back.transform.parent).gameObject.AddComponent<UISprite>();
 	}
 
 	static Transform Root()
@@ -166,7 +168,7 @@ public static class Screens
 		info.playerID = Label("ID", info);
 		info.paiming = Label("Rank", info);
 		info.paiminggao = Label("Best Rank", info);
-		string[] buttons = { "buttontest", "Icon Button", "Frame Button", "Add Friend" };
+		string[] buttons = { "buttontest", "Icon Button", "Frame Button", "buttonsq" };
 		for (int i = 0; i < buttons.Length; i++)
 		{
 			info.buttonobj[i] = Make.Obj(buttons[i], info);
@@ -176,6 +178,9 @@ public static class Screens
 		info.buttonobj[0].AddComponent<UIbutton_sc>();
 		Opens(info.buttonobj[0], Make.Prefab(ref rename, Rename));
 		Opens(info.buttonobj[1], Make.Prefab(ref icons, Icons));
+		Opens(info.buttonobj[2], Make.Prefab(ref frames, Frames));
+		info.buttonobj[3].AddComponent<UIbutton_sc>();
+		Label("Label", info.buttonobj[3].transform, "加为好友");
 		return info.gameObject;
 	}
 
@@ -196,12 +201,29 @@ public static class Screens
 	/// <summary>The avatars to choose from; the one chosen is highlighted.</summary>
 	static GameObject Icons()
 	{
-		UIfriendxinxiBox1 box = Dialog<UIfriendxinxiBox1>("UI Confirmation_sc");
+		UIfriendxinxiBox1 box = Dialog<UIfriendxinxiBox1>("UI Icons");
 		box.gameObject.AddComponent<UIDialogBoxButton_evdevan>().dialogBox = box;
 		for (int i = 0; i < box.touxiangback.Length; i++)
 		{
 			box.touxiangback[i] = Make.Add<UISprite>("Icon" + (i + 1), box);
 			Make.Button<UIbutton_sc>("changetoubutton", box.touxiangback[i]).UIBname = UIbutton_sc.UIbutton_scname.b1 + i;
+		}
+		return box.gameObject;
+	}
+
+	/// <summary>The avatar's frames; the second is locked until the achievement reward37 passes 100.</summary>
+	static GameObject Frames()
+	{
+		UIfriendxinxiBox2 box = Dialog<UIfriendxinxiBox2>("UI Confirmation_sc");
+		box.invoved2 = Make.Obj("Frame2", box);
+		box.invoved2.SetActive(false);
+		box.locked2 = Make.Add<UISprite>("Frame2 Locked", box).gameObject;
+		for (int i = 0; i < box.frameblack.Length; i++)
+		{
+			Transform frame = i == 1 ? box.invoved2.transform : Make.Obj("Frame" + (i + 1), box).transform;
+			box.touxiangback[i] = Make.Add<UISprite>("Frame", frame);
+			box.frameblack[i] = Make.Add<UISprite>("Chosen", frame);
+			Make.Button<UIbutton_sc>("changetoubutton", frame).UIBname = UIbutton_sc.UIbutton_scname.f1 + i;
 		}
 		return box.gameObject;
 	}
@@ -408,6 +430,8 @@ public static class Screens
 		manager.equipButton.gameObject.SetActive(false);
 		manager.equipArmorSFX = manager.equipWeaponSFX = Sound(manager.gameObject);
 		manager.GetMoreNotesPrefab = Make.Prefab(ref moreCoins, () => GetMore("UI Get More Coins", "金币不足，去买些金币吗？"));
+		manager.GetMorezuanshiPrefab = Make.Prefab(ref moreCrystals, () => GetMore("UI Get More Crystals", "钻石不足，去买些钻石吗？"));
+		manager.confirmationPrefab = Confirm();
 		manager.defaultHeadItem = "helm_feathered";
 		manager.defaultBodyItem = "body_tunic";
 		manager.defaultSwordItem = "weapon_sword";

@@ -109,6 +109,7 @@ static class Social
 		Button("accepButton", row.buttonAcobj.transform).AddComponent<UIbutton_sc>();
 		Button("accepunButton", row.buttonAcobj.transform).AddComponent<UIbutton_sc>();
 		row.buttonAcobj.SetActive(false);
+		Button("PLAYERSHOW", row).AddComponent<UIbutton_sc>();
 		return row;
 	}
 
@@ -139,6 +140,7 @@ static class Social
 		row.background.spriteName = "buttonBrown";
 		row.frname = Label("Name", row);
 		row.icon = Sprite("Avatar", row);
+		Button("PLAYERSHOW", row).AddComponent<UIbutton_sc>();
 		row.dialogboxObj = Make.Prefab(ref itemBox, ItemBox);
 		return row.gameObject;
 	}

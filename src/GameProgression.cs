@@ -67,11 +67,13 @@ public class GameProgression : Singleton<GameProgression>
 	}
 
 	/// <summary>
-	/// The player's own knight in the equipment the server holds, with the profile.
+	/// The player's own knight in the equipment the server holds, with the profile, read as the
+	/// player's own (as the ranking's PLAYERSHOWOWN reads it).
 	/// </summary>
 	public void GoToPlayershow()
 	{
 		GoToLevel("Playershow");
+		test.intance.takePlayershowownT1 = true;
 		StartCoroutine(Updateuserinfo.dravanixUserInfo((int)Singleton<BackendInterface>.Instance.GetUserID()));
 	}
 

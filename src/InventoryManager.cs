@@ -267,7 +267,7 @@ public class InventoryManager : Singleton<InventoryManager>
 		}
 		if (!data.owned_items.ContainsKey(item))
 		{
-			data.owned_items[item] = false;
+			SetEquipped(item, false);
 		}
 		Pay(currency, -(long)cost, item);
 		return true;
@@ -284,8 +284,15 @@ public class InventoryManager : Singleton<InventoryManager>
 		return data.owned_items.TryGetValue(item, out equipped) && equipped;
 	}
 
+	/// <summary>
+	/// An item owned from now on is at its first level, which the strengthening goes on from.
+	/// </summary>
 	public void SetEquipped(string item, bool equipped)
 	{
+		if (!data.owned_items.ContainsKey(item))
+		{
+			data.achievement_status[item + "itemlevel"] = 1;
+		}
 		data.owned_items[item] = equipped;
 		Changed();
 	}

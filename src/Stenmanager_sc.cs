@@ -42,7 +42,8 @@ public class Stenmanager_sc : MonoBehaviour
 	}
 
 	/// <summary>
-	/// False at the item's last level.
+	/// False at the item's last level: the row after it, which a strengthening's report reads,
+	/// is no level to strengthen to (Strengthen 0).
 	/// </summary>
 	bool Show()
 	{
@@ -50,7 +51,7 @@ public class Stenmanager_sc : MonoBehaviour
 		int level = Singleton<InventoryManager>.Instance.GetAchievementStatus_items(item + "itemlevel");
 		levelLabel.text = Localization.Localize(item) + " Lv" + level;
 		GM.LevelAtt next;
-		if (!GM.intance.ItemKey.TryGetValue(item + (level + 1), out next))
+		if (!GM.intance.ItemKey.TryGetValue(item + (level + 1), out next) || GM.intance.ItemGetKey[GM.intance.ItemsID[item + (level + 1)]].Stren == 0)
 		{
 			costLabel.text = string.Empty;
 			return false;

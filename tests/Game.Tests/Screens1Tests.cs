@@ -10,12 +10,12 @@ public class Screens1Tests
 	const string UI = "UI Root Default (2D)(Clone)/";
 	readonly List<string> log = new List<string>();
 
-	/// <summary>A new player at the main menu; the game's log is kept to check that nothing threw.</summary>
-	void Start()
+	/// <summary>A new player at the main menu (another player on the same server when a device is named); the game's log is kept to check that nothing threw.</summary>
+	void Start(string device = null)
 	{
-		Net.NewServer();
+		if (device == null) Net.NewServer();
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
-		Environment.SetEnvironmentVariable("GAME_DEVICE_ID", "device-screens");
+		Environment.SetEnvironmentVariable("GAME_DEVICE_ID", device ?? "device-screens");
 		EngineHost.Reset();
 		Debug.Output = Console.Error.WriteLine;
 		Debug.Output += log.Add;
@@ -54,14 +54,28 @@ public class Screens1Tests
 		Assert.Contains("Description: 昵称修改成功！", screen);
 		Assert.Contains("Name: Knight", screen);
 		Tap(UI + "UI PlayerInfo(Clone)/Icon Button");
-		screen = Tap(UI + "UI Confirmation_sc(Clone)/Icon5/changetoubutton");
+		screen = Tap(UI + "UI Icons(Clone)/Icon5/changetoubutton");
 		Assert.Contains("Icon [head2]", screen);
+		Assert.DoesNotContain("UI Icons(Clone)", screen);
+		Tap(UI + "UI PlayerInfo(Clone)/Frame Button");
+		screen = Tap(UI + "UI Confirmation_sc(Clone)/Frame3/changetoubutton");
+		Assert.Contains("Frame [UI_PlayerInfo_Frame2]", screen);
 		Assert.DoesNotContain("UI Confirmation_sc(Clone)", screen);
 
 		Assert.DoesNotContain("Player Show", Tap("Back Arrow"));
 		Tap("Profile Button");
 		Assert.Equal("Knight", test.intance.playername);
 		Assert.Equal("head2", test.intance.iconplayer);
+
+		Tap("Back Arrow");
+		Inventory.SetotherData("TutorialState", 7);
+		Tap("Tournament Button");
+		Tap("Button - Info_paihang");
+		Tap(UI + "UI Tournament Screen paihangbang(Clone)/Close Button");
+		Tap("Back Button");
+		screen = Tap("Profile Button");
+		Assert.Contains("Name: Knight\n    ID: 玩家ID：10001", screen);
+		Assert.Contains("buttontest\n      BG Inside [buttonBrown]", screen);
 	}
 
 	[Fact]
@@ -91,7 +105,7 @@ public class Screens1Tests
 	}
 
 	[Fact]
-	public void TheStoreSellsForCoinsEquipsStrengthensOffersASuitAndSendsTheEquipment()
+	public void TheStoreSellsForCoinsAndCrystalsEquipsStrengthensToTheLastLevelOffersASuitAndSendsTheEquipment()
 	{
 		Start();
 		Assert.Contains("UI Tutorial WeiJieSuo(Clone)\n    Description: 通过新手关卡后开放", Tap("Store Button"));
@@ -117,18 +131,23 @@ public class Screens1Tests
 		Assert.True(Inventory.GetEquipped("weapon_sword"));
 		Assert.Contains("Equipped", Tap("EQUIP"));
 
+		const string Strengthen = UI + "UI Strengthen(Clone)/";
 		Tap("02");
 		screen = Tap("QiangHua");
-		Assert.Contains("Level: 长剑 Lv0", screen);
-		Assert.Contains("Cost: 0金币", screen);
-		Tap(UI + "UI Strengthen(Clone)/Quanghuabutton");
-		Tap(UI + "UI Strengthen(Clone)/Cancel Button");
-		Tap("QiangHua");
-		screen = Tap(UI + "UI Strengthen(Clone)/Quanghuabutton");
+		Assert.Contains("Level: 长剑 Lv1", screen);
+		Assert.Contains("Cost: 1000金币", screen);
+		screen = Tap(Strengthen + "Quanghuabutton");
 		Assert.Contains("Level: 长剑 Lv2", screen);
 		Assert.Contains("Cost: 20钻石", screen);
-		Assert.Equal(0u, Inventory.GetWallet());
-		Tap(UI + "UI Strengthen(Clone)/Cancel Button");
+		Assert.Equal(4000u, Inventory.GetWallet());
+		Tap(Strengthen + "Cancel Button");
+		Tap("QiangHua");
+		Assert.Contains("UI Coin Shoppe(Clone)", Tap(Strengthen + "Quanghuabutton"));
+		Tap(UI + "UI Coin Shoppe(Clone)/Close");
+		Tap(Strengthen + "Cancel Button");
+		Tap("06");
+		Assert.Contains("Description: 钻石不足，去买些钻石吗？", Tap("BUY"));
+		Tap(UI + "UI Get More Crystals(Clone)/CancelButton");
 
 		Assert.Contains("UI Taozhuang(Clone)\n    Buy", Tap("TaozhuangButton"));
 		Tap(UI + "UI Taozhuang(Clone)/Buy");
@@ -137,7 +156,36 @@ public class Screens1Tests
 
 		Tap("Back Arrow");
 		Assert.Equal("Title", Application.loadedLevelName);
-		Assert.Contains("Weapon [weapon_butterflyNet]", Tap("Profile Button"));
+		Tap("Mail Button");
+		Tap("Jiangli");
+		Tap("DragDropItem");
+		Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu");
+		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
+		Tap(UI + "UI Gonggao Screen(Clone)/Close Button");
+		Tap("Store Button");
+		Tap("02");
+		Tap("QiangHua");
+		Assert.Contains("Level: 长剑 Lv3", Tap(Strengthen + "Quanghuabutton"));
+		Tap(Strengthen + "Cancel Button");
+		Assert.Contains("Cost: \n", Tap("QiangHua"));
+		Assert.False(GameStart.Tap(Strengthen + "Quanghuabutton"));
+		Tap(Strengthen + "Cancel Button");
+		Tap("06");
+		Assert.Contains("Equipped", Tap("BUY"));
+		Assert.Equal(250u, Inventory.GetWalletZuan());
+
+		Tap("Back Arrow");
+		screen = Tap("Profile Button");
+		Assert.Contains("Weapon [weapon_butterflyNet]\n    Shield [shield_pacifism]", screen);
+		Start("device-other");
+		Tap("Friends Button");
+		Tap("Addfriends");
+		Assert.True(GameStart.Type(UI + "UI Friends Screen(Clone)/Add Friend/Player ID", "10001"));
+		Tap("frsearch");
+		screen = Tap(UI + "UI Friends Screen(Clone)/Search Result/UI Friends Screen friendsxinxiforsearch/PLAYERSHOW");
+		Assert.Contains("Shield [shield_pacifism]", screen);
+		Assert.Contains("Name: 10001\n    ID: 玩家ID：10001", screen);
+		Assert.Contains("Description: 好友申请已发送", Tap(UI + "UI PlayerInfo(Clone)/buttonsq"));
 	}
 
 	[Fact]

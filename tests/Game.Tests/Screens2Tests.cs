@@ -64,6 +64,7 @@ public class Screens2Tests
 		Assert.Contains("Page: 1/1", Tap(Row + "Request/accepButton"));
 		Assert.DoesNotContain("Name: 10002", GameStart.Screen());
 		Assert.Contains("Name: 10002\n        Login: 在线", Tap("Friendslist").Replace("\r", ""));
+		Assert.Contains("Name: 10002\n    ID: 玩家ID：10002", Tap(Row + "PLAYERSHOW"));
 		screen = Tap(Row + "mButton");
 		Assert.DoesNotContain("mButton", screen);
 		Assert.Contains("Countdown: 59：5", screen);

@@ -135,11 +135,11 @@ public class Screens1Tests
 		Tap("02");
 		screen = Tap("QiangHua");
 		Assert.Contains("Level: 长剑 Lv1", screen);
-		Assert.Contains("Cost: 1000金币", screen);
+		Assert.Contains("Cost: 5000金币", screen);
 		screen = Tap(Strengthen + "Quanghuabutton");
 		Assert.Contains("Level: 长剑 Lv2", screen);
 		Assert.Contains("Cost: 20钻石", screen);
-		Assert.Equal(4000u, Inventory.GetWallet());
+		Assert.Equal(0u, Inventory.GetWallet());
 		Tap(Strengthen + "Cancel Button");
 		Tap("QiangHua");
 		Assert.Contains("UI Coin Shoppe(Clone)", Tap(Strengthen + "Quanghuabutton"));

@@ -35,7 +35,7 @@ public class Screens1Tests
 	static InventoryManager Inventory { get { return InventoryManager.Instance; } }
 
 	[Fact]
-	public void TheProfileRenamesRefusesABlockedNameChangesTheIconAndShowsTheKnight()
+	public void TheProfileRenamesRefusesABlockedNameChangesTheIconAndFrameShowsTheKnightAndStaysThePlayersOwnAfterTheRanking()
 	{
 		Start();
 		string screen = Tap("Profile Button");

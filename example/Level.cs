@@ -80,7 +80,7 @@ public static class Level
 		boss.range = 10;
 		boss.timeBetweenShots = 3;
 		boss.health = 1;
-		Box<LevelEnd>("End", level, 52, 0.5f, true);
+		Box<LevelEnd>("End", level, 52, 0.5f, true).gameObject.AddComponent<TriggerAchievement>().achievementName = "LevelPassed";
 	}
 
 	public static void Tutorial()
@@ -93,7 +93,7 @@ public static class Level
 		jump.minimumDisplayTime = 0.5f;
 		jump.cameraRollInDistance = 2;
 		Box<BoxCollider>("Spikes", level, 9, 0.5f, false).tag = "Hazard";
-		Box<LevelEnd>("End", level, 16, 0.5f, true);
+		Box<LevelEnd>("End", level, 16, 0.5f, true).gameObject.AddComponent<TriggerAchievement>().achievementName = "LevelPassed";
 	}
 
 	public static void Stage()

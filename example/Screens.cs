@@ -7,7 +7,7 @@ using static Make;
 public static class Screens
 {
 	static GameObject confirm, locked, playerShow, profile, rename, icons, levelStart, levelReady, stamina, shop, suits, weekCard,
-		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins;
+		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins, info, restoring, freeOffers, notice, achievementHud;
 
 	public static void Register()
 	{
@@ -41,6 +41,11 @@ public static class Screens
 		Make.Add<PurchaseManager>("PurchaseManager", managers).skus = Enumerable.Range(3, 10)
 			.Select(i => new PurchaseManager.SKU { skuType = (PurchaseManager.SKUType)i, identifier = "sku" + i }).ToArray();
 		Make.Add<AndroidAPP>("AndroidAPP", managers);
+		Make.Add<BillingManager>("BillingManager", managers);
+		Make.Add<AchievementUnlocker>("AchievementUnlocker", managers).achievements = new[] {
+			new AchievementUnlocker.Achievement { name = "LevelPassed", title = "record2", icon = "icon_level" },
+			new AchievementUnlocker.Achievement { name = "ArmorCollector", title = "record3", icon = "icon_armor", armorTypes = 5 } };
+		ui.achievementHUD = Make.Prefab(ref achievementHud, AchievementHud);
 	}
 
 	/// <summary>The main menu's buttons.</summary>
@@ -54,13 +59,16 @@ public static class Screens
 		Opens(Make.Obj("More Button", menu), Make.Prefab(ref more, More));
 		Opens(Make.Obj("Shop Button", menu), Make.Prefab(ref shop, Shop));
 		Opens(Make.Obj("Week Card Button", menu), Make.Prefab(ref weekCard, WeekCard));
+		menu.GameGonggao = Make.Prefab(ref notice, Notice);
 		Make.Button<GooglePlaySignInButton>("Sign In Button", menu);
 		Make.Button<QuitButton>("Quit Button", menu);
 	}
 
 	static void LevelSelect()
 	{
-		Make.Button<GoToNextLevelButton>("Next Level", Make.Obj("Level Select Root", Root()).transform);
+		Transform camera = Root();
+		camera.gameObject.AddComponent<UIRoot2dManager>();
+		Make.Button<GoToNextLevelButton>("Next Level", Make.Obj("Level Select Root", camera).transform);
 	}
 
 	/// <summary>The store's screen comes in as a copy of its prefab; the knight beside it wears what is equipped.</summary>
@@ -103,6 +111,12 @@ public static class Screens
 		button.action = value < 0 ? UIDialogBoxButton.Action.Cancel : UIDialogBoxButton.Action.Accept;
 		button.acceptValue = value;
 		return button.gameObject;
+	}
+
+	/// <summary>A button that accepts the dialog with the value, a value below 0 too.</summary>
+	static void Accepts(string name, UIDialogBox box, int value)
+	{
+		Button(name, box, 0).GetComponent<UIDialogBoxButton>().acceptValue = value;
 	}
 
 	static void Opens(GameObject button, GameObject dialog)
@@ -291,8 +305,24 @@ public static class Screens
 		shop.amounttestLabelsz2 = sales[5];
 		shop.amounttestLabelsz3 = sales[6];
 		shop.amounttestLabelsz4 = sales[7];
+		shop.freeOfferDialogPrefab = Make.Prefab(ref freeOffers, FreeOffers);
+		Accepts("Free Offers", shop, -1);
 		Button("Close", shop, -1);
 		return shop.gameObject;
+	}
+
+	/// <summary>UICoinShoppe.freeOfferDialogPrefab: coins for following the game on each network (billing answers nothing for them) and the platform's offer wall.</summary>
+	static GameObject FreeOffers()
+	{
+		UIFreeOffers offers = Dialog<UIFreeOffers>("UI Free Offers");
+		offers.offers = new[] { InventoryManager.SpecialEvents.FacebookLike, InventoryManager.SpecialEvents.TwitterFollow, InventoryManager.SpecialEvents.GooglePlus1 }.Select((e, i) =>
+		{
+			GameObject root = Button(e.ToString(), offers, i);
+			return new UIFreeOffers.SocialNetworkOffer { sku = (PurchaseManager.SKUType)i, eventType = e, root = root, amount = Label("Amount", root.transform), completed = Make.Obj(e + " Done", offers) };
+		}).ToArray();
+		Accepts("Offer Wall", offers, -1);
+		Button("Close", offers, -1);
+		return offers.gameObject;
 	}
 
 	/// <summary>test.taozhuangScreen: the princess suit for money.</summary>
@@ -314,7 +344,31 @@ public static class Screens
 		card.button = card.lingqu.AddComponent<UISprite>();
 		card.wenzi = Make.Add<UISprite>("Text", card.lingqu.transform);
 		card.leftdays = Label("Days", card);
+		card.lingqu.AddComponent<ZhoukaCheckisget>().wenzi = card.wenzi;
+		Button("Close", card, -1);
 		return card.gameObject;
+	}
+
+	/// <summary>UIMainMenu.GameGonggao: the game's notice.</summary>
+	static GameObject Notice()
+	{
+		UIgamegonggaoScreen notice = Dialog<UIgamegonggaoScreen>("UI Game Gonggao");
+		Label("Description", notice, "欢迎来到游戏！");
+		notice.sbarFram = Make.Add<UIScrollBar>("Scroll Bar", notice);
+		notice.sbarkuang = notice.sbarFram.gameObject.AddComponent<UISprite>();
+		notice.sbar = Make.Add<UISprite>("Thumb", notice.sbarFram);
+		notice.accept = Label("Label", Button("AcceptButton", notice, 0).transform);
+		return notice.gameObject;
+	}
+
+	/// <summary>UIManager.achievementHUD: the toast of an achievement reached.</summary>
+	static GameObject AchievementHud()
+	{
+		AchievementParams hud = Make.Add<AchievementParams>("UI Achievement");
+		hud.tweenScale = hud.gameObject.AddComponent<TweenPosition>();
+		hud.titleLabel = Label("Title", hud);
+		hud.iconSprite = Make.Add<UISprite>("Icon", hud);
+		return hud.gameObject;
 	}
 
 	static GameObject Unlock()
@@ -336,9 +390,18 @@ public static class Screens
 		more.amazonGameCircleSprite = Make.Obj("GameCircle", more);
 		more.gameCenterSprite = Make.Obj("Game Center", more);
 		more.deviceLogIn = Button("Sign In", more, 6);
+		more.infoDialogBox = Make.Prefab(ref info, Info);
+		more.faceBookLink = "http://www.facebook.com/example";
+		more.twitterLink = "http://twitter.com/example";
+		more.googlePlusLink = "http://plus.google.com/example";
 		Button("Credits", more, 1);
+		Button("Info", more, 2);
+		Button("Facebook", more, 3);
+		Button("Twitter", more, 4);
+		Button("Google+", more, 5);
 		more.moreGamesButtonLabel = Label("Label", Button("Controller", more, 7).transform);
 		Button("Help", more, 8);
+		Button("About", more, 9);
 		Toggle<ToggleMusicButton>("Music", more);
 		Toggle<ToggleSFXButton>("Sound", more);
 		Toggle<ToggleHardcoreModeButton>("Hardcore", more);
@@ -360,9 +423,30 @@ public static class Screens
 	{
 		UICreditsDialog credits = Dialog<UICreditsDialog>("UI Credits");
 		credits.androidMoreGamesString = "market://search?q=pub:example";
+		credits.japaneseLocLink = "http://www.example.com/ja/";
 		Button("More Games", credits, 1);
+		Button("Localization", credits, 2);
 		Button("Close", credits, -1);
 		return credits.gameObject;
+	}
+
+	/// <summary>UIMoreDialog.infoDialogBox: the version, support, the privacy policy and restoring purchases.</summary>
+	static GameObject Info()
+	{
+		UIInfoScreen screen = Dialog<UIInfoScreen>("UI Info");
+		screen.versionLabel = Label("Version", screen);
+		screen.privacyPolicyString = "http://www.example.com/privacy";
+		screen.restoringTransactionsPrefab = Make.Prefab(ref restoring, () =>
+		{
+			UIDialogBox box = Dialog<UIDialogBox>("UI Restoring");
+			Label("Description", box, "正在恢复购买记录……");
+			return box.gameObject;
+		});
+		Button("Support", screen, 0);
+		Button("Privacy", screen, 1);
+		Button("Restore", screen, 2);
+		Button("Close", screen, -1);
+		return screen.gameObject;
 	}
 
 	static GameObject Help()
@@ -386,6 +470,7 @@ public static class Screens
 			button.label = Label("Label", button);
 			button.background = button.gameObject.AddComponent<UISprite>();
 		}
+		Button("Default", setup, 0);
 		Button("Close", setup, -1);
 		return setup.gameObject;
 	}

@@ -43,6 +43,7 @@ static class Social
 		UIRoot root = Make.Add<UIRoot>("UI Root (2D)");
 		Camera camera = Make.Add<Camera>("Camera", root);
 		camera.gameObject.AddComponent<UICamera>();
+		camera.gameObject.AddComponent<UIRoot2dManager>();
 		UITournament screen = Make.Add<UITournament>("UI Tournament Screen(Clone)", camera);
 		for (int i = 0; i < 3; i++) screen.icon_light[i] = Sprite("Light" + i, screen);
 		screen.Tilizhi = Label("Stamina Time", screen);
@@ -156,7 +157,7 @@ static class Social
 	static GameObject Mail()
 	{
 		UIgonggaoManager screen = Dialog<UIgonggaoManager>("UI Gonggao Screen");
-		// The mailbox is fetched as the screen opens; a tab shows what came.
+		// The mailbox is fetched as the screen opens, and listed once it came.
 		screen.gameObject.AddComponent<LevelSelectUIController>();
 		screen.refreshstart = false;
 		Tab("Gonggao", screen, "公告");

@@ -14,6 +14,11 @@ public class ControllerKeySetupButton : MonoBehaviour
 	void Start()
 	{
 		dialog.RegisterButton(this, key);
+	}
+
+	/// <summary>Each time the dialog opens, the key as mapped now (after a reset to the defaults too).</summary>
+	void OnEnable()
+	{
 		Finished();
 	}
 

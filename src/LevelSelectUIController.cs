@@ -27,7 +27,8 @@ public class LevelSelectUIController : MonoBehaviour
 
 	/// <summary>
 	/// Fetches the mailbox for the mail screen: the notices, the reward mails with what they carry,
-	/// which rewards were taken (Register.islingqu, by mail id) and how many mails are unread.
+	/// which rewards were taken (Register.islingqu, by mail id) and how many mails are unread; then the
+	/// screen lists it.
 	/// </summary>
 	IEnumerator Start ()
 	{
@@ -79,5 +80,6 @@ public class LevelSelectUIController : MonoBehaviour
 		}
 		PlayerPrefs.SetInt ("Gonggao_size", gonggao.Count);
 		PlayerPrefs.SetInt ("Jiangli_size", jiangli.Count);
+		GetComponent<UIgonggaoManager> ().refreshstart = true;
 	}
 }

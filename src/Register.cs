@@ -83,6 +83,17 @@ public class Register : MonoBehaviour
 			leftxiezhucishu = (int)info.assist_info.left_assist_count;
 			TimeManager.intance.SetStrlength (info.arena_strlength_info, info.comm_strlength_info);
 			Singleton<BackendInterface>.Instance.SetUserInfo (info);
+			// A record's reward is taken when the server says so (the achievements for good, the daily tasks for the
+			// day), marked on the saved state once it is loaded.
+			while (!Singleton<BackendInterface>.Instance.FirstSyncComplete) {
+				yield return null;
+			}
+			foreach (int id in GM.intance.rewarddiction.Keys) {
+				bool taken = (id > 100 ? info.daily_task.daily_task_finished : info.achievement_finished).Contains ((uint)id);
+				if (taken != Singleton<InventoryManager>.Instance.GetAchievementStatus ("reward" + id) >= 100f) {
+					Singleton<InventoryManager>.Instance.SetAchievementStatus ("reward" + id, taken ? 100f : 0f);
+				}
+			}
 		}
 	}
 

@@ -57,6 +57,7 @@ public class UIMainMenu : MonoBehaviour
     {
         versionText.text = string.Format( Localization.Localize("VersionFormat"), Singleton<VersionManager>.Instance.VersionString );
         UpdateStatus();
+        showGonggao();
     }
 
     public void showGonggao()

@@ -41,10 +41,13 @@ public class UIRecordManager : MonoBehaviour
 			{
 				continue;
 			}
+			// Every row is named DragDropItem1 (its tap handler goes by that name), each under a parent named after its record.
+			Transform parent = new GameObject("Record" + record.Key).transform;
+			parent.parent = grid;
+			parent.localPosition = new Vector3(0, -170 * i++, 0);
 			GameObject row = (GameObject)Instantiate(ItemObj);
 			row.name = "DragDropItem1";
-			row.transform.parent = grid;
-			row.transform.localPosition = new Vector3(0, -170 * i++, 0);
+			row.transform.parent = parent;
 			row.GetComponent<Rewardtemset>().nowid = record.Key;
 			row.transform.FindChild("Description").GetComponent<UILabel>().text = Localization.Localize(record.Value.descriptid);
 			// An achievement counts 100 when reached; taking its reward adds 100 to "reward" + id.

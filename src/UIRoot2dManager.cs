@@ -14,13 +14,10 @@ public class UIRoot2dManager : MonoBehaviour
 		// Update is called once per frame
 		void Update ()
 		{
-				// Two layouts: the level select layout when "Level Select Root" exists anywhere in
-				// the scene, otherwise the tournament layout.
-				if (GameObject.Find ("Level Select Root") != null) {
+				// Two layouts: the level select layout when "Level Select Root" is under this
+				// camera, otherwise the tournament layout.
+				if (transform.FindChild ("Level Select Root") != null) {
 						if (GameObject.Find ("UI Confirmation_sc_test(Clone)") != null) {
-								// FindChild on "Level Select Root" is not null checked; this
-								// branch assumes the root found by GameObject.Find is a direct
-								// child of this transform.
 								transform.FindChild ("Level Select Root").gameObject.SetActive (false);
 				if(transform.FindChild ("UI Friends HelpScreen(Clone)")!=null)
 					transform.FindChild ("UI Friends HelpScreen(Clone)").gameObject.SetActive (false);
@@ -29,9 +26,6 @@ public class UIRoot2dManager : MonoBehaviour
 								if(transform.FindChild ("UI Friends Screen(Clone)")!=null)	
 									transform.FindChild ("UI Friends Screen(Clone)").gameObject.SetActive(false);
 						} else {
-								// GameObject.Find only sees active objects, so this branch runs
-								// only while the root is still active; once line 19 hides it,
-								// later frames take the tournament branch.
 								transform.FindChild ("Level Select Root").gameObject.SetActive (true);
 								// The tournament screen is shown again here but is never hidden in
 								// this branch.

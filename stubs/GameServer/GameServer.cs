@@ -29,6 +29,8 @@ public class GameServer
 
 	readonly HttpListener listener = new HttpListener();
 	readonly List<Player> players = new List<Player>();
+	/// <summary>Days added to the clock, so that a test can move the server to a later day.</summary>
+	public ulong daysLater;
 
 	public GameServer(int port)
 	{
@@ -95,7 +97,7 @@ public class GameServer
 
 	uint Run(uint user_id, CMD cmd, ref object reply)
 	{
-		ulong now = (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		ulong now = (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + daysLater * 86400;
 		if (cmd.cmd_id == CmdId.Reg)
 		{
 			byte[] key = Read<Reg_r_Parameters>(cmd).dev_info.Unique_id;

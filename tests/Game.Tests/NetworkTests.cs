@@ -9,7 +9,7 @@ using Xunit;
 /// <summary>The game's server stand-in on a free loopback port, and the game started afresh on a device.</summary>
 static class Net
 {
-	static GameServer server;
+	public static GameServer server;
 
 	public static void NewServer()
 	{

@@ -134,9 +134,17 @@ public class Screens1Tests
 		Tap(UI + "UI Taozhuang(Clone)/Buy");
 		Assert.True(test.intance.HaveBoughttthis(12));
 		Tap(UI + "UI Taozhuang(Clone)/Close");
+		foreach (string item in new[] { "00", "01", "03" }) screen = Tap(item) + Tap("BUY");
+		Assert.Contains("UI Achievement(Clone)\n    Title: 拥有5件装备", screen);
 
 		Tap("Back Arrow");
 		Assert.Equal("Title", Application.loadedLevelName);
+		Tap("Tasks Button");
+		Tap(UI + "UI Task Screen(Clone)/Rows/Record3/DragDropItem1");
+		Assert.Contains("Description: 拥有5件装备\n          State: 已领取", Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu"));
+		Assert.Equal(10000u, Inventory.GetWallet());
+		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
+		Tap(UI + "UI Task Screen(Clone)/Close Button");
 		Assert.Contains("Weapon [weapon_butterflyNet]", Tap("Profile Button"));
 	}
 
@@ -149,6 +157,11 @@ public class Screens1Tests
 		Assert.Contains("Amount: 10万", screen);
 		Tap(UI + "UI Coin Shoppe(Clone)/Coins/Sku1");
 		Tap(UI + "UI Coin Shoppe(Clone)/Zuanshi/Sku5");
+		Assert.Contains("UI Free Offers(Clone)\n    FacebookLike", Tap(UI + "UI Coin Shoppe(Clone)/Free Offers"));
+		Tap(UI + "UI Free Offers(Clone)/FacebookLike");
+		Tap(UI + "UI Free Offers(Clone)/Offer Wall");
+		Assert.Contains("No offer wall on this platform", log);
+		Tap(UI + "UI Free Offers(Clone)/Close");
 		Tap(UI + "UI Coin Shoppe(Clone)/Close");
 		Tap("Week Card Button");
 		screen = Tap(UI + "UI Week Card(Clone)/Buy");
@@ -177,13 +190,30 @@ public class Screens1Tests
 		Assert.True(GameStart.Settle());
 		Assert.Contains("Sword [buttonRed]\n      Label: right", GameStart.Screen());
 		Assert.Equal("joystick button 0", Inventory.GetControllerMapping(InventoryManager.ConfigurableKey.Jump));
+		Tap(keys + "Default");
+		Tap(keys + "Close");
+		Assert.Contains("Jump [buttonBrown]\n      Label: up", Tap(more + "Controller"));
+		Assert.Equal("up", Inventory.GetControllerMapping(InventoryManager.ConfigurableKey.Jump));
 		Tap(keys + "Close");
 		Tap(more + "Credits");
 		Tap(UI + "UI Credits(Clone)/More Games");
+		Tap(UI + "UI Credits(Clone)/Localization");
 		Tap(UI + "UI Credits(Clone)/Close");
 		Assert.Contains("Description: 点击屏幕上的按钮跳跃", Tap(more + "Help"));
 		Tap(UI + "UI Help(Clone)/Close");
-		Tap(more + "Web Link");
+		Assert.Contains("Title: 关于", Tap(more + "About"));
+		Tap(UI + "UI Help(Clone)/Close");
+		Assert.Contains("UI Info(Clone)\n    Version: 版本 1.0.11", Tap(more + "Info"));
+		Tap(UI + "UI Info(Clone)/Support");
+		Tap(UI + "UI Info(Clone)/Privacy");
+		Assert.Contains("Description: 购买记录已恢复。", Tap(UI + "UI Info(Clone)/Restore"));
+		Assert.False(Inventory.GetUnlockedFullGame());
+		Tap(UI + "UI Confirmation(Clone)/AcceptButton");
+		Tap(UI + "UI Info(Clone)/Close");
+		foreach (string link in new[] { "Facebook", "Twitter", "Google+", "Web Link" }) Tap(more + link);
+		Assert.Equal(7, log.FindAll(line => line.StartsWith("OpenURL http")).Count);
+		Assert.Contains("Description: 登录 Google Play 账号？", Tap(more + "Sign In"));
+		Tap(UI + "UI Confirmation(Clone)/AcceptButton2");
 		Assert.Contains("OpenURL market://search?q=pub:example", log);
 		Assert.Contains("OpenURL http://www.example.com/", log);
 		Tap(more + "Close");
@@ -199,6 +229,23 @@ public class Screens1Tests
 		Tap("Quit Button");
 		Tap(UI + "UI Confirmation(Clone)/AcceptButton");
 		Assert.True(Application.Quitting);
+	}
+
+	[Fact]
+	public void TheGameNoticeShowsOnceARunOnTheMainMenuOnceTheGuideIsPast()
+	{
+		Start();
+		Assert.DoesNotContain("UI Game Gonggao", GameStart.Screen());
+		Inventory.SetotherData("TutorialState", 8); // until the guide
+		Assert.True(GameStart.Settle());
+		EngineHost.Reset();
+		GM.isFirst = UIMainMenu.isshow = true; // a new run
+		GameStart.Boot();
+		Assert.True(GameStart.Settle());
+		Assert.Contains("UI Game Gonggao(Clone)\n    Description: 欢迎来到游戏！", GameStart.Screen());
+		Assert.DoesNotContain("UI Game Gonggao(Clone)", Tap(UI + "UI Game Gonggao(Clone)/AcceptButton"));
+		Tap("Profile Button");
+		Assert.DoesNotContain("UI Game Gonggao(Clone)", Tap("Back Arrow"));
 	}
 
 	[Fact]

@@ -93,8 +93,7 @@ public class Screens2Tests
 		Start("device-a");
 		Invite("device-b", 10001);
 		Start("device-a");
-		Tap("Mail Button");
-		Assert.Contains("DragDropItem []\n        Title: 欢迎", Tap("Gonggao"));
+		Assert.Contains("DragDropItem []\n        Title: 欢迎", Tap("Mail Button"));
 		string screen = Tap("DragDropItem");
 		Assert.Contains("UI Confirmation_sc(Clone)\n    Title: 公告\n    Description: 欢迎来到游戏！\n    AcceptButton", screen);
 		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
@@ -159,18 +158,19 @@ public class Screens2Tests
 		Start("device-a");
 		string screen = Tap("Daily Button");
 		Assert.Contains("rewarddaily1\n      coinnumber: 1000\n      BG [buttonGreen]", screen);
-		screen = Tap("rewarddailyButton");
-		Assert.Contains("rewarddaily1\n      coinnumber: 1000\n      Icon1\n      BG [buttonSliced]", screen);
-		Assert.Contains("Text: 今日签到奖励：1000金币", screen);
+		Assert.True(GameStart.Tap("rewarddailyButton"));
+		Assert.True(EngineHost.RunUntil(() => GameStart.Screen().Contains("Text: 今日签到奖励：1000金币")), "shown for a second");
+		Assert.Contains("rewarddaily1\n      coinnumber: 1000\n      Icon1\n      BG [buttonSliced]", GameStart.Screen());
 		Assert.Equal(1000u, Coins);
 		Tap(UI + "UI Daily Reward(Clone)/Close Button");
 
 		screen = Tap("Tasks Button");
-		Assert.Contains("Description: 第一次进入游戏\n        State: 领取", screen);
-		Assert.Contains("Description: 拥有5件装备\n        State: 未完成", screen);
+		Assert.Contains("Description: 第一次进入游戏\n          State: 领取", screen);
+		Assert.Contains("Description: 拥有5件装备\n          State: 未完成", screen);
+		Assert.False(GameStart.Tap(UI + "UI Task Screen(Clone)/Rows/Record3/DragDropItem1"));
 		Assert.DoesNotContain("今日登录游戏", screen);
-		Assert.Contains("Description: 恭喜您获得如下奖励！！！\n    Rewards\n      Coins: 2000", Tap(UI + "UI Task Screen(Clone)/Rows/DragDropItem1"));
-		Assert.Contains("Description: 第一次进入游戏\n        State: 已领取", Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu"));
+		Assert.Contains("Description: 恭喜您获得如下奖励！！！\n    Rewards\n      Coins: 2000", Tap(UI + "UI Task Screen(Clone)/Rows/Record1/DragDropItem1"));
+		Assert.Contains("Description: 第一次进入游戏\n          State: 已领取", Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu"));
 		Assert.Equal(3000u, Coins);
 		Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu");
 		Assert.Contains("Description: 已经领取过了", GameStart.Screen());
@@ -178,10 +178,18 @@ public class Screens2Tests
 		Tap(UI + "UI Confirmation_sc_test(Clone)/AcceptButton");
 		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
 
-		Assert.Contains("Description: 今日登录游戏\n        State: 领取", Tap("Dailyjiangli"));
-		Tap(UI + "UI Task Screen(Clone)/Rows/DragDropItem1");
-		Assert.Contains("Description: 今日登录游戏\n        State: 已领取", Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu"));
+		Assert.Contains("Description: 今日登录游戏\n          State: 领取", Tap("Dailyjiangli"));
+		Tap(UI + "UI Task Screen(Clone)/Rows/Record101/DragDropItem1");
+		Assert.Contains("Description: 今日登录游戏\n          State: 已领取", Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu"));
 		Assert.Equal(4000u, Coins);
+
+		Net.server.daysLater = 1;
+		Start("device-a");
+		Tap("Tasks Button");
+		Tap("Dailyjiangli");
+		Tap(UI + "UI Task Screen(Clone)/Rows/Record101/DragDropItem1");
+		Assert.Contains("Description: 今日登录游戏\n          State: 已领取", Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu"));
+		Assert.Equal(5000u, Coins);
 	}
 
 	[Fact]
@@ -204,5 +212,8 @@ public class Screens2Tests
 		Assert.Contains("Get [button4]\n      Text [Getedrevord]\n    Days: 剩余天数：6天", screen);
 		Assert.Equal(100000u, Coins);
 		Assert.Equal(2u, InventoryManager.Instance.GetotherData("isbuy_zhouka"));
+		Assert.False(GameStart.Tap(UI + "UI Week Card(Clone)/Get"));
+		Assert.DoesNotContain("UI Week Card(Clone)", Tap(UI + "UI Week Card(Clone)/Close"));
+		Assert.Equal(100000u, Coins);
 	}
 }

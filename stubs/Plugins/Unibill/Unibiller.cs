@@ -57,8 +57,10 @@ public static class Unibiller
     public static BillingPlatform BillingPlatform { get { return BillingPlatform.GooglePlay; } }
     public static bool Initialised { get; private set; }
 
+    // Each start of the biller knows no purchase: none is kept from a run to the next, so a restore finds none.
     public static void Initialise()
     {
+        purchaseCounts.Clear();
         Initialised = true;
         onBillerReady?.Invoke(UnibillState.SUCCESS);
     }

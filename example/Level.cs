@@ -8,7 +8,7 @@ using UnityEngine;
 
 public static class Level
 {
-	static GameObject hud, shot, revive, results, coin, sparkle, pool, pinata;
+	static GameObject hud, shot, revive, levelRevive, packs, befriend, results, coin, sparkle, pool, pinata;
 
 	/// <summary>The tournament's stage scenes, as TournamentManager.levels names them.</summary>
 	public static readonly string[] Stages = { "Tournament1", "Tournament2", "Tournament3" };
@@ -113,7 +113,9 @@ public static class Level
 		GameFlowController flow = gameRoot.AddComponent<GameFlowController>();
 		flow.hudPrefab = Make.Prefab(ref hud, Hud);
 		flow.reviveOfferPrefab = Make.Prefab(ref revive, ReviveOffer);
-		flow.restartDelay = 0.5f;
+		flow.levelReviveOfferPrefab = Make.Prefab(ref levelRevive, () => Screens.Stamina("UI Tournament Continue Screen tili 1"));
+		flow.packOfferPrefab = Make.Prefab(ref packs, PackOffer);
+		flow.befriendOfferPrefab = Make.Prefab(ref befriend, BefriendOffer);
 		gameRoot.AddComponent<CheckpointRegistry>();
 		SwipeInput swipes = gameRoot.AddComponent<SwipeInput>();
 		swipes.minimumLengthInches = 0.2f;
@@ -243,6 +245,14 @@ public static class Level
 		manager.tutorial = Make.Add<HUDTutorial>("Tutorial", manager);
 		manager.tutorial.promptLabel = Make.Add<UILabel>("Prompt", manager.tutorial);
 		manager.tutorial.gameObject.SetActive(false);
+		BarStation bar = Make.Add<BarStation>("Bar", manager);
+		bar.head = Make.Obj("Head", bar).transform;
+		bar.station = Make.Obj("Station");
+		Make.Obj("station1", bar.station.transform).SetActive(false);
+		bar.station.transform.parent = manager.transform;
+		bar.station.SetActive(false);
+		bar.FHtipsobj = Make.Add<UISprite>("Revives", bar).gameObject;
+		Make.Label("Label", bar.FHtipsobj.transform);
 		return manager.gameObject;
 	}
 
@@ -281,6 +291,46 @@ public static class Level
 		end.dialogBox = box;
 		end.action = UIDialogBoxButton.Action.Cancel;
 		return box.gameObject;
+	}
+
+	/// <summary>The packs offered at a level's 4th, 8th and 12th death: buy the one shown, or go on without.</summary>
+	static GameObject PackOffer()
+	{
+		UItaochuangScreen_showPVE box = Make.Add<UItaochuangScreen_showPVE>("UI Taozhuang PVE");
+		box.gameObject.AddComponent<UIPanel>();
+		box.ItemSprite = Make.Add<UISprite>("Pack", box);
+		box.buttonYongyou = OfferButton("Buy", box, 3);
+		OfferButton("Close", box, 0);
+		return box.gameObject;
+	}
+
+	/// <summary>At a level's end, the helper who is not a friend yet, with four of the helper's items, to befriend.</summary>
+	static GameObject BefriendOffer()
+	{
+		HPshenqingScreenManager box = Make.Add<HPshenqingScreenManager>("UI ShenQingFHScreen ");
+		box.gameObject.AddComponent<UIPanel>();
+		box.titleLabel = Make.Label("Title", box);
+		box.playername = Make.Label("Name", box);
+		box.descriptionLabel = Make.Label("Description", box, "加为好友吗？");
+		box.playertouxiang = Make.Add<UISprite>("Avatar", box);
+		for (int i = 0; i < 4; i++)
+		{
+			box.itemObjframe[i] = Make.Button<ShowitemFH>("ZBdes", box).gameObject;
+			box.itemObjframe[i].AddComponent<UIbutton_sc>();
+			box.itemIcon[i] = box.itemObjframe[i].AddComponent<UISprite>();
+			box.itemIcon1[i] = Make.Add<UISprite>("Icon", box.itemObjframe[i].transform);
+		}
+		OfferButton("querenshengqing", box, 0).AddComponent<UIbutton_sc>();
+		OfferButton("cancelshenqing", box, 1).AddComponent<UIbutton_sc>();
+		return box.gameObject;
+	}
+
+	static GameObject OfferButton(string name, UIDialogBox box, int value)
+	{
+		UIDialogBoxButton button = Make.Button<UIDialogBoxButton>(name, box);
+		button.dialogBox = box;
+		button.acceptValue = value;
+		return button.gameObject;
 	}
 
 	/// <summary>The results: the objective's crest and text, the coins' crest, the coins and the grade.</summary>

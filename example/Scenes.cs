@@ -24,7 +24,9 @@ static class Scenes
 		Make.Add<GM>("GM", managers);
 		Make.Add<BackendInterface>("BackendInterface", managers);
 		Make.Add<Register>("Register", managers);
-		Make.Add<TimeManager>("TimeManager", managers).tilishangxian = 3;
+		TimeManager time = Make.Add<TimeManager>("TimeManager", managers);
+		time.tilishangxian = 3;
+		time.FuhuocishuShangxian = time.XiezhucishuShangxian = 1;
 		test tests = Make.Add<test>("test", managers);
 		tests.Tishiscreen = Make.Prefab(ref tips, TipsScreen);
 		tests.Loadingscreen = Make.Prefab(ref loading, () => Make.Add<UIPanel>("UI Loading").gameObject);

@@ -25,7 +25,7 @@ public static class Screens
 		tests.randomusername = new[] { "小龙", "飞云", "长风" };
 		tests.shopScreen = Make.Prefab(ref shop, Shop);
 		tests.taozhuangScreen = Make.Prefab(ref suits, Suits);
-		tests.tilisetScreen = Make.Prefab(ref stamina, Stamina);
+		tests.tilisetScreen = Make.Prefab(ref stamina, () => Stamina());
 		tests.playerShow = PlayerShow();
 		managers.GetComponentInChildren<Register>().Userinfo_ = Make.Prefab(ref profile, Profile);
 		UIManager ui = managers.GetComponentInChildren<UIManager>();
@@ -206,7 +206,7 @@ public static class Screens
 		return box.gameObject;
 	}
 
-	/// <summary>UIManager.levelSelectUI: a level's start screen, with the crests of completing it and of its red coins.</summary>
+	/// <summary>UIManager.levelSelectUI: a level's start screen, with the crests of completing it and of its red coins, and the button to a friend's help.</summary>
 	static GameObject LevelStart()
 	{
 		LevelSelectScreen screen = Dialog<LevelSelectScreen>("UI Start Level");
@@ -225,7 +225,11 @@ public static class Screens
 			crest.selectedIcon = Make.Obj("Selected", crest);
 			return crest;
 		}).ToArray();
-		Make.Button<UIbutton_sc>("levelstartaccept", screen);
+		LevelstartManager start = screen.gameObject.AddComponent<LevelstartManager>();
+		start.startlevelButton1 = Make.Button<UIbutton_sc>("levelstartaccept", screen).gameObject;
+		start.startlevelButton = Make.Obj("Start Light", screen);
+		start.startlevelButton.SetActive(false);
+		start.xiezhuButton = Make.Button<UIbutton_sc>("xiezhuButton", screen).gameObject;
 		Button("levelstartcancel", screen, -1);
 		return screen.gameObject;
 	}
@@ -250,19 +254,25 @@ public static class Screens
 		return ready.gameObject;
 	}
 
-	/// <summary>test.tilisetScreen: the offer to buy stamina back.</summary>
-	static GameObject Stamina()
+	/// <summary>test.tilisetScreen: the offer to buy stamina back. In a level (GameFlowController) the
+	/// same offer, named so that its close puts the HUD back, is the revive: for crystals, with a potion
+	/// (AcceptButton_fuhuo_pve), or refused (CancelButton2).</summary>
+	public static GameObject Stamina(string name = "UI Tili")
 	{
-		UIDialogBox box = Dialog<UIDialogBox>("UI Tili");
+		UIDialogBox box = Dialog<UIDialogBox>(name);
 		UITournamenttili tili = box.gameObject.AddComponent<UITournamenttili>();
 		tili.Deslabend = Label("Title", box);
 		tili.Descriptlab = Label("Description", box);
 		tili.currentcoin = Make.Add<UISprite>("Currency", box);
 		tili.button1 = Make.Obj("AcceptButtonTili", box);
 		tili.button2 = Make.Obj("AcceptButtonTili_PVE", box);
-		tili.button3 = Make.Obj("AcceptButtonFuhuo_PVE", box);
+		tili.button3 = Make.Button<UIbutton_sc>("AcceptButtonFuhuo_PVE", box).gameObject;
+		Make.Button<UIbutton_sc>("AcceptButton_fuhuo_pve", tili.button3.transform);
 		tili.button_cancel1 = Button("CancelButton", box, -1);
-		tili.button_cancel2 = Make.Obj("CancelButton2", box);
+		UIDialogBoxButton_changeName refuse = Make.Button<UIDialogBoxButton_changeName>("CancelButton2", box);
+		refuse.dialogBox = box;
+		refuse.action = UIDialogBoxButton_changeName.Action.Cancel;
+		tili.button_cancel2 = refuse.gameObject;
 		return box.gameObject;
 	}
 

@@ -33,7 +33,6 @@ static class Social
 		Opens("Mail Button", menu, Make.Prefab(ref mail, Mail));
 		Opens("Tasks Button", menu, Make.Prefab(ref tasks, Tasks));
 		Opens("Daily Button", menu, Make.Prefab(ref daily, Daily));
-		Button("xiezhuButton", menu).AddComponent<UIbutton_sc>();
 		Button("Tournament Button", menu).AddComponent<GoToLevelButton>().namedLevel = GoToLevelButton.NamedLevel.Tournament;
 	}
 

@@ -1,21 +1,29 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
 /// The run of a level, on the level's Game Root: it puts up the HUD, takes down the level-ready
-/// cover, and when the knight dies it restarts the level from the last checkpoint, or in a
-/// tournament ends the run with the offer to revive. TutorialOn holds while a tutorial popup has
-/// the keys.
+/// cover, and when the knight dies (KnightDied, where every death is handled) it offers the revive
+/// for crystals, or at the 4th, 8th and 12th death of the level the packs; in a tournament it ends
+/// the run with the offer to revive. TutorialOn holds while a tutorial popup has the keys.
 /// </summary>
 public class GameFlowController : Singleton<GameFlowController>
 {
 	public bool TutorialOn;
 	public GameObject hudPrefab;
 	public GameObject reviveOfferPrefab;
-	public float restartDelay;
+	/// <summary>
+	/// A normal level's offers: the revive (UITournamenttili), the packs (UItaochuangScreen_showPVE)
+	/// and, at the end, befriending a helper who is not a friend (HPshenqingScreenManager).
+	/// </summary>
+	public GameObject levelReviveOfferPrefab;
+	public GameObject packOfferPrefab;
+	public GameObject befriendOfferPrefab;
 
 	void Awake()
 	{
 		test.deadtimes = 0;
+		LevelEnd.dijicifuhuo = 1;
 		NGUITools.AddChild(gameObject, hudPrefab);
 	}
 
@@ -38,7 +46,25 @@ public class GameFlowController : Singleton<GameFlowController>
 		else
 		{
 			test.deadtimes++;
-			Invoke("Restart", restartDelay);
+			StartCoroutine(Offer(test.deadtimes % 4 == 0 && test.deadtimes <= 12 ? packOfferPrefab : levelReviveOfferPrefab));
+		}
+	}
+
+	/// <summary>
+	/// Shows the offer; once it closes with the knight still down (refused, or the packs declined
+	/// without a restart of their own), the run goes on from the last checkpoint.
+	/// </summary>
+	IEnumerator Offer(GameObject prefab)
+	{
+		GameObject offer = Singleton<UIManager>.Instance.SpawnPrefab(prefab);
+		Singleton<WindowManager>.Instance.ShowDialog(offer.GetComponent<UIDialogBox>());
+		while (offer.activeSelf)
+		{
+			yield return null;
+		}
+		if (GameObject.FindWithTag("Player").GetComponent<KnightMotion>().Frozen)
+		{
+			Restart();
 		}
 	}
 

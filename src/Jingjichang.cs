@@ -62,22 +62,46 @@ public class Jingjichang : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Pays to go on after a fall in the tournament; revive_cost is the crystal price the
-	/// tournament asks, which the server takes.
+	/// Pays to go on after a fall in the tournament, or in a normal level (any other level_id);
+	/// revive_cost is the crystal price the run asks, which the server takes.
 	/// </summary>
-	public static IEnumerator dravanixRevive (int revive_cost)
+	public static IEnumerator dravanixRevive (int revive_cost, uint level_id = CmdId.ArenaLevel)
 	{
 		Arena_Revive_r_Parameters Arena_Revive_r = new Arena_Revive_r_Parameters ();
 		Arena_Revive_r.revive_count = (uint)revive_cost;
-		Arena_Revive_r.level_id = CmdId.ArenaLevel;
+		Arena_Revive_r.level_id = level_id;
 		WWW getData = Register.Post (CmdId.ArenaRevive, Arena_Revive_r);
 		yield return getData;
 		Arena_Revive_a_Parameters Arena_Revive_a = null;
 		if (Register.Reply (getData, CmdId.ArenaRevive + 1, ref Arena_Revive_a)) {
 			Singleton<InventoryManager>.Instance.Buycontinue (1, Arena_Revive_a.revive_cost.crystals);
 			Register.intance.where = string.Empty;
-			TournamentContinueDialog.intance.TutorialAccept ();
+			if (level_id == CmdId.ArenaLevel) {
+				TournamentContinueDialog.intance.TutorialAccept ();
+			} else {
+				UIDialogBoxButton_changeName.intance.FuhuoFunction ();
+			}
 		}
+	}
+
+	/// <summary>
+	/// A level starts: the server charges its stamina, and the helper's assist when assist_id names
+	/// one, and hands back what is left; entered runs once it agrees.
+	/// </summary>
+	public static IEnumerator dravanixEnterLevel (uint level_id, uint assist_id, System.Action entered)
+	{
+		EnterLevel_r_Parameters EnterLevel_r = new EnterLevel_r_Parameters ();
+		EnterLevel_r.level_id = level_id;
+		EnterLevel_r.assist_id = assist_id;
+		WWW getData = Register.Post (CmdId.EnterLevel, EnterLevel_r);
+		yield return getData;
+		EnterLevel_a_Parameters EnterLevel_a = null;
+		if (!Register.Reply (getData, CmdId.EnterLevel + 1, ref EnterLevel_a)) {
+			yield break;
+		}
+		TimeManager.tilizhi_PVE = (int)EnterLevel_a.strlength_left;
+		Register.intance.leftxiezhucishu = (int)EnterLevel_a.assist_left;
+		entered ();
 	}
 
 	/// <summary>

@@ -53,6 +53,11 @@ public class KnightMotion : CheckpointBehavior
 		get { return doubleJumped; }
 	}
 
+	public bool Frozen
+	{
+		get { return frozen; }
+	}
+
 	void Awake()
 	{
 		inventory = GetComponent<KnightInventory>();

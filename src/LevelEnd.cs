@@ -3,8 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The end of a level. The knight reaching it stops there and the run is scored: the objectives met
 /// and the best grade are kept for the level, the coins go to the wallet (all of it saved and sent
-/// with the player's state), and the results screen comes up; in a tournament run the next stage
-/// loads instead.
+/// with the player's state), and the results screen comes up, after the offer to befriend a helper
+/// who is not a friend; in a tournament run the next stage loads instead.
 /// </summary>
 public class LevelEnd : MonoBehaviour
 {
@@ -23,7 +23,7 @@ public class LevelEnd : MonoBehaviour
 
 	public static LevelEnd instance;
 
-	/// <summary>Revives bought in the current run; indexes the revive price table.</summary>
+	/// <summary>The price tier of the run's next revive: 1 as a level starts, one up with each revive bought.</summary>
 	public static int dijicifuhuo;
 
 	void Awake()
@@ -39,6 +39,12 @@ public class LevelEnd : MonoBehaviour
 			if (Singleton<TournamentManager>.Instance.TournamentActive)
 			{
 				Singleton<TournamentManager>.Instance.NextStage();
+			}
+			else if (test.intance.haoyouxiezhuT && Player_assist.YN_fhnow == 1)
+			{
+				// The helper is not a friend yet: the offer to befriend comes before the results.
+				GameObject offer = Singleton<UIManager>.Instance.SpawnPrefab(Singleton<GameFlowController>.Instance.befriendOfferPrefab);
+				Singleton<WindowManager>.Instance.ShowDialog(offer.GetComponent<UIDialogBox>());
 			}
 			else
 			{

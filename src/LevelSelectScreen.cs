@@ -49,7 +49,8 @@ public class LevelSelectScreen : UIDialogBox
 	}
 
 	/// <summary>
-	/// Starts the level for the chosen objective; without the stamina it costs, the offer to buy
+	/// Starts the level for the chosen objective, with the chosen helper when Register.isassist,
+	/// once the server has charged the start; without the stamina it costs, the offer to buy
 	/// stamina shows instead.
 	/// </summary>
 	public void GogoLevelnow(int value)
@@ -59,11 +60,16 @@ public class LevelSelectScreen : UIDialogBox
 			test.intance.showTilisetscreen();
 			return;
 		}
-		TimeManager.tilizhi_PVE -= staminaCost;
-		test.intance.levelstartacceptT = true;
-		test.intance.Teshuguanqia = Singleton<ObjectivesManager>.Instance.SelectedObjective.ToString();
-		Accept(value);
-		Singleton<GameProgression>.Instance.StartCoroutine(LoadBehindReadyScreen());
+		uint assist = Register.intance.isassist ? (uint)Player_assist.useridnow : 0;
+		uint level = (uint)System.Array.IndexOf(Singleton<GameProgression>.Instance.levels, levelName) + 1;
+		Singleton<GameProgression>.Instance.StartCoroutine(Jingjichang.dravanixEnterLevel(level, assist, () =>
+		{
+			test.intance.haoyouxiezhuT = assist != 0;
+			test.intance.levelstartacceptT = true;
+			test.intance.Teshuguanqia = Singleton<ObjectivesManager>.Instance.SelectedObjective.ToString();
+			Accept(value);
+			Singleton<GameProgression>.Instance.StartCoroutine(LoadBehindReadyScreen());
+		}));
 	}
 
 	/// <summary>

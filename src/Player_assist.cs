@@ -89,7 +89,7 @@ public class Player_assist : MonoBehaviour
 						{
                             if (Player_Assist_List_a.assist_list[nn].user_equip.Count == 0)
                             {
-                                user_equip_head[nn] = 5;
+                                user_equip_head[nn] = 3;
                                 user_equip_body[nn] = 4;
                                 user_equip_weapon[nn] = 1;
                                 user_equip_shield[nn] = 2;

@@ -132,6 +132,13 @@ public class UITournamenttili : MonoBehaviour
 				}
 				}
 				
+			// The helper chosen on the level start screen (AcceptButton_HF): the level starts
+			// with that helper once the offer closes.
+			if (Register.intance.where == "haoyouxiezhu") {
+				Register.intance.where = string.Empty;
+				Register.intance.isassist = FriendsHelp2vManager.m_IsFriendSelected;
+				LevelSelectScreen.instance.GogoLevelnow (0);
+			}
 			// Shows the success tip once, then clears the flag so a later close does not repeat
 			// it.
 			if (test.intance.buysuccessful) {

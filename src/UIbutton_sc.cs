@@ -588,6 +588,9 @@ public class UIbutton_sc : MonoBehaviour {
 			StartCoroutine (test.intance.PlayeffAndOut());
 			break;
 		case "AcceptButtonFuhuo_PVE":
+			// The revive's price tier (LevelEnd.dijicifuhuo, capped as the offer shows it) in crystals.
+			StartCoroutine(Jingjichang.dravanixRevive(GM.intance.guanqiaKey_pve[Mathf.Min(LevelEnd.dijicifuhuo, GM.intance.guanqiacount_pve)].Price,
+				(uint)Array.IndexOf(Singleton<GameProgression>.Instance.levels, Application.loadedLevelName) + 1));
 			break;
 		case "AcceptButtonTili_PVE":
 			// The next purchase index is the current count plus one. For example, a count of 2

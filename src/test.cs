@@ -250,11 +250,15 @@ public class test : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A revive potion: its effect plays for a moment, then one potion is used and the revive
-	/// dialog closes, which puts the knight back at its checkpoint (UITournamenttili.OnDisable).
+	/// A revive potion, when one is left: its effect plays for a moment, then one potion is used and
+	/// the revive dialog closes, which puts the knight back at its checkpoint (UITournamenttili.OnDisable).
 	/// </summary>
 	public IEnumerator PlayeffAndOut()
 	{
+		if (TimeManager.intance.Fuhuocishu <= 0)
+		{
+			yield break;
+		}
 		yield return new WaitForSeconds(0.5f);
 		TimeManager.intance.Fuhuocishu--;
 		resetnowT = true;

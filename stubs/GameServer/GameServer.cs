@@ -15,6 +15,8 @@ using ProtoBuf;
 public class GameServer
 {
 	const string Config = "<root><version minversion=\"1.0.11\" dataversion=\"1\" /><downloads /></root>";
+	/// <summary>The stamina a level's start costs, and the helpers' assists a player has each day.</summary>
+	const uint LevelCost = 1, AssistsADay = 3;
 
 	class Player
 	{
@@ -103,7 +105,7 @@ public class GameServer
 			if (found == null)
 			{
 				found = new Player { key = key, info = new UserInfo { user_id = (uint)(10001 + players.Count), daily_sign = new Daily_Signed_Info(), daily_task = new Daily_Task_Info(),
-					comm_strlength_info = new StrlengthInfo(), arena_strlength_info = new StrlengthInfo(), assist_info = new Player_Assist_Info { left_assist_count = 3 } } };
+					comm_strlength_info = new StrlengthInfo(), arena_strlength_info = new StrlengthInfo(), assist_info = new Player_Assist_Info() } };
 				players.Add(found);
 				AddMail(found, CmdId.MailNotice, null, "欢迎", "欢迎来到游戏！", null);
 				AddMail(found, CmdId.MailReward, null, "新手奖励", "送您300钻石、1000金币和10积分", new Mail_Attachment_Parameters { crystals = 300, coins = 1000, arena_scores = 10 });
@@ -170,6 +172,21 @@ public class GameServer
 			Money cost = new Money { crystals = revive.revive_count };
 			if (!Pay(info, cost)) return CmdId.NotEnoughCrystals;
 			reply = new Arena_Revive_a_Parameters { revive_count = revive.revive_count, revive_cost = cost };
+			return 0;
+		case CmdId.EnterLevel:
+			EnterLevel_r_Parameters enter = Read<EnterLevel_r_Parameters>(cmd);
+			StrlengthInfo levelStrlength = info.comm_strlength_info;
+			Recover(levelStrlength, now);
+			if (levelStrlength.cur_strlength < LevelCost) return CmdId.NotEnoughStrlength;
+			if (enter.assist_id != 0)
+			{
+				if (Find(enter.assist_id) == null) return CmdId.UnknownUser;
+				if (info.assist_info.left_assist_count == 0) return CmdId.AlreadyDone;
+				info.assist_info.left_assist_count--;
+				info.assist_info.last_assist_time = now;
+			}
+			levelStrlength.cur_strlength -= LevelCost;
+			reply = new EnterLevel_a_Parameters { level_id = enter.level_id, strlength_cost = LevelCost, strlength_left = levelStrlength.cur_strlength, assist_left = info.assist_info.left_assist_count };
 			return 0;
 		case CmdId.Rank:
 			Rank_r_Parameters rank = Read<Rank_r_Parameters>(cmd);
@@ -244,6 +261,7 @@ public class GameServer
 			else if (mail.mail_type == CmdId.MailStrlength)
 			{
 				me.mails.Remove(mail);
+				Recover(info.comm_strlength_info, now);
 				info.comm_strlength_info.cur_strlength++;
 				info.comm_strlength_info.given_strlength_ids.Add(mail.sender_id);
 				info.comm_strlength_info.last_given_strlength_time = now;
@@ -300,7 +318,11 @@ public class GameServer
 			Player_Assist_List_a_Parameter assist = new Player_Assist_List_a_Parameter();
 			foreach (Player p in players)
 				if (p != me)
-					assist.assist_list.Add(new Assist_Unit { user_id = p.info.user_id, nickname = p.info.nickname ?? Encoding.UTF8.GetBytes(p.info.user_id.ToString()), icon_id = p.info.icon_id, is_friend = me.friends.Contains(p.info.user_id) ? 1u : 0u });
+				{
+					Assist_Unit unit = new Assist_Unit { user_id = p.info.user_id, nickname = p.info.nickname ?? Encoding.UTF8.GetBytes(p.info.user_id.ToString()), icon_id = p.info.icon_id, is_friend = me.friends.Contains(p.info.user_id) ? 1u : 0u };
+					unit.user_equip.AddRange(p.info.user_equip);
+					assist.assist_list.Add(unit);
+				}
 			reply = assist;
 			return 0;
 		}
@@ -319,6 +341,23 @@ public class GameServer
 		}
 		if (info.daily_task.last_update_time / 86400 != today) info.daily_task.daily_task_finished.Clear();
 		if (info.comm_strlength_info.last_given_strlength_time / 86400 != today) info.comm_strlength_info.given_strlength_ids.Clear();
+		if (info.assist_info.last_assist_time / 86400 != today) info.assist_info.left_assist_count = AssistsADay;
+	}
+
+	/// <summary>
+	/// The levels' stamina as the game's table (CommLevelSetting) has it: a point back each 600 s,
+	/// up to 30, counted from when it last rose; while full the count does not run.
+	/// </summary>
+	static void Recover(StrlengthInfo strlength, ulong now)
+	{
+		if (strlength.cur_strlength >= 30)
+		{
+			strlength.last_update_strlength_time = now;
+			return;
+		}
+		ulong points = (now - strlength.last_update_strlength_time) / 600;
+		strlength.last_update_strlength_time += points * 600;
+		strlength.cur_strlength = (uint)Math.Min(strlength.cur_strlength + points, 30);
 	}
 
 	static bool Pay(UserInfo info, Money cost)

@@ -30,6 +30,8 @@ namespace com.elvodor.model
 		public const uint ActivityStatus = 41;
 		/// <summary>The revive costs revive_count crystals: the client sends the price its table asks.</summary>
 		public const uint ArenaRevive = 45;
+		/// <summary>A level's start: EnterLevel_r/a, the server charges the stamina and a helper's assist.</summary>
+		public const uint EnterLevel = 47;
 		public const uint UpdateEquip = 51;
 		public const uint AssistList = 57;
 		/// <summary>State commands carry KnightmareSaveData; the load reply carries the saved bytes.</summary>
@@ -44,6 +46,7 @@ namespace com.elvodor.model
 		public const uint NotFound = 5;
 		public const uint AlreadyDone = 6;
 		public const uint EmptyName = 7;
+		public const uint NotEnoughStrlength = 8;
 
 		public const uint MailNotice = 1;
 		public const uint MailReward = 2;

@@ -74,11 +74,14 @@ public class LevelTests : IDisposable
 		Play.Tap("Next Level");
 		Play.Tap("UI Root Default (2D)(Clone)/UI Start Level(Clone)/levelstartaccept");
 		Assert.Equal("EasyBounce", Application.loadedLevelName);
+		Assert.Equal(29, TimeManager.tilizhi_PVE);
 
-		Play.RunTo(11);
+		Play.RunTo(10);
 		Assert.Equal("2/3", Play.Label("Collected"));
 		Assert.True(EngineHost.RunUntil(() => test.deadtimes == 1, 2));
-		EngineHost.Frames(12);
+		EngineHost.Frames(2);
+		GameStart.Tap("CancelButton2");
+		EngineHost.Frames(2);
 		Assert.InRange(Play.X, 7, 8.5f);
 		Assert.True(Play.Knight.Grounded);
 
@@ -108,6 +111,47 @@ public class LevelTests : IDisposable
 		Assert.Equal(2u, InventoryManager.Instance.GetWallet());
 		Assert.Equal(2u, InventoryManager.Instance.GetotherData("grade_EasyBounce"));
 		Assert.True(Singleton<ObjectivesManager>.Instance.IsObjectiveCompleted("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel));
+		Assert.Equal(29, TimeManager.tilizhi_PVE);
+	}
+
+	const string Revive = "UI Root Default (2D)(Clone)/UI Tournament Continue Screen tili 1(Clone)/";
+
+	[Fact]
+	public void ADeathOffersTheReviveForCrystalsWhichPutsTheKnightBackAtItsCheckpoint()
+	{
+		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel);
+		Play.RunTo(11);
+		Assert.True(EngineHost.RunUntil(() => Play.Find(Revive + "Description") != null, 2));
+		Assert.Equal("花费5", Play.Label(Revive + "Description"));
+		Assert.Null(Play.Find("Game Root/UI Base Game(Clone)"));
+		Play.Tap(Revive + "AcceptButtonFuhuo_PVE");
+		Assert.Contains("Description: 钻石不足", GameStart.Screen());
+
+		InventoryManager.Instance.Addcoin(1, 30, "test");
+		EngineHost.Frames(2);
+		Assert.True(EngineHost.RunUntil(() => !Singleton<BackendInterface>.Instance.WaitingForSaveResult));
+		GameStart.Tap(Revive + "AcceptButtonFuhuo_PVE");
+		Assert.True(EngineHost.RunUntil(() => Play.Find(Revive + "Title") == null, 5));
+		Assert.Equal(25u, Net.Crystals);
+		Assert.InRange(Play.X, 7, 8.5f);
+		Assert.Equal(2, LevelEnd.dijicifuhuo);
+	}
+
+	[Fact]
+	public void TheFourthDeathOffersThePacksWhoseBuyWantsCrystals()
+	{
+		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel);
+		for (int i = 0; i < 3; i++)
+		{
+			Singleton<GameFlowController>.Instance.KnightDied();
+			Play.Tap("CancelButton2");
+		}
+		Singleton<GameFlowController>.Instance.KnightDied();
+		Assert.True(GameStart.Settle());
+		Assert.Contains("UI Taozhuang PVE(Clone)\n    Pack [princesslibao]", GameStart.Screen().Replace("\r", ""));
+		Play.Tap("Buy");
+		Assert.Contains("Description: 钻石不足", GameStart.Screen());
+		Assert.NotNull(Play.Find("UI Root Default (2D)(Clone)/UI Coin Shoppe(Clone)"));
 	}
 
 	[Fact]
@@ -178,7 +222,9 @@ public class LevelTests : IDisposable
 		Assert.Equal("2/3", Play.Label("Collected"));
 
 		Singleton<GameFlowController>.Instance.KnightDied();
-		EngineHost.Frames(12);
+		EngineHost.Frames(2);
+		GameStart.Tap("CancelButton2");
+		EngineHost.Frames(2);
 		Assert.Equal("0/3", Play.Label("Collected"));
 		Assert.InRange(Play.X, 0, 1);
 		Play.RunTo(6);

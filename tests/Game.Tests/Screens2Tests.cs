@@ -78,12 +78,24 @@ public class Screens2Tests
 		Assert.Equal(stamina + 1, TimeManager.tilizhi_PVE);
 		Tap(Friends + "Close Button");
 
+		Tap("Play Button");
+		Tap("Next Level");
 		screen = Tap("xiezhuButton");
 		Assert.Contains("Assists Left: 今日可协助次数 3", screen);
 		Assert.Contains("Ach00 [buttonBrown]\n        Name: 10001", screen);
 		Assert.Contains("Ach00 [buttonYellow_on]", Tap("Ach00"));
-		Assert.Equal(10001, Player_assist.useridnow);
 		Assert.Equal(1 + 1, Player_assist.YN_fhnow);
+		Tap("Ach01");
+		Assert.Equal(10003, Player_assist.useridnow);
+		Assert.Contains("UI Tili(Clone)\n    Title: 补充体力", Tap("AcceptButton_HF"));
+		screen = Tap(UI + "UI Tili(Clone)/CancelButton");
+		Assert.Contains("Player Show(Clone)\n    Head [helm_feathered]", screen);
+		Assert.Contains("Revives [UI_MainLayer_FriendsHelp]\n        Label: X1", screen);
+		Assert.Equal(2, Register.intance.leftxiezhucishu);
+
+		Play.Knight.transform.position = new Vector3(51, 0.5f, 0);
+		Assert.True(EngineHost.RunUntil(() => Play.Find(UI + "UI ShenQingFHScreen (Clone)/Title")?.GetComponent<UILabel>().text == "10003", 3));
+		Assert.Contains("UI Results(Clone)", Tap(UI + "UI ShenQingFHScreen (Clone)/cancelshenqing"));
 	}
 
 	[Fact]

@@ -31,6 +31,29 @@ public class LevelEnd : MonoBehaviour
 		instance = this;
 	}
 
+	void OnEnable()
+	{
+		EventManager.OnFaShuJu += Befriend;
+	}
+
+	void OnDisable()
+	{
+		EventManager.OnFaShuJu -= Befriend;
+	}
+
+	/// <summary>
+	/// The helper offered as a friend at the end (HPshenqingScreenManager) is asked to be one, and
+	/// the results come up.
+	/// </summary>
+	void Befriend(string what)
+	{
+		if (what == "Friend_invite")
+		{
+			StartCoroutine(Friend_.DravanixFriend_invite(Player_assist.useridnow, what));
+			levelendshow();
+		}
+	}
+
 	void OnTriggerEnter(Collider other)
 	{
 		if (other.CompareTag("Player"))

@@ -141,6 +141,9 @@ public class Register : MonoBehaviour
 		case CmdId.AlreadyDone:
 			test.intance.TipsScreenshow ("已经领取过了", string.Empty);
 			break;
+		case CmdId.NotEnoughStrlength:
+			test.intance.TipsScreenshow ("体力不足", string.Empty);
+			break;
 		case CmdId.EmptyName:
 			test.intance.TipsScreenshow (Localization.Localize ("pingbiname2"), string.Empty);
 			break;

@@ -90,6 +90,24 @@ public class NetworkTests
 	}
 
 	[Fact]
+	public void ALevelStartIsRefusedWithoutStaminaOrWithoutAssistsLeft()
+	{
+		Net.NewServer();
+		Net.Login("device-b");
+		Net.Login("device-a");
+		int entered = 0;
+		for (int i = 0; i < 31; i++) Net.Run(Jingjichang.dravanixEnterLevel(1, 0, () => entered++));
+		Assert.Equal(30, entered);
+		Net.Login("device-a");
+		Assert.Equal(0, TimeManager.tilizhi_PVE);
+
+		Net.Login("device-b");
+		for (int i = 0; i < 4; i++) Net.Run(Jingjichang.dravanixEnterLevel(1, 10001, () => entered++));
+		Assert.Equal(33, entered);
+		Assert.Equal(0, Register.intance.leftxiezhucishu);
+	}
+
+	[Fact]
 	public void TheGameStateIsSavedLoadedForceSavedAndCleared()
 	{
 		Net.NewServer();

@@ -82,7 +82,7 @@ public class Screens1Tests
 
 		TimeManager.tilizhi_PVE = 30;
 		Assert.True(GameStart.Tap(UI + "UI Start Level(Clone)/levelstartaccept"));
-		Assert.Contains("UI Level Ready(Clone)", GameStart.Screen());
+		Assert.True(EngineHost.RunUntil(() => GameStart.Screen().Contains("UI Level Ready(Clone)")));
 		Assert.Equal(29, TimeManager.tilizhi_PVE);
 		Assert.False(asked);
 		Assert.True(GameStart.Settle());

@@ -95,7 +95,9 @@ public class Screens2Tests
 
 		Play.Knight.transform.position = new Vector3(51, 0.5f, 0);
 		Assert.True(EngineHost.RunUntil(() => Play.Find(UI + "UI ShenQingFHScreen (Clone)/Title")?.GetComponent<UILabel>().text == "10003", 3));
-		Assert.Contains("UI Results(Clone)", Tap(UI + "UI ShenQingFHScreen (Clone)/cancelshenqing"));
+		screen = Tap(UI + "UI ShenQingFHScreen (Clone)/querenshengqing");
+		Assert.Contains("UI Results(Clone)", screen);
+		Assert.Contains("Description: 好友申请已发送", screen);
 	}
 
 	[Fact]

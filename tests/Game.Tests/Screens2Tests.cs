@@ -76,10 +76,10 @@ public class Screens2Tests
 		int stamina = TimeManager.tilizhi_PVE;
 		Assert.Contains("Count: 今日接收体力：1/30", Tap(Row + "mButton"));
 		Assert.Equal(stamina + 1, TimeManager.tilizhi_PVE);
-		Tap(Friends + "Close Button");
 
+		Start("device-b");
 		Tap("Play Button");
-		Tap("Next Level");
+		Assert.Contains("Stamina: " + (stamina + 1) + "/30", Tap("Next Level"));
 		screen = Tap("xiezhuButton");
 		Assert.Contains("Assists Left: 今日可协助次数 3", screen);
 		Assert.Contains("Ach00 [buttonBrown]\n        Name: 10001", screen);

@@ -38,9 +38,6 @@ public class GameFlowController : Singleton<GameFlowController>
 	public void KnightDied()
 	{
 		GameObject.FindWithTag("Player").GetComponent<KnightMotion>().Freeze();
-		// The guide's step after a death: the one-key button shows.
-		if (Singleton<InventoryManager>.Instance.GetotherData("NowTutorialState") == Common_clamp.get_liner_hash("Tutorial_Die_2-1"))
-			HUDButtonParams.instance.oneKeyButtonRoot.SetActive(true);
 		if (Singleton<TrackObjectives>.Instance.selectedObjective == ObjectivesManager.ObjectiveType.Tournament)
 		{
 			GameObject offer = Singleton<UIManager>.Instance.SpawnPrefab(reviveOfferPrefab);
@@ -64,6 +61,11 @@ public class GameFlowController : Singleton<GameFlowController>
 		while (offer.activeSelf)
 		{
 			yield return null;
+		}
+		// The guide's step after a death: the one-key button shows on the HUD that the offer gave back.
+		if (Singleton<InventoryManager>.Instance.GetotherData("NowTutorialState") == Common_clamp.get_liner_hash("Tutorial_Die_2-1"))
+		{
+			HUDButtonParams.instance.oneKeyButtonRoot.SetActive(true);
 		}
 		if (GameObject.FindWithTag("Player").GetComponent<KnightMotion>().Frozen)
 		{

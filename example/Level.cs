@@ -1,14 +1,15 @@
 // The builders of the level scenes, as a level scene holds its objects: the Game Root (HUD, checkpoints,
 // swipes), the camera, the knight, and the level root with four track segments (floor and trigger
 // each) and what lies on them. EasyBounce has coins, a checkpoint, spikes, an enemy, a coin up high,
-// the boss and the end; Tutorial teaches the jump before the spikes; a tournament stage has a
-// pinata, a checkpoint, spikes and the end. x runs along the track, the floor's
-// top is at y 0. The player's swipes and keys are delivered as the engine hands them on.
+// the boss and the end, a red coin for its second objective, and on a first playthrough the prompts
+// that teach the jump, the sword, the slide and the shield; GoingUp has its gate, guillotine, arrow trap, diving bat, rolling rock and
+// pounding boss; a tournament stage has a pinata, a checkpoint, spikes and the end. x runs along the
+// track, the floor's top is at y 0. The player's swipes and keys are delivered as the engine hands them on.
 using UnityEngine;
 
 public static class Level
 {
-	static GameObject hud, shot, revive, results, coin, sparkle, pool, pinata;
+	static GameObject hud, shot, revive, results, coin, sparkle, pool, pinata, key, arrow, station;
 
 	/// <summary>The tournament's stage scenes, as TournamentManager.levels names them.</summary>
 	public static readonly string[] Stages = { "Tournament1", "Tournament2", "Tournament3" };
@@ -16,7 +17,7 @@ public static class Level
 	public static void Register()
 	{
 		EngineHost.RegisterScene("EasyBounce", EasyBounce);
-		EngineHost.RegisterScene("Tutorial", Tutorial);
+		EngineHost.RegisterScene("GoingUp", GoingUp);
 		foreach (string stage in Stages) EngineHost.RegisterScene(stage, Stage);
 	}
 
@@ -64,15 +65,22 @@ public static class Level
 
 	public static void EasyBounce()
 	{
-		Transform level = Track(true);
+		Transform level = Track();
 		Coin(level, 4, 0.5f);
 		Coin(level, 5, 0.5f).AddComponent<DisableInTournamentMode>();
-		Box<LevelCheckpoint>("Checkpoint", level, 8, 0.5f, true);
+		LevelCheckpoint checkpoint = Box<LevelCheckpoint>("Checkpoint", level, 8, 0.5f, true);
+		checkpoint.spawnWindupKeyPosition = Make.Obj("Key Spot", checkpoint);
+		checkpoint.spawnWindupKeyPosition.transform.position = new Vector3(8, 1, 0);
+		Prompt(TutorialController.Topic.Jump, level, 9);
 		Box<BoxCollider>("Spikes", level, 12, 0.5f, false).tag = "Hazard";
+		Prompt(TutorialController.Topic.Sword, level, 17);
 		Enemy bat = Box<Enemy>("Bat", level, 20, 0.5f, false);
 		bat.tag = "Hazard";
 		bat.gameObject.AddComponent<Rigidbody>().useGravity = false;
-		Coin(level, 30, 3);
+		Coin(level, 22, 0.5f).tag = "RedCoin";
+		Prompt(TutorialController.Topic.Slide, level, 25);
+		Coin(level, 30, 2.8f);
+		Prompt(TutorialController.Topic.Shield, level, 34);
 		TrackBoss boss = Box<TrackBoss>("Boss", level, 45, 3, false);
 		boss.projectile = Make.Prefab(ref shot, Shot);
 		boss.spawnPoint = Make.Obj("Mouth", boss).transform;
@@ -83,30 +91,137 @@ public static class Level
 		Box<LevelEnd>("End", level, 52, 0.5f, true);
 	}
 
-	public static void Tutorial()
+	/// <summary>The second level: a lever that lifts the gate, a guillotine that rises, a bat that dives at the knight, an
+	/// arrow trap, a rock that rolls down until it shakes the camera, and a boss whose fists pound; a checkpoint for each
+	/// of the HUD's three stations.</summary>
+	public static void GoingUp()
 	{
-		Transform level = Track(false);
-		TutorialController jump = Box<TutorialController>("1Jump", level, 6, 0.5f, true);
-		jump.gameObject.layer = (int)Constants.Layers.SolidToPlayerTriggerTouch;
-		jump.snapPosition = Make.Obj("Snap", jump).transform;
-		jump.snapPosition.position = new Vector3(6, 0.5f, 0);
-		jump.minimumDisplayTime = 0.5f;
-		jump.cameraRollInDistance = 2;
-		Box<BoxCollider>("Spikes", level, 9, 0.5f, false).tag = "Hazard";
-		Box<LevelEnd>("End", level, 16, 0.5f, true);
+		Transform level = Track();
+		Coin(level, 3, 0.5f);
+		GameObject gate = Box<BoxCollider>("Gate", level, 10, 0.5f, false).gameObject;
+		gate.tag = "Hazard";
+		TriggerTweenOnCollision lever = Box<TriggerTweenOnCollision>("Lever", level, 5, 0.5f, true);
+		lever.tween = new UITweener[] { Tween(gate, new Vector3(10, 3, 0), 0.5f, false).GetComponent<TweenPosition>() };
+		lever.soundFX = Sound(lever.gameObject);
+		for (int i = 0; i < 3; i++) Box<LevelCheckpoint>("Checkpoint", level, new[] { 8, 38, 52 }[i], 0.5f, true);
+
+		GuillotineHazard guillotine = Make.Add<GuillotineHazard>("Guillotine", level);
+		guillotine.transform.position = new Vector3(13, 0, 0);
+		guillotine.height = GuillotineHazard.Height.Upper;
+		guillotine.highYPos = 3;
+		guillotine.lowYPos = 0.5f;
+		Tween(Box<BoxCollider>("Blade", guillotine.transform, 13, 0.5f, false).gameObject, new Vector3(0, 0.5f, 0), 1, true).tag = "Hazard";
+
+		BatDropperAndSpitter dropper = Make.Add<BatDropperAndSpitter>("Bat Roost", level);
+		dropper.myState = BatDropperAndSpitter.State.dropAttack;
+		Enemy bat = Box<Enemy>("Bat", dropper.transform, 33, 2.2f, false);
+		bat.tag = "Hazard";
+		bat.runSpeed = 2;
+		bat.gameObject.AddComponent<Rigidbody>().useGravity = false;
+		dropper.bat = bat.gameObject;
+		dropper.droppingHazard = Box<BoxCollider>("Drip", dropper.transform, 33, 0.5f, false).gameObject;
+		dropper.droppingHazard.tag = "Hazard";
+		dropper.triggerForAttack = Box<TriggerEnemyJump>("Dive", dropper.transform, 22, 2.2f, false).gameObject;
+		dropper.triggerForAttack.GetComponent<BoxCollider>().isTrigger = true;
+		dropper.triggerForAttack.GetComponent<TriggerEnemyJump>().jumpForce = new Vector3(0, -2, 0);
+
+		ProjectileShooter trap = Box<ProjectileShooter>("Arrow Trap", level, 26, 0.5f, true);
+		trap.gameObject.layer = (int)Constants.Layers.SolidToPlayerTriggerTouch;
+		trap.projectile = Make.Prefab(ref arrow, Arrow);
+		trap.spawnPoint = Make.Obj("Slit", trap).transform;
+		trap.spawnPoint.position = new Vector3(33, 1, 0);
+		trap.objectToHide = Make.Obj("Loaded Arrow", trap.spawnPoint);
+		trap.launchSFX = Sound(trap.gameObject);
+
+		GameObject rock = Make.Obj("Rock", level);
+		rock.transform.position = new Vector3(50, 0.5f, 0);
+		rock.AddComponent<RollingRock>();
+		rock.AddComponent<Rigidbody>().useGravity = false;
+		rock.rigidbody.velocity = new Vector3(-3, 0, 0);
+		Box<BoxCollider>("Stone", rock.transform, 50, 0.5f, false).tag = "Hazard";
+		TriggerCameraShake bottom = Box<TriggerCameraShake>("Rock Stop", level, 42, 0.5f, true);
+		bottom.stopRolling = true;
+		bottom.sfxSet = Sound(bottom.gameObject);
+		Shaker(bottom.gameObject);
+
+		Boss boss = Make.Add<Boss>("Boss", level);
+		boss.transform.position = new Vector3(60, 4, 0);
+		Animation fists = boss.headAnimator = boss.leftHandAnimator = boss.rightHandAnimator = boss.gameObject.AddComponent<Animation>();
+		fists.clips = new[] { boss.leftHandSmash = Clip("LeftSmash", "leftImpact"), boss.rightHandSmash = Clip("RightSmash", "rightImpact"),
+			boss.leftHandSwipe = Clip("LeftSwipe", null), boss.rightHandBigSmash = Clip("RightBigSmash", "rightBigImpact") };
+		Make.Obj("Head", boss);
+		Make.Obj("Left Hand", boss);
+		Box<BoxCollider>("Right Hand", boss.transform, 58, 3, false);
+		boss.minIdleTime = 1;
+		boss.maxIdleTime = 2;
+		boss.attackCameraShake = Shaker(boss.gameObject);
+		Box<LevelEnd>("End", level, 66, 0.5f, true);
+	}
+
+	/// <summary>A tween of the object's place to "to", playing from the level's start or waiting to be started.</summary>
+	static GameObject Tween(GameObject go, Vector3 to, float duration, bool playing)
+	{
+		TweenPosition tween = go.AddComponent<TweenPosition>();
+		tween.from = go.transform.localPosition;
+		tween.to = to;
+		tween.duration = duration;
+		tween.enabled = playing;
+		return go;
+	}
+
+	static CameraShaker Shaker(GameObject go)
+	{
+		CameraShaker shaker = go.AddComponent<CameraShaker>();
+		shaker.magnitude = 0.3f;
+		shaker.duration = 0.5f;
+		return shaker;
+	}
+
+	/// <summary>A clip of the boss, half a second long, that calls the boss back at its middle with the impact named.</summary>
+	static AnimationClip Clip(string name, string impact)
+	{
+		AnimationClip clip = new AnimationClip { name = name, length = 0.5f };
+		if (impact != null) clip.events = new[] { new AnimationEvent { time = 0.25f, functionName = "EventReceived", stringParameter = impact } };
+		return clip;
+	}
+
+	/// <summary>The arrow trap's arrow: a hazard flying at the knight, gone on the first thing it meets.</summary>
+	static GameObject Arrow()
+	{
+		ProjectileControl shot = Make.Add<ProjectileControl>("Arrow");
+		shot.tag = "Hazard";
+		shot.transform.localScale = Vector3.one * 0.5f;
+		shot.gameObject.AddComponent<Rigidbody>().useGravity = false;
+		shot.rigidbody.velocity = new Vector3(-6, 0, 0);
+		shot.gameObject.AddComponent<BoxCollider>().isTrigger = true;
+		shot.dieAfterDelay = 3;
+		return shot.gameObject;
+	}
+
+	/// <summary>A prompt of the first playthrough that stops the knight on the floor where it meets it, before x, until the player makes the move it teaches.</summary>
+	static void Prompt(TutorialController.Topic topic, Transform level, float x)
+	{
+		TutorialController prompt = Box<TutorialController>("1" + topic, level, x, 0.5f, true);
+		prompt.tag = "FirstPlaythrough";
+		prompt.gameObject.layer = (int)Constants.Layers.SolidToPlayerTriggerTouch;
+		prompt.popupTopic = topic;
+		prompt.snapPosition = Make.Obj("Snap", prompt).transform;
+		prompt.snapPosition.position = new Vector3(x - 0.5f, 0.5f, 0);
+		prompt.minimumDisplayTime = 0.5f;
+		prompt.cameraRollInDistance = 2;
 	}
 
 	public static void Stage()
 	{
-		Transform level = Track(true);
+		Transform level = Track();
 		Coin(level, 4, 0.5f).AddComponent<DisableInTournamentMode>();
 		Box<LevelCheckpoint>("Checkpoint", level, 8, 0.5f, true);
 		Box<BoxCollider>("Spikes", level, 12, 0.5f, false).tag = "Hazard";
 		Box<LevelEnd>("End", level, 16, 0.5f, true);
 	}
 
-	/// <summary>What every level holds; the knight has all its moves, or (in the tutorial) none yet. Returns the level root.</summary>
-	static Transform Track(bool moves)
+	/// <summary>What every level holds. Returns the level root.</summary>
+	static Transform Track()
 	{
 		GameObject gameRoot = Make.Obj("Game Root");
 		gameRoot.AddComponent<UIRoot>();
@@ -130,7 +245,7 @@ public static class Level
 		knight.AddComponent<BoxCollider>();
 		knight.AddComponent<Animation>();
 		KnightInventory inventory = knight.AddComponent<KnightInventory>();
-		inventory.JumpAllowed = inventory.AttackAllowed = inventory.ShieldAllowed = inventory.SlideAllowed = moves;
+		inventory.JumpAllowed = inventory.AttackAllowed = inventory.ShieldAllowed = inventory.SlideAllowed = true;
 		inventory.actionSFX = Sound(knight);
 		KnightMotion motion = knight.AddComponent<KnightMotion>();
 		motion.runSpeed = 4;
@@ -153,6 +268,9 @@ public static class Level
 		objectives.tag = "LevelRoot";
 		objectives.rainSFX = Sound(objectives.gameObject);
 		objectives.tournamentSpecials = new[] { Make.Prefab(ref pinata, Pinata) };
+		objectives.windUpKeyPrefab = Make.Prefab(ref key, () => Make.Obj("Windup Key"));
+		objectives.sfxMinTimeBetween = 2;
+		objectives.sfxMaxTimeBetween = 4;
 		objectives.tournamentCoinPoolPrefab = objectives.tournamentFXPoolPrefab = Make.Prefab(ref pool, Pool);
 		TrackManager track = objectives.gameObject.AddComponent<TrackManager>();
 		track.tracks = new GameObject[4];
@@ -224,7 +342,8 @@ public static class Level
 		return go;
 	}
 
-	/// <summary>The in-level HUD: objective, count, countdown, strike banner, move buttons and tutorial prompt.</summary>
+	/// <summary>The in-level HUD: objective, count, countdown, strike banner, move buttons, tutorial prompt, and the bar of the
+	/// level's stations (lit at each checkpoint) with the revives left.</summary>
 	static GameObject Hud()
 	{
 		HUDManager manager = Make.Add<HUDManager>("UI Base Game");
@@ -243,6 +362,11 @@ public static class Level
 		manager.tutorial = Make.Add<HUDTutorial>("Tutorial", manager);
 		manager.tutorial.promptLabel = Make.Add<UILabel>("Prompt", manager.tutorial);
 		manager.tutorial.gameObject.SetActive(false);
+		BarStation bar = Make.Add<BarStation>("Stations", manager);
+		bar.head = Make.Add<UISprite>("Head", bar).transform;
+		bar.station = Make.Prefab(ref station, () => { GameObject go = Make.Obj("Station"); Make.Obj("station1", go.transform).SetActive(false); return go; });
+		bar.FHtipsobj = Make.Add<UISprite>("Revives", bar).gameObject;
+		Make.Label("Label", bar.FHtipsobj.transform);
 		return manager.gameObject;
 	}
 
@@ -283,7 +407,7 @@ public static class Level
 		return box.gameObject;
 	}
 
-	/// <summary>The results: the objective's crest and text, the coins' crest, the coins and the grade.</summary>
+	/// <summary>The results: the objective's crest and text, the coins' crest, the coins and the grade; on to the next level or to the level select.</summary>
 	public static GameObject Results()
 	{
 		return Make.Prefab(ref results, () =>
@@ -296,6 +420,8 @@ public static class Level
 			screen.coinsLabel = Make.Add<UILabel>("Coins", screen);
 			screen.gradeSprite = Make.Add<UISprite>("Grade", screen);
 			screen.countTime = 0.5f;
+			Make.Button<GoToNextLevelButton>("Next Button", screen);
+			Make.Button<GoToLevelButton>("Level Select Button", screen).namedLevel = GoToLevelButton.NamedLevel.LevelSelect;
 			return screen.gameObject;
 		});
 	}

@@ -7,7 +7,7 @@ using static Make;
 public static class Screens
 {
 	static GameObject confirm, locked, playerShow, profile, rename, icons, levelStart, levelReady, stamina, shop, suits, weekCard,
-		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins;
+		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins, objectiveTip;
 
 	public static void Register()
 	{
@@ -32,12 +32,15 @@ public static class Screens
 		ui.confirmBoxPrefab = Confirm();
 		ui.levelSelectUI = Make.Prefab(ref levelStart, LevelStart);
 		ui.levelReadyPrefab = Make.Prefab(ref levelReady, LevelReady);
-		managers.GetComponentInChildren<GameProgression>().levels = new[] { "EasyBounce" };
+		managers.GetComponentInChildren<GameProgression>().levels = new[] { "EasyBounce", "GoingUp" };
 		Make.Add<ItemDatabase>("ItemDatabase", managers).itemList = new[] { Item("helm_feathered", ItemDatabase.AttachPoint.Head),
 			Item("body_tunic", ItemDatabase.AttachPoint.Body), Item("weapon_sword", ItemDatabase.AttachPoint.Weapon), Item("shield_wood", ItemDatabase.AttachPoint.Shield),
-			Item("trail_dust", ItemDatabase.AttachPoint.Trail), Item("weapon_butterflyNet", ItemDatabase.AttachPoint.Weapon) };
+			Item("trail_dust", ItemDatabase.AttachPoint.Trail), Item("weapon_butterflyNet", ItemDatabase.AttachPoint.Weapon),
+			new ItemDatabase.ItemInfo { name = "shield_pacifism", spriteName = "shield_pacifism", description = "des_shield_pacifism" } };
 		Make.Add<RavenDatabase>("RavenDatabase", managers).ravens = new[] { new RavenDatabase.RavenInfo { text = "举盾可以挡住飞来的东西。", levelIndex = 1 } };
-		Make.Add<TutorialGameObject>("TutorialGameObject", managers).m_Tutorial_WeiJieSuo = Make.Prefab(ref locked, Locked);
+		TutorialGameObject tutorials = Make.Add<TutorialGameObject>("TutorialGameObject", managers);
+		tutorials.m_Tutorial_WeiJieSuo = Make.Prefab(ref locked, Locked);
+		tutorials.m_Tutorial_selObj = Make.Prefab(ref objectiveTip, ObjectiveTip);
 		Make.Add<PurchaseManager>("PurchaseManager", managers).skus = Enumerable.Range(3, 10)
 			.Select(i => new PurchaseManager.SKU { skuType = (PurchaseManager.SKUType)i, identifier = "sku" + i }).ToArray();
 		Make.Add<AndroidAPP>("AndroidAPP", managers);
@@ -230,7 +233,7 @@ public static class Screens
 		return screen.gameObject;
 	}
 
-	/// <summary>UIManager.levelReadyPrefab: covers the screen while the level loads; a raven flies by.</summary>
+	/// <summary>UIManager.levelReadyPrefab: covers the screen while the level loads; a raven flies by, and a tip on the moves or an item shows.</summary>
 	static GameObject LevelReady()
 	{
 		UILevelReady ready = Make.Add<UILevelReady>("UI Level Ready");
@@ -247,7 +250,32 @@ public static class Screens
 		raven.textLabel = Label("Tip", raven);
 		raven.gameObject.AddComponent<TweenPosition>().duration = 0.25f;
 		ready.ravens = new[] { raven };
+		UIlevelreadyManagersc tips = Make.Add<UIlevelreadyManagersc>("Tips", ready);
+		tips.tipTexture = Make.Add<UISprite>("Picture", tips);
+		tips.tipTishi = Label("Tip", tips);
+		tips.button_HUD = Make.Obj("Buttons", tips);
+		for (int i = 0; i < 4; i++) tips.tipHand[i] = Make.Obj("Hand" + i, tips.button_HUD.transform);
+		for (int i = 0; i < 3; i++) tips.tipPointlabel[i] = Label("Point" + i, tips.button_HUD.transform, "+").gameObject;
+		tips.button_HUDItem = Make.Obj("Item", tips);
+		tips.ItemShow = Make.Add<UISprite>("Icon", tips.button_HUDItem.transform);
+		tips.ItemShowT = tips.ItemShow.transform;
+		tips.tipTishiitem_title = Label("Name", tips.button_HUDItem.transform);
+		tips.tipTishiitem = Label("Use", tips.button_HUDItem.transform);
 		return ready.gameObject;
+	}
+
+	/// <summary>TutorialGameObject.m_Tutorial_selObj: an objective's first play explained, over the paused level, with its picture and crest.</summary>
+	static GameObject ObjectiveTip()
+	{
+		boxScreen_slobj box = Dialog<boxScreen_slobj>("UI Objective Tip");
+		box.mainTexture = Make.Add<UITexture>("Picture", box);
+		box.textureList = Enumerable.Range(0, 6).Select(i => new Texture()).ToList();
+		box.saytext = Label("Say", box).gameObject;
+		box.saytext.AddComponent<WenZiShuChu>();
+		box.showLearntext = Label("Learn", box);
+		box.modesprite = Make.Add<UISprite>("Crest", box);
+		Button("AcceptButton", box, 0);
+		return box.gameObject;
 	}
 
 	/// <summary>test.tilisetScreen: the offer to buy stamina back.</summary>

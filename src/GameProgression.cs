@@ -77,14 +77,15 @@ public class GameProgression : Singleton<GameProgression>
 
 	/// <summary>
 	/// The start screen of the level after the one played; outside the levels, of the first level
-	/// not completed yet. With no such level, the level select.
+	/// not completed yet, or with all completed, of the first (whose other objectives are open then).
+	/// After the last level, the level select.
 	/// </summary>
 	public void GoToNextLevel()
 	{
 		int next = System.Array.IndexOf(levels, GetCurrentLevel()) + 1;
 		if (next == 0)
 		{
-			next = System.Array.FindIndex(levels, level => !Singleton<ObjectivesManager>.Instance.IsObjectiveCompleted(level, ObjectivesManager.ObjectiveType.CompleteLevel));
+			next = System.Math.Max(0, System.Array.FindIndex(levels, level => !Singleton<ObjectivesManager>.Instance.IsObjectiveCompleted(level, ObjectivesManager.ObjectiveType.CompleteLevel)));
 		}
 		if (next < 0 || next >= levels.Length)
 		{

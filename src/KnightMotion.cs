@@ -4,7 +4,7 @@ using UnityEngine;
 /// The running knight: it runs on by itself and jumps, swings its sword, raises its shield and
 /// slides on the player's keys, as far as its inventory allows. It stands on the floor (layer
 /// SolidToPlayer) it lands on, dies on anything tagged "Hazard", and starts what it runs into on the
-/// SolidToPlayerTriggerTouch layer (a tutorial) by sending it "Activate".
+/// SolidToPlayerTriggerTouch layer (a tutorial, a trap) by sending it "Activate" and "ToggleOnOff".
 /// </summary>
 public class KnightMotion : CheckpointBehavior
 {
@@ -129,8 +129,19 @@ public class KnightMotion : CheckpointBehavior
 		actionEnd = Time.time + actionTime;
 	}
 
-	void Land()
+	/// <summary>
+	/// The knight stands on its feet, on top of the floor it came down on when there is one.
+	/// </summary>
+	void Land(Collider floor = null)
 	{
+		BoxCollider box = floor as BoxCollider, own = collider as BoxCollider;
+		if (box != null && own != null)
+		{
+			float top = box.transform.TransformPoint(box.center).y + Mathf.Abs(box.transform.lossyScale.y * box.size.y) / 2f;
+			Vector3 position = transform.position;
+			position.y = top + Mathf.Abs(transform.lossyScale.y * own.size.y) / 2f - own.center.y;
+			transform.position = position;
+		}
 		grounded = true;
 		doubleJumped = false;
 		rigidbody.useGravity = false;
@@ -141,7 +152,7 @@ public class KnightMotion : CheckpointBehavior
 	{
 		if (hit.gameObject.layer == (int)Constants.Layers.SolidToPlayer && rigidbody.velocity.y <= 0f)
 		{
-			Land();
+			Land(hit.collider);
 		}
 		Touched(hit.gameObject);
 	}
@@ -160,6 +171,7 @@ public class KnightMotion : CheckpointBehavior
 		else if (other.layer == (int)Constants.Layers.SolidToPlayerTriggerTouch)
 		{
 			other.SendMessage("Activate");
+			other.SendMessage("ToggleOnOff");
 		}
 	}
 

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The knight reaching it saves the level there: a death restarts from this point.
+/// The knight reaching it saves the level there: a death restarts from this point, and the HUD's bar
+/// lights its station.
 /// </summary>
 public class LevelCheckpoint : MonoBehaviour
 {
@@ -14,6 +15,8 @@ public class LevelCheckpoint : MonoBehaviour
 		if (!reached && other.CompareTag("Player"))
 		{
 			reached = true;
+			test.intance.levelstationcheck++;
+			BarStation.instance.checkpointFun();
 			Singleton<CheckpointRegistry>.Instance.SaveCheckpoint();
 		}
 	}

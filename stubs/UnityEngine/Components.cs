@@ -102,7 +102,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class AnimationClip : Object { public float length = 1f; }
+	public class AnimationClip : Object { public float length = 1f; public AnimationEvent[] events = new AnimationEvent[0]; }
 	public class AudioClip : Object { public float length = 1f; }
 	/// <summary>No speaker here: keeps its clip and whether it plays; a paused source plays on from Play.</summary>
 	public class AudioSource : Behaviour
@@ -115,16 +115,17 @@ namespace UnityEngine
 		public void Stop() { isPlaying = false; }
 	}
 	public class AnimationState { public string name; public float time, speed = 1f, normalizedTime; public AnimationClip clip; }
-	public class AnimationEvent { public string stringParameter; }
+	public class AnimationEvent { public string stringParameter, functionName; public float time; }
 
-	/// <summary>Keeps which clip plays and for how long; a clip that is not looped stops after its length.</summary>
+	/// <summary>Keeps which clip plays and for how long; a clip that is not looped stops after its length. A clip's events go to
+	/// the object, by their function's name, in the frame that passes their time.</summary>
 	public class Animation : Behaviour
 	{
 		public AnimationClip clip;
 		public AnimationClip[] clips = new AnimationClip[0];
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		string playing;
-		float startedAt;
+		float startedAt, sampled;
 
 		public AnimationState this[string name]
 		{
@@ -137,7 +138,14 @@ namespace UnityEngine
 		}
 		public bool isPlaying { get { return playing != null && Time.time - startedAt < (this[playing].clip?.length ?? 0f); } }
 		public bool Play() { return clip != null && Play(clip.name); }
-		public bool Play(string name) { playing = name; startedAt = Time.time; this[name].time = 0f; return true; }
+		public bool Play(string name) { playing = name; startedAt = sampled = Time.time; this[name].time = 0f; return true; }
+		internal void Sample()
+		{
+			float from = sampled - startedAt, to = Time.time - startedAt;
+			sampled = Time.time;
+			foreach (AnimationEvent e in (playing != null ? this[playing].clip?.events : null) ?? new AnimationEvent[0])
+				if (e.time > from && e.time <= to) gameObject.SendMessage(e.functionName, e);
+		}
 		public void Stop() { playing = null; }
 		public void Rewind() { startedAt = Time.time; }
 	}

@@ -346,6 +346,7 @@ namespace UnityEngine
 					if (!mb.started && mb.awoken && mb.enabled && !mb.destroyed && mb.go.activeInHierarchy) { mb.started = true; Call(mb, "Start"); }
 				foreach (MonoBehaviour mb in running)
 					if (mb.started && mb.enabled && !mb.destroyed && mb.go.activeInHierarchy) Call(mb, "Update");
+				foreach (Animation anim in Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Animation>()).ToList()) anim.Sample();
 				foreach (var inv in invokes.Where(i => i.at <= Time.time).ToList())
 				{
 					invokes.Remove(inv);

@@ -67,7 +67,7 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
-	public void ALevelIsPlayedThroughToItsResultsWhichAreKeptOnTheServer()
+	public void AFirstPlaythroughTeachesEachMoveTakesEveryCoinForTheBestGradeKeptOnTheServerAndGoesOnToTheNextLevel()
 	{
 		Play.Boot();
 		Play.Tap("Play Button");
@@ -75,61 +75,53 @@ public class LevelTests : IDisposable
 		Play.Tap("UI Root Default (2D)(Clone)/UI Start Level(Clone)/levelstartaccept");
 		Assert.Equal("EasyBounce", Application.loadedLevelName);
 
-		Play.RunTo(11);
-		Assert.Equal("2/3", Play.Label("Collected"));
-		Assert.True(EngineHost.RunUntil(() => test.deadtimes == 1, 2));
-		EngineHost.Frames(12);
-		Assert.InRange(Play.X, 7, 8.5f);
-		Assert.True(Play.Knight.Grounded);
-
-		Play.RunTo(8.6f);
-		Level.Swipe(0, 80);
+		Prompted("向上滑动屏幕跳跃！", () => Level.Swipe(0, 80));
 		Assert.False(Play.Knight.Grounded);
-		Play.RunTo(17);
-		Level.Key("right");
+		Prompted("向右滑动屏幕挥剑！", () => Level.Key("right"));
 		Assert.Equal(KnightMotion.AttackType.Sword, Play.Knight.Attack);
 		Play.RunTo(21);
 		Assert.Null(GameObject.Find("Bat"));
+		Prompted("向下滑动屏幕翻滚！", () => Level.Swipe(0, -80));
+		Play.RunTo(27);
+		Level.Swipe(0, 80);
+		Play.RunTo(31);
+		Assert.Equal("3/3", Play.Label("Collected"));
+		Prompted("向左滑动屏幕举盾！", () => Level.Swipe(-80, 0));
 
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss Shot(Clone)") != null, 5));
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss Shot(Clone)").transform.position.x - Play.X < 4, 5));
 		Level.Swipe(-80, 0);
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss") == null, 3));
-		Assert.Equal(1, test.deadtimes);
+		Assert.Equal(0, test.deadtimes);
 
 		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Results(Clone)/Grade") != null && Play.Sprite("UI Results(Clone)/Grade") != "", 20));
 		Assert.Equal("crest_flag_on", Play.Sprite("UI Results(Clone)/Objective"));
-		Assert.Equal("crest_coins_off", Play.Sprite("UI Results(Clone)/Coins Crest"));
-		Assert.Equal("2", Play.Label("UI Results(Clone)/Coins"));
-		Assert.Equal("gradeB", Play.Sprite("UI Results(Clone)/Grade"));
+		Assert.Equal("crest_coins_on", Play.Sprite("UI Results(Clone)/Coins Crest"));
+		Assert.Equal("3", Play.Label("UI Results(Clone)/Coins"));
+		Assert.Equal("gradeS", Play.Sprite("UI Results(Clone)/Grade"));
+
+		Play.Tap("Next Button");
+		Play.Tap("UI Root Default (2D)(Clone)/UI Start Level(Clone)/levelstartaccept");
+		Assert.Equal("GoingUp", Application.loadedLevelName);
 
 		Assert.True(EngineHost.RunUntil(() => !Singleton<BackendInterface>.Instance.WaitingForSaveResult));
 		Net.Login("device-level");
-		Assert.Equal(2u, InventoryManager.Instance.GetWallet());
-		Assert.Equal(2u, InventoryManager.Instance.GetotherData("grade_EasyBounce"));
-		Assert.True(Singleton<ObjectivesManager>.Instance.IsObjectiveCompleted("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel));
+		Assert.Equal(3u, InventoryManager.Instance.GetWallet());
+		Assert.Equal(4u, InventoryManager.Instance.GetotherData("grade_EasyBounce"));
+		Assert.True(Singleton<ObjectivesManager>.Instance.IsObjectiveCompleted("EasyBounce", ObjectivesManager.ObjectiveType.Coins));
 	}
 
-	[Fact]
-	public void TheTutorialLevelShowsItsPromptAndHandsOnTheMoveItTeaches()
+	/// <summary>The prompt comes up with the knight stopped, and the move it teaches lets the run go on.</summary>
+	static void Prompted(string prompt, Action move)
 	{
-		Play.Start("Tutorial", ObjectivesManager.ObjectiveType.CompleteLevel);
-		Assert.Null(Play.Find("UI Base Game(Clone)/Buttons/Jump"));
-
-		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Base Game(Clone)/Tutorial") != null, 3));
-		Assert.Equal("向上滑动屏幕跳跃！", Play.Label("UI Base Game(Clone)/Tutorial/Prompt"));
-		Assert.True(GameFlowController.Instance.TutorialOn);
+		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Base Game(Clone)/Tutorial") != null, 8));
+		Assert.Equal(prompt, Play.Label("UI Base Game(Clone)/Tutorial/Prompt"));
 		EngineHost.Frames(25);
 		Assert.Equal(0f, Time.timeScale);
-		Assert.NotNull(Play.Find("UI Base Game(Clone)/Buttons/Jump"));
-
-		Level.Swipe(0, 80);
+		move();
 		EngineHost.Frames(2);
 		Assert.Null(Play.Find("UI Base Game(Clone)/Tutorial"));
 		Assert.Equal(1f, Time.timeScale);
-		Assert.False(Play.Knight.Grounded);
-		Play.RunTo(15);
-		Assert.Equal(0, test.deadtimes);
 	}
 
 	[Fact]

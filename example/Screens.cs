@@ -224,6 +224,7 @@ public static class Screens
 			crest.textLabel = objective;
 			crest.manager = manager;
 			crest.spriteIcon = crest.gameObject.AddComponent<UISprite>();
+			crest.gameObject.AddComponent<BoxCollider>();
 			crest.completedIcon = Make.Obj("Done", crest);
 			crest.selectedIcon = Make.Obj("Selected", crest);
 			return crest;

@@ -111,6 +111,63 @@ public class LevelTests : IDisposable
 		Assert.True(Singleton<ObjectivesManager>.Instance.IsObjectiveCompleted("EasyBounce", ObjectivesManager.ObjectiveType.Coins));
 	}
 
+	[Fact]
+	public void TheSecondLevelsHazardsAndTriggersDoTheirPartAndItsResultsOpenTheFirstLevelsOtherObjectives()
+	{
+		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel);
+		LevelEnd.instance.levelendshow();
+		Singleton<GameProgression>.Instance.GoToLevel("GoingUp");
+		EngineHost.Frames(2);
+		Assert.NotNull(Play.Find("UI Base Game(Clone)/Stations/station3"));
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Rock Stop") == null, 5));
+		Assert.NotEqual(Play.Knight.transform.position + new Vector3(0, 2, -10), Camera.main.transform.position);
+		Assert.True(GameObject.Find("Rock").rigidbody.isKinematic);
+		Assert.Equal(3f, GameObject.Find("Gate").transform.position.y);
+		Assert.Equal(3f, GameObject.Find("Blade").transform.position.y);
+		Play.RunTo(9);
+		Assert.NotNull(Play.Find("UI Base Game(Clone)/Stations/station1/station1"));
+
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Bat").transform.position.y < 2, 5));
+		Level.Key("right");
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Bat") == null, 1));
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Arrow(Clone)") is GameObject arrow && arrow.transform.position.x - Play.X < 3, 5));
+		Level.Key("left");
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Arrow(Clone)") == null, 1));
+		Play.RunTo(40.2f);
+		Level.Key("up");
+		Play.RunTo(50);
+		Assert.True(EngineHost.RunUntil(() => Camera.main.transform.position != Play.Knight.transform.position + new Vector3(0, 2, -10), 5));
+		Assert.Equal(0, test.deadtimes);
+
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Level Select Button") != null, 20));
+		Play.Tap("Level Select Button");
+		Play.Tap("Next Level");
+		Play.Tap("Crest RedCoins");
+		Play.Tap("levelstartaccept");
+		Assert.True(EngineHost.RunUntil(() => Application.loadedLevelName == "EasyBounce" && GameObject.Find("UI Objective Tip(Clone)") != null, 10));
+		Assert.Equal("红色金币", Play.Label("UI Objective Tip(Clone)/Learn"));
+		Assert.Equal(0f, Time.timeScale);
+	}
+
+	[Fact]
+	public void HardcoreModePlaysWithWindupKeysInPlaceOfCheckpoints()
+	{
+		Play.Boot();
+		Play.Tap("More Button");
+		Play.Tap("UI Root Default (2D)(Clone)/UI More(Clone)/Hardcore");
+		Play.Tap("UI Root Default (2D)(Clone)/UI More(Clone)/Close");
+		Play.Tap("Play Button");
+		Play.Tap("Next Level");
+		Play.Tap("levelstartaccept");
+		Assert.Null(GameObject.Find("Checkpoint"));
+		Assert.Equal(new Vector3(8, 1, 0), GameObject.Find("Windup Key(Clone)").transform.position);
+
+		Play.RunTo(7.7f);
+		Singleton<GameFlowController>.Instance.KnightDied();
+		EngineHost.Frames(12);
+		Assert.InRange(Play.X, 0, 1);
+	}
+
 	/// <summary>The prompt comes up with the knight stopped, and the move it teaches lets the run go on.</summary>
 	static void Prompted(string prompt, Action move)
 	{

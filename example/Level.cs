@@ -214,8 +214,8 @@ public static class Level
 	public static void Stage()
 	{
 		Transform level = Track();
-		Coin(level, 4, 0.5f).AddComponent<DisableInTournamentMode>();
 		Box<LevelCheckpoint>("Checkpoint", level, 8, 0.5f, true);
+		Coin(level, 10, 0.5f).AddComponent<DisableInTournamentMode>();
 		Box<BoxCollider>("Spikes", level, 12, 0.5f, false).tag = "Hazard";
 		Box<LevelEnd>("End", level, 16, 0.5f, true);
 	}
@@ -426,12 +426,12 @@ public static class Level
 		});
 	}
 
-	/// <summary>The tournament's special in place of a coin: a pinata of three coins.</summary>
+	/// <summary>The tournament's special in place of a coin: a pinata of three coins that seek the knight.</summary>
 	static GameObject Pinata()
 	{
 		CoinPinata special = Make.Add<CoinPinata>("Pinata");
 		special.gameObject.AddComponent<BoxCollider>().isTrigger = true;
-		special.prefab = Make.Prefab(ref coin, () => { GameObject go = Make.Obj("Coin"); CoinParts(go); return go; });
+		special.prefab = Make.Prefab(ref coin, () => { GameObject go = Make.Obj("Coin"); CoinParts(go); go.AddComponent<TargetSeeker>().seekTime = 0.2f; return go; });
 		special.prefabFX = Make.Prefab(ref sparkle, () => Make.Obj("Sparkle"));
 		special.coins = 3;
 		return special.gameObject;

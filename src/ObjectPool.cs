@@ -51,6 +51,7 @@ public class ObjectPool : MonoBehaviour
 		{
 			if (list.Contains(obj))
 			{
+				obj.BroadcastMessage("PoolReset", SendMessageOptions.DontRequireReceiver);
 				obj.SetActive(false);
 				return;
 			}

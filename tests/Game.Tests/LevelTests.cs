@@ -188,6 +188,10 @@ public class LevelTests : IDisposable
 		Assert.Equal("Tournament1", Application.loadedLevelName);
 		Assert.Equal(2, TimeManager.tilizhi);
 		Assert.NotNull(GameObject.Find("Pinata(Clone)"));
+		Play.RunTo(8);
+		Level.Key("right");
+		Assert.True(EngineHost.RunUntil(() => Singleton<TrackObjectives>.Instance.Total == 3, 1));
+		Assert.InRange(Play.X, 8, 9.5f);
 
 		Play.RunTo(11);
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("UI Tournament Continue Screen(Clone)") != null, 2));

@@ -2,9 +2,9 @@
 // swipes), the camera, the knight, and the level root with four track segments (floor and trigger
 // each) and what lies on them. EasyBounce has coins, a checkpoint, spikes, an enemy, a coin up high,
 // the boss and the end, a red coin for its second objective, and on a first playthrough the prompts
-// that teach the jump, the sword, the slide and the shield; GoingUp has its gate, guillotine, arrow trap, diving bat, rolling rock and
-// pounding boss; a tournament stage has a pinata, a checkpoint, spikes and the end. x runs along the
-// track, the floor's top is at y 0. The player's swipes and keys are delivered as the engine hands them on.
+// that teach the jump, the sword, the slide and the shield; GoingUp has a gate, a guillotine, a diving
+// bat, an arrow trap, a rolling rock and a pounding boss; a tournament stage has a pinata, a
+// checkpoint, spikes and the end. x runs along the track, the floor's top is at y 0. The player's swipes and keys are delivered as the engine hands them on.
 using UnityEngine;
 
 public static class Level
@@ -101,7 +101,7 @@ public static class Level
 		GameObject gate = Box<BoxCollider>("Gate", level, 10, 0.5f, false).gameObject;
 		gate.tag = "Hazard";
 		TriggerTweenOnCollision lever = Box<TriggerTweenOnCollision>("Lever", level, 5, 0.5f, true);
-		lever.tween = new UITweener[] { Tween(gate, new Vector3(10, 3, 0), 0.5f, false).GetComponent<TweenPosition>() };
+		lever.tween = new UITweener[] { Tween(gate, new Vector3(10, 3, 0), 0.5f, false) };
 		lever.soundFX = Sound(lever.gameObject);
 		for (int i = 0; i < 3; i++) Box<LevelCheckpoint>("Checkpoint", level, new[] { 8, 38, 52 }[i], 0.5f, true);
 
@@ -110,7 +110,9 @@ public static class Level
 		guillotine.height = GuillotineHazard.Height.Upper;
 		guillotine.highYPos = 3;
 		guillotine.lowYPos = 0.5f;
-		Tween(Box<BoxCollider>("Blade", guillotine.transform, 13, 0.5f, false).gameObject, new Vector3(0, 0.5f, 0), 1, true).tag = "Hazard";
+		GameObject blade = Box<BoxCollider>("Blade", guillotine.transform, 13, 0.5f, false).gameObject;
+		blade.tag = "Hazard";
+		Tween(blade, new Vector3(0, 0.5f, 0), 1, true);
 
 		BatDropperAndSpitter dropper = Make.Add<BatDropperAndSpitter>("Bat Roost", level);
 		dropper.myState = BatDropperAndSpitter.State.dropAttack;
@@ -159,14 +161,14 @@ public static class Level
 	}
 
 	/// <summary>A tween of the object's place to "to", playing from the level's start or waiting to be started.</summary>
-	static GameObject Tween(GameObject go, Vector3 to, float duration, bool playing)
+	static TweenPosition Tween(GameObject go, Vector3 to, float duration, bool playing)
 	{
 		TweenPosition tween = go.AddComponent<TweenPosition>();
 		tween.from = go.transform.localPosition;
 		tween.to = to;
 		tween.duration = duration;
 		tween.enabled = playing;
-		return go;
+		return tween;
 	}
 
 	static CameraShaker Shaker(GameObject go)

@@ -67,7 +67,7 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
-	public void ALevelIsPlayedThroughToItsResultsWhichAreKeptOnTheServer()
+	public void AFirstPlaythroughTeachesEachMoveTakesEveryCoinForTheBestGradeKeptOnTheServerAndGoesOnToTheNextLevel()
 	{
 		Play.Boot();
 		Play.Tap("Play Button");
@@ -76,42 +76,41 @@ public class LevelTests : IDisposable
 		Assert.Equal("EasyBounce", Application.loadedLevelName);
 		Assert.Equal(29, TimeManager.tilizhi_PVE);
 
-		Play.RunTo(10);
-		Assert.Equal("2/3", Play.Label("Collected"));
-		Assert.True(EngineHost.RunUntil(() => test.deadtimes == 1, 2));
-		EngineHost.Frames(2);
-		GameStart.Tap("CancelButton2");
-		EngineHost.Frames(2);
-		Assert.InRange(Play.X, 7, 8.5f);
-		Assert.True(Play.Knight.Grounded);
-
-		Play.RunTo(8.6f);
-		Level.Swipe(0, 80);
+		Prompted("向上滑动屏幕跳跃！", () => Level.Swipe(0, 80));
 		Assert.False(Play.Knight.Grounded);
-		Play.RunTo(17);
-		Level.Key("right");
+		Prompted("向右滑动屏幕挥剑！", () => Level.Key("right"));
 		Assert.Equal(KnightMotion.AttackType.Sword, Play.Knight.Attack);
 		Play.RunTo(21);
 		Assert.Null(GameObject.Find("Bat"));
+		Prompted("向下滑动屏幕翻滚！", () => Level.Swipe(0, -80));
+		Play.RunTo(27);
+		Level.Swipe(0, 80);
+		Play.RunTo(31);
+		Assert.Equal("3/3", Play.Label("Collected"));
+		Prompted("向左滑动屏幕举盾！", () => Level.Swipe(-80, 0));
 
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss Shot(Clone)") != null, 5));
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss Shot(Clone)").transform.position.x - Play.X < 4, 5));
 		Level.Swipe(-80, 0);
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss") == null, 3));
-		Assert.Equal(1, test.deadtimes);
+		Assert.Equal(0, test.deadtimes);
 
 		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Results(Clone)/Grade") != null && Play.Sprite("UI Results(Clone)/Grade") != "", 20));
 		Assert.Equal("crest_flag_on", Play.Sprite("UI Results(Clone)/Objective"));
-		Assert.Equal("crest_coins_off", Play.Sprite("UI Results(Clone)/Coins Crest"));
-		Assert.Equal("2", Play.Label("UI Results(Clone)/Coins"));
-		Assert.Equal("gradeB", Play.Sprite("UI Results(Clone)/Grade"));
+		Assert.Equal("crest_coins_on", Play.Sprite("UI Results(Clone)/Coins Crest"));
+		Assert.Equal("3", Play.Label("UI Results(Clone)/Coins"));
+		Assert.Equal("gradeS", Play.Sprite("UI Results(Clone)/Grade"));
+
+		Play.Tap("Next Button");
+		Play.Tap("UI Root Default (2D)(Clone)/UI Start Level(Clone)/levelstartaccept");
+		Assert.Equal("GoingUp", Application.loadedLevelName);
 
 		Assert.True(EngineHost.RunUntil(() => !Singleton<BackendInterface>.Instance.WaitingForSaveResult));
 		Net.Login("device-level");
-		Assert.Equal(2u, InventoryManager.Instance.GetWallet());
-		Assert.Equal(2u, InventoryManager.Instance.GetotherData("grade_EasyBounce"));
-		Assert.True(Singleton<ObjectivesManager>.Instance.IsObjectiveCompleted("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel));
-		Assert.Equal(29, TimeManager.tilizhi_PVE);
+		Assert.Equal(3u, InventoryManager.Instance.GetWallet());
+		Assert.Equal(4u, InventoryManager.Instance.GetotherData("grade_EasyBounce"));
+		Assert.True(Singleton<ObjectivesManager>.Instance.IsObjectiveCompleted("EasyBounce", ObjectivesManager.ObjectiveType.Coins));
+		Assert.Equal(28, TimeManager.tilizhi_PVE);
 	}
 
 	const string Revive = "UI Root Default (2D)(Clone)/UI Tournament Continue Screen tili 1(Clone)/";
@@ -120,7 +119,8 @@ public class LevelTests : IDisposable
 	public void ADeathOffersTheReviveForCrystalsWhichPutsTheKnightBackAtItsCheckpoint()
 	{
 		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel);
-		Play.RunTo(11);
+		Play.RunTo(8.4f);
+		Singleton<GameFlowController>.Instance.KnightDied();
 		Assert.True(EngineHost.RunUntil(() => Play.Find(Revive + "Description") != null, 2));
 		Assert.Equal("花费5", Play.Label(Revive + "Description"));
 		Assert.Null(Play.Find("Game Root/UI Base Game(Clone)"));
@@ -155,25 +155,75 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
-	public void TheTutorialLevelShowsItsPromptAndHandsOnTheMoveItTeaches()
+	public void TheSecondLevelsHazardsAndTriggersDoTheirPartAndItsResultsOpenTheFirstLevelsOtherObjectives()
 	{
-		Play.Start("Tutorial", ObjectivesManager.ObjectiveType.CompleteLevel);
-		Assert.Null(Play.Find("UI Base Game(Clone)/Buttons/Jump"));
+		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel);
+		LevelEnd.instance.levelendshow();
+		Singleton<GameProgression>.Instance.GoToLevel("GoingUp");
+		EngineHost.Frames(2);
+		Assert.NotNull(Play.Find("UI Base Game(Clone)/Stations/station3"));
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Rock Stop") == null, 5));
+		Assert.NotEqual(Play.Knight.transform.position + new Vector3(0, 2, -10), Camera.main.transform.position);
+		Assert.True(GameObject.Find("Rock").rigidbody.isKinematic);
+		Assert.Equal(3f, GameObject.Find("Gate").transform.position.y);
+		Assert.Equal(3f, GameObject.Find("Blade").transform.position.y);
+		Play.RunTo(9);
+		Assert.NotNull(Play.Find("UI Base Game(Clone)/Stations/station1/station1"));
 
-		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Base Game(Clone)/Tutorial") != null, 3));
-		Assert.Equal("向上滑动屏幕跳跃！", Play.Label("UI Base Game(Clone)/Tutorial/Prompt"));
-		Assert.True(GameFlowController.Instance.TutorialOn);
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Bat").transform.position.y < 2, 5));
+		Level.Key("right");
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Bat") == null, 1));
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Arrow(Clone)") is GameObject arrow && arrow.transform.position.x - Play.X < 3, 5));
+		Level.Key("left");
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Arrow(Clone)") == null, 1));
+		Play.RunTo(40.2f);
+		Level.Key("up");
+		Play.RunTo(50);
+		Assert.True(EngineHost.RunUntil(() => Camera.main.transform.position != Play.Knight.transform.position + new Vector3(0, 2, -10), 5));
+		Assert.Equal(0, test.deadtimes);
+
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Level Select Button") != null, 20));
+		Play.Tap("Level Select Button");
+		Play.Tap("Next Level");
+		Play.Tap("Crest RedCoins");
+		Play.Tap("levelstartaccept");
+		Assert.True(EngineHost.RunUntil(() => Application.loadedLevelName == "EasyBounce" && GameObject.Find("UI Objective Tip(Clone)") != null, 10));
+		Assert.Equal("红色金币", Play.Label("UI Objective Tip(Clone)/Learn"));
+		Assert.Equal(0f, Time.timeScale);
+	}
+
+	[Fact]
+	public void HardcoreModePlaysWithWindupKeysInPlaceOfCheckpoints()
+	{
+		Play.Boot();
+		Play.Tap("More Button");
+		Play.Tap("UI Root Default (2D)(Clone)/UI More(Clone)/Hardcore");
+		Play.Tap("UI Root Default (2D)(Clone)/UI More(Clone)/Close");
+		Play.Tap("Play Button");
+		Play.Tap("Next Level");
+		Play.Tap("levelstartaccept");
+		Assert.Null(GameObject.Find("Checkpoint"));
+		Assert.Equal(new Vector3(8, 1, 0), GameObject.Find("Windup Key(Clone)").transform.position);
+
+		Play.RunTo(7.7f);
+		Singleton<GameFlowController>.Instance.KnightDied();
+		EngineHost.Frames(2);
+		Assert.True(GameStart.Tap("CancelButton2"));
+		EngineHost.Frames(2);
+		Assert.InRange(Play.X, 0, 1);
+	}
+
+	/// <summary>The prompt comes up with the knight stopped, and the move it teaches lets the run go on.</summary>
+	static void Prompted(string prompt, Action move)
+	{
+		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Base Game(Clone)/Tutorial") != null, 8));
+		Assert.Equal(prompt, Play.Label("UI Base Game(Clone)/Tutorial/Prompt"));
 		EngineHost.Frames(25);
 		Assert.Equal(0f, Time.timeScale);
-		Assert.NotNull(Play.Find("UI Base Game(Clone)/Buttons/Jump"));
-
-		Level.Swipe(0, 80);
+		move();
 		EngineHost.Frames(2);
 		Assert.Null(Play.Find("UI Base Game(Clone)/Tutorial"));
 		Assert.Equal(1f, Time.timeScale);
-		Assert.False(Play.Knight.Grounded);
-		Play.RunTo(15);
-		Assert.Equal(0, test.deadtimes);
 	}
 
 	[Fact]
@@ -183,6 +233,10 @@ public class LevelTests : IDisposable
 		Assert.Equal("Tournament1", Application.loadedLevelName);
 		Assert.Equal(2, TimeManager.tilizhi);
 		Assert.NotNull(GameObject.Find("Pinata(Clone)"));
+		Play.RunTo(8);
+		Level.Key("right");
+		Assert.True(EngineHost.RunUntil(() => Singleton<TrackObjectives>.Instance.Total == 3, 1));
+		Assert.InRange(Play.X, 8, 9.5f);
 
 		Play.RunTo(11);
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("UI Tournament Continue Screen(Clone)") != null, 2));

@@ -54,6 +54,19 @@ static class Play
 		GameObject found = top == null || parts.Length == 1 ? top : top.transform.Find(parts[1])?.gameObject;
 		return found != null && found.activeInHierarchy ? found : null;
 	}
+	/// <summary>The prompt comes up with the knight stopped, and the move it teaches lets the run go on.</summary>
+	public static void Prompted(string prompt, Action move)
+	{
+		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Base Game(Clone)/Tutorial") != null, 8));
+		Assert.Equal(prompt, Play.Label("UI Base Game(Clone)/Tutorial/Prompt"));
+		EngineHost.Frames(25);
+		Assert.Equal(0f, Time.timeScale);
+		move();
+		EngineHost.Frames(2);
+		Assert.Null(Play.Find("UI Base Game(Clone)/Tutorial"));
+		Assert.Equal(1f, Time.timeScale);
+	}
+
 	public static string Label(string path) { return Find(path).GetComponent<UILabel>().text; }
 	public static string Sprite(string path) { return Find(path).GetComponent<UISprite>().spriteName; }
 }
@@ -76,18 +89,18 @@ public class LevelTests : IDisposable
 		Assert.Equal("EasyBounce", Application.loadedLevelName);
 		Assert.Equal(29, TimeManager.tilizhi_PVE);
 
-		Prompted("向上滑动屏幕跳跃！", () => Level.Swipe(0, 80));
+		Play.Prompted("向上滑动屏幕跳跃！", () => Level.Swipe(0, 80));
 		Assert.False(Play.Knight.Grounded);
-		Prompted("向右滑动屏幕挥剑！", () => Level.Key("right"));
+		Play.Prompted("向右滑动屏幕挥剑！", () => Level.Key("right"));
 		Assert.Equal(KnightMotion.AttackType.Sword, Play.Knight.Attack);
 		Play.RunTo(21);
 		Assert.Null(GameObject.Find("Bat"));
-		Prompted("向下滑动屏幕翻滚！", () => Level.Swipe(0, -80));
+		Play.Prompted("向下滑动屏幕翻滚！", () => Level.Swipe(0, -80));
 		Play.RunTo(27);
 		Level.Swipe(0, 80);
 		Play.RunTo(31);
 		Assert.Equal("3/3", Play.Label("Collected"));
-		Prompted("向左滑动屏幕举盾！", () => Level.Swipe(-80, 0));
+		Play.Prompted("向左滑动屏幕举盾！", () => Level.Swipe(-80, 0));
 
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss Shot(Clone)") != null, 5));
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Boss Shot(Clone)").transform.position.x - Play.X < 4, 5));
@@ -211,19 +224,6 @@ public class LevelTests : IDisposable
 		Assert.True(GameStart.Tap("CancelButton2"));
 		EngineHost.Frames(2);
 		Assert.InRange(Play.X, 0, 1);
-	}
-
-	/// <summary>The prompt comes up with the knight stopped, and the move it teaches lets the run go on.</summary>
-	static void Prompted(string prompt, Action move)
-	{
-		Assert.True(EngineHost.RunUntil(() => Play.Find("UI Base Game(Clone)/Tutorial") != null, 8));
-		Assert.Equal(prompt, Play.Label("UI Base Game(Clone)/Tutorial/Prompt"));
-		EngineHost.Frames(25);
-		Assert.Equal(0f, Time.timeScale);
-		move();
-		EngineHost.Frames(2);
-		Assert.Null(Play.Find("UI Base Game(Clone)/Tutorial"));
-		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]

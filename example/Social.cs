@@ -272,6 +272,8 @@ static class Social
 		screen.gameCenterButton = Make.Obj("Game Center", screen);
 		screen.googlePlayButton = Make.Obj("Google Play", screen);
 		screen.amazonAppStoreButton = Make.Obj("Amazon", screen);
+		Button("AcceptButton", screen).AddComponent<UIbutton_sc>();
+		Button("PLAYERSHOWOWN", screen).AddComponent<UIbutton_sc>();
 		Close(screen);
 		return screen.gameObject;
 	}
@@ -286,6 +288,7 @@ static class Social
 		row.frame = Sprite("Frame", row);
 		row.icon = Sprite("Avatar", row);
 		row.background = row.gameObject.AddComponent<UISprite>();
+		Button("PLAYERSHOW", row).AddComponent<UIbutton_sc>();
 		return row.gameObject;
 	}
 

@@ -81,6 +81,26 @@ public class Jingjichang : MonoBehaviour
 	}
 
 	/// <summary>
+	/// A tournament run's end: the server keeps the player's best run (chapter_id, the stages
+	/// reached) for the ranking; then back to the tournament screen. On a failure the confirm
+	/// (AcceptButton_sure) goes back.
+	/// </summary>
+	public static IEnumerator dravanixArena_Chapter_Finish (int chapter_count)
+	{
+		Register.intance.where = "dravanixArena_Chapter_Finish";
+		test.intance.Loading_Screenshow ();
+		Arena_Chapter_Finish_r_Parameter Arena_Chapter_Finish = new Arena_Chapter_Finish_r_Parameter ();
+		Arena_Chapter_Finish.chapter_id = (uint)chapter_count;
+		WWW getData = Register.Post (CmdId.ArenaChapterFinish, Arena_Chapter_Finish);
+		yield return getData;
+		if (Register.Reply (getData, CmdId.ArenaChapterFinish + 1, ref Arena_Chapter_Finish)) {
+			test.intance.Loading_Screenunshow ();
+			Register.intance.where = string.Empty;
+			Singleton<TournamentManager>.Instance.QuitTournament ();
+		}
+	}
+
+	/// <summary>
 	/// Buys stamina back to full: level_id 888 is the tournament's stamina, any other the levels'.
 	/// recover_count is the how-many-th purchase it is.
 	/// </summary>

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The offer to continue a tournament run after a fall: accepted, the knight goes on from the last
-/// checkpoint; declined, the run ends with its record.
+/// checkpoint; declined, the run ends and its record goes to the server.
 /// </summary>
 public class TournamentContinueDialog : UIDialogBox
 {
@@ -32,6 +32,6 @@ public class TournamentContinueDialog : UIDialogBox
 	public override void Cancel()
 	{
 		base.Cancel();
-		Singleton<TournamentManager>.Instance.QuitTournament();
+		Singleton<TournamentManager>.Instance.EndTournament();
 	}
 }

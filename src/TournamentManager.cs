@@ -77,6 +77,14 @@ public class TournamentManager : Singleton<TournamentManager>
 	}
 
 	/// <summary>
+	/// The run declined to go on: its stages go to the server, then QuitTournament.
+	/// </summary>
+	public void EndTournament()
+	{
+		StartCoroutine(Jingjichang.dravanixArena_Chapter_Finish(indexadd));
+	}
+
+	/// <summary>
 	/// Ends the run and goes back to the tournament screen, which shows the run's stages and score
 	/// (indexadd stays for it).
 	/// </summary>

@@ -25,6 +25,8 @@ public class GameServer
 		public ulong lastMail;
 		/// <summary>When stamina was last sent to each friend.</summary>
 		public Dictionary<uint, ulong> sent = new Dictionary<uint, ulong>();
+		/// <summary>The most stages of a tournament run.</summary>
+		public uint bestChapter;
 	}
 
 	readonly HttpListener listener = new HttpListener();
@@ -171,15 +173,20 @@ public class GameServer
 			if (!Pay(info, cost)) return CmdId.NotEnoughCrystals;
 			reply = new Arena_Revive_a_Parameters { revive_count = revive.revive_count, revive_cost = cost };
 			return 0;
+		case CmdId.ArenaChapterFinish:
+			Arena_Chapter_Finish_r_Parameter finish = Read<Arena_Chapter_Finish_r_Parameter>(cmd);
+			me.bestChapter = Math.Max(me.bestChapter, finish.chapter_id);
+			reply = finish;
+			return 0;
 		case CmdId.Rank:
 			Rank_r_Parameters rank = Read<Rank_r_Parameters>(cmd);
 			List<Player> ranked = new List<Player>(players);
-			ranked.Sort((a, b) => b.info.arena_score.CompareTo(a.info.arena_score));
+			ranked.Sort((a, b) => a.bestChapter != b.bestChapter ? b.bestChapter.CompareTo(a.bestChapter) : b.info.arena_score.CompareTo(a.info.arena_score));
 			Rank_a_Parameters ranks = new Rank_a_Parameters { level_id = rank.level_id, rank_from = rank.rank_from };
 			for (int i = 0; i < ranked.Count; i++)
 			{
 				UserInfo u = ranked[i].info;
-				Rank_Unit unit = new Rank_Unit { user_id = u.user_id, nickname = u.nickname, level_score = u.arena_score, icon_id = u.icon_id, rank_index = i + 1 };
+				Rank_Unit unit = new Rank_Unit { user_id = u.user_id, nickname = u.nickname, level_score = u.arena_score, icon_id = u.icon_id, rank_index = i + 1, chapter_count = ranked[i].bestChapter };
 				if (u.top_arena_rank == 0 || u.top_arena_rank > i + 1) u.top_arena_rank = (uint)(i + 1);
 				if (i + 1 >= rank.rank_from && i + 1 <= rank.rank_to) ranks.rank_list.Add(unit);
 				if (u == info) ranks.self_rank = unit;

@@ -15,11 +15,12 @@ static class Play
 		EngineHost.Frames(2);
 	}
 
-	public static void Boot()
+	/// <summary>A new server, unless another player's device is named.</summary>
+	public static void Boot(string device = null)
 	{
-		Net.NewServer();
+		if (device == null) Net.NewServer();
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
-		Environment.SetEnvironmentVariable("GAME_DEVICE_ID", "device-level");
+		Environment.SetEnvironmentVariable("GAME_DEVICE_ID", device ?? "device-level");
 		EngineHost.Reset();
 		GM.isFirst = true;
 		GameStart.Boot();
@@ -27,9 +28,9 @@ static class Play
 	}
 
 	/// <summary>The game booted to its main menu, the tournament screen opened and a run started on its first stage.</summary>
-	public static void Tournament()
+	public static void Tournament(string device = null)
 	{
-		Boot();
+		Boot(device);
 		InventoryManager.Instance.SetotherData("TutorialState", 8);
 		Tap("Tournament Button");
 		Tap("Play Button");
@@ -168,6 +169,26 @@ public class LevelTests : IDisposable
 		Play.Tap("EndTournament");
 		Assert.Equal("Tournament", Application.loadedLevelName);
 		Assert.Contains("Record\n        Stages: 2\n        Score: 100", GameStart.Screen().Replace("\r", ""));
+	}
+
+	[Fact]
+	public void TwoPlayersRunsReachTheRankingWhichTheServerOrdersByStages()
+	{
+		Play.Tournament();
+		Singleton<GameFlowController>.Instance.KnightDied();
+		Play.Tap("EndTournament");
+		Play.Tournament("device-b");
+		Play.RunTo(8.6f);
+		Level.Swipe(0, 80);
+		Assert.True(EngineHost.RunUntil(() => Application.loadedLevelName == "Tournament2", 10));
+		Assert.True(GameStart.Settle());
+		Singleton<GameFlowController>.Instance.KnightDied();
+		Play.Tap("EndTournament");
+		Play.Tap("Button - Info_paihang");
+		string screen = GameStart.Screen().Replace("\r", "");
+		Assert.Contains("Ach00 [UI_PlayerInfo_Frame]\n        Rank: \n        Name: 10002\n        Stages: 2  关", screen);
+		Assert.Contains("Ach01 [UI_PlayerInfo_Frame]\n        Rank: \n        Name: 10001\n        Stages: 1  关", screen);
+		Assert.Contains("Rank: 1\n    Name: 10002\n    Stages: 2关", screen);
 	}
 
 	[Fact]

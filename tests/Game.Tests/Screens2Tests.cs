@@ -132,6 +132,11 @@ public class Screens2Tests
 		Assert.Contains("Ach00 [UI_PlayerInfo_Frame]\n        Rank: \n        Name: 10001\n        Stages: 0  关\n        Score: 0\n        Frame [UI_Heroes_Frame_01]", screen);
 		Assert.Contains("Ach01 [UI_PlayerInfo_Frame]\n        Rank: \n        Name: 10002", screen);
 		Assert.Contains("Rank: 2\n    Name: 10002\n    Stages: 0关", screen);
+		const string Ranking = UI + "UI Tournament Screen paihangbang(Clone)/";
+		screen = Tap(Ranking + "AcceptButton");
+		Assert.Contains("Ach01 [UI_PlayerInfo_Frame]\n        Rank: \n        Name: 10002", screen);
+		Assert.Contains("Name: 10001\n    ID: 玩家ID：10001\n    Rank: 当前排名：1", Tap(Ranking + "Panel/Ach00/PLAYERSHOW"));
+		Assert.Contains("Name: 10002\n    ID: 玩家ID：10002\n    Rank: 当前排名：2", Tap(Ranking + "PLAYERSHOWOWN"));
 		Tap(UI + "UI Tournament Screen paihangbang(Clone)/Close Button");
 		screen = Tap("Rules Button");
 		Assert.Contains("Rank: 当前排名：第2名\n    Best Rank: 历史未上榜", screen);

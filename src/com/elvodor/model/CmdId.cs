@@ -30,6 +30,8 @@ namespace com.elvodor.model
 		public const uint ActivityStatus = 41;
 		/// <summary>The revive costs revive_count crystals: the client sends the price its table asks.</summary>
 		public const uint ArenaRevive = 45;
+		/// <summary>A tournament run's end: Arena_Chapter_Finish_r_Parameter both ways, chapter_id the stages it reached.</summary>
+		public const uint ArenaChapterFinish = 47;
 		public const uint UpdateEquip = 51;
 		public const uint AssistList = 57;
 		/// <summary>State commands carry KnightmareSaveData; the load reply carries the saved bytes.</summary>

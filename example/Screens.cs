@@ -278,11 +278,14 @@ public static class Screens
 		tili.Deslabend = Label("Title", box);
 		tili.Descriptlab = Label("Description", box);
 		tili.currentcoin = Make.Add<UISprite>("Currency", box);
-		tili.button1 = Make.Obj("AcceptButtonTili", box);
-		tili.button2 = Make.Obj("AcceptButtonTili_PVE", box);
+		tili.button1 = Make.Button<UIbutton_sc>("AcceptButtonTili", box).gameObject;
+		tili.button1.AddComponent<UIDialogBoxButton_changeName>().dialogBox = box;
+		tili.button2 = Make.Button<UIDialogBoxButton_changeName>("AcceptButtonTili_PVE", box).gameObject;
+		tili.button2.GetComponent<UIDialogBoxButton_changeName>().dialogBox = box;
 		tili.button3 = Make.Obj("AcceptButtonFuhuo_PVE", box);
 		tili.button_cancel1 = Button("CancelButton", box, -1);
 		tili.button_cancel2 = Make.Obj("CancelButton2", box);
+		tili.coinshop = tili.zuanshishop = Make.Prefab(ref shop, Shop);
 		return box.gameObject;
 	}
 

@@ -327,8 +327,10 @@ static class Social
 		offer.button2 = Button("AcceptButtonTili_PVE", box);
 		offer.button3 = Button("AcceptButtonFuhuo_PVE", box);
 		foreach (GameObject accept in new[] { offer.button1, offer.button2, offer.button3 }) accept.AddComponent<UIbutton_sc>();
+		foreach (GameObject accept in new[] { offer.button1, offer.button2 }) accept.AddComponent<UIDialogBoxButton_changeName>().dialogBox = box;
 		offer.button_cancel1 = Close(box);
 		offer.button_cancel2 = Button("Cancel Revive", box);
+		offer.coinshop = offer.zuanshishop = test.intance.shopScreen;
 		return box.gameObject;
 	}
 

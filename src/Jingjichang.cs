@@ -101,11 +101,17 @@ public class Jingjichang : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Buys stamina back to full: level_id 888 is the tournament's stamina, any other the levels'.
-	/// recover_count is the how-many-th purchase it is.
+	/// Tells the server of stamina bought back to full: level_id 888 is the tournament's stamina,
+	/// any other the levels'. recover_count is the how-many-th purchase it is. The offer's button
+	/// pays in the same tap (UIDialogBoxButton_changeName fills the stamina it was paid for), so
+	/// nothing is sent when the stamina is still short after it.
 	/// </summary>
 	public static IEnumerator dravanixStrlengthrecover (int recover_count, int level_id)
 	{
+		yield return null;
+		if (level_id == CmdId.ArenaLevel ? TimeManager.tilizhi < TimeManager.intance.tilishangxian : TimeManager.tilizhi_PVE < TimeManager.intance.tilishangxian_PVE) {
+			yield break;
+		}
 		Strlength_Recover_r_Parameter Strlength_Recover_r = new Strlength_Recover_r_Parameter ();
 		Strlength_Recover_r.recover_count = (uint)recover_count;
 		Strlength_Recover_r.level_id = (uint)level_id;

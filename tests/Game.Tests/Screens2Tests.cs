@@ -148,8 +148,12 @@ public class Screens2Tests
 		Assert.True(GameStart.Settle());
 		screen = Tap("Fresh");
 		Assert.Contains("Description: 花费2000\n    Title: 补充挑战次数", screen);
+		screen = Tap("AcceptButtonTili");
+		Assert.Contains("Stamina: 0/3", screen);
+		Assert.Contains("UI Coin Shoppe(Clone)", screen);
+		InventoryManager.Instance.Addcoin(3, 2500, "test");
 		Assert.Contains("Stamina: 3/3", Tap("AcceptButtonTili"));
-		Assert.Equal(3, TimeManager.tilizhi);
+		Assert.Equal(500u, Coins);
 
 		TournamentManager.indexadd = 4;
 		Singleton<TournamentManager>.Instance.QuitTournament();

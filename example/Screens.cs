@@ -7,7 +7,8 @@ using static Make;
 public static class Screens
 {
 	static GameObject confirm, locked, playerShow, profile, rename, icons, levelStart, levelReady, stamina, shop, suits, weekCard,
-		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins, oneKey, tutorial4_2, tooFewTries;
+		more, credits, help, controller, unlock, store, armoryItem, strengthen, moreCoins, moreCrystals, frames, oneKey, tutorial4_2, tooFewTries,
+		info, restoring, freeOffers, notice, achievementHud;
 
 	public static void Register()
 	{
@@ -36,7 +37,7 @@ public static class Screens
 		managers.GetComponentInChildren<GameProgression>().levels = new[] { "EasyBounce" };
 		Make.Add<ItemDatabase>("ItemDatabase", managers).itemList = new[] { Item("helm_feathered", ItemDatabase.AttachPoint.Head),
 			Item("body_tunic", ItemDatabase.AttachPoint.Body), Item("weapon_sword", ItemDatabase.AttachPoint.Weapon), Item("shield_wood", ItemDatabase.AttachPoint.Shield),
-			Item("trail_dust", ItemDatabase.AttachPoint.Trail), Item("weapon_butterflyNet", ItemDatabase.AttachPoint.Weapon) };
+			Item("trail_dust", ItemDatabase.AttachPoint.Trail), Item("weapon_butterflyNet", ItemDatabase.AttachPoint.Weapon), Item("shield_pacifism", ItemDatabase.AttachPoint.Shield) };
 		Make.Add<RavenDatabase>("RavenDatabase", managers).ravens = new[] { new RavenDatabase.RavenInfo { text = "举盾可以挡住飞来的东西。", levelIndex = 1 } };
 		TutorialGameObject guide = Make.Add<TutorialGameObject>("TutorialGameObject", managers);
 		guide.m_Tutorial_WeiJieSuo = Make.Prefab(ref locked, Locked);
@@ -45,6 +46,11 @@ public static class Screens
 		Make.Add<PurchaseManager>("PurchaseManager", managers).skus = Enumerable.Range(3, 10)
 			.Select(i => new PurchaseManager.SKU { skuType = (PurchaseManager.SKUType)i, identifier = "sku" + i }).ToArray();
 		Make.Add<AndroidAPP>("AndroidAPP", managers);
+		Make.Add<BillingManager>("BillingManager", managers);
+		Make.Add<AchievementUnlocker>("AchievementUnlocker", managers).achievements = new[] {
+			new AchievementUnlocker.Achievement { name = "LevelPassed", title = "record2", icon = "icon_level" },
+			new AchievementUnlocker.Achievement { name = "ArmorCollector", title = "record3", icon = "icon_armor", armorTypes = 5 } };
+		ui.achievementHUD = Make.Prefab(ref achievementHud, AchievementHud);
 	}
 
 	/// <summary>The main menu's buttons.</summary>
@@ -58,13 +64,16 @@ public static class Screens
 		Opens(Make.Obj("More Button", menu), Make.Prefab(ref more, More));
 		Opens(Make.Obj("Shop Button", menu), Make.Prefab(ref shop, Shop));
 		Opens(Make.Obj("Week Card Button", menu), Make.Prefab(ref weekCard, WeekCard));
+		menu.GameGonggao = Make.Prefab(ref notice, Notice);
 		Make.Button<GooglePlaySignInButton>("Sign In Button", menu);
 		Make.Button<QuitButton>("Quit Button", menu);
 	}
 
 	static void LevelSelect()
 	{
-		Transform root = Make.Obj("Level Select Root", Root()).transform;
+		Transform camera = Root();
+		camera.gameObject.AddComponent<UIRoot2dManager>();
+		Transform root = Make.Obj("Level Select Root", camera).transform;
 		Make.Button<GoToNextLevelButton>("Next Level", root);
 		Make.Button<GoToLevelButton>("Back Button", root).namedLevel = GoToLevelButton.NamedLevel.Title;
 	}
@@ -82,6 +91,8 @@ public static class Screens
 		back.AddComponent<GoToPreviousLevelButton>();
 		back.AddComponent<UIbutton_sc>();
 		Opens(Make.Obj("Info Button", back.transform.parent), Make.Prefab(ref profile, Profile));
+		Make.Add<playershowmanager>("playershowmanager", back.transform.parent).camerashow = Make.Obj("Knight Camera", back.transform.parent);
+		Make.Button<UIbgMask>("UIbgMask", back.transform.parent).gameObject.AddComponent<UISprite>();
 	}
 
 	static Transform Root()
@@ -109,6 +120,12 @@ public static class Screens
 		button.action = value < 0 ? UIDialogBoxButton.Action.Cancel : UIDialogBoxButton.Action.Accept;
 		button.acceptValue = value;
 		return button.gameObject;
+	}
+
+	/// <summary>A button that accepts the dialog with the value, a value below 0 too.</summary>
+	static void Accepts(string name, UIDialogBox box, int value)
+	{
+		Button(name, box, 0).GetComponent<UIDialogBoxButton>().acceptValue = value;
 	}
 
 	static void Opens(GameObject button, GameObject dialog)
@@ -186,7 +203,7 @@ public static class Screens
 		info.playerID = Label("ID", info);
 		info.paiming = Label("Rank", info);
 		info.paiminggao = Label("Best Rank", info);
-		string[] buttons = { "buttontest", "Icon Button", "Frame Button", "Add Friend" };
+		string[] buttons = { "buttontest", "Icon Button", "Frame Button", "buttonsq" };
 		for (int i = 0; i < buttons.Length; i++)
 		{
 			info.buttonobj[i] = Make.Obj(buttons[i], info);
@@ -196,6 +213,9 @@ public static class Screens
 		info.buttonobj[0].AddComponent<UIbutton_sc>();
 		Opens(info.buttonobj[0], Make.Prefab(ref rename, Rename));
 		Opens(info.buttonobj[1], Make.Prefab(ref icons, Icons));
+		Opens(info.buttonobj[2], Make.Prefab(ref frames, Frames));
+		info.buttonobj[3].AddComponent<UIbutton_sc>();
+		Label("Label", info.buttonobj[3].transform, "加为好友");
 		return info.gameObject;
 	}
 
@@ -216,12 +236,29 @@ public static class Screens
 	/// <summary>The avatars to choose from; the one chosen is highlighted.</summary>
 	static GameObject Icons()
 	{
-		UIfriendxinxiBox1 box = Dialog<UIfriendxinxiBox1>("UI Confirmation_sc");
+		UIfriendxinxiBox1 box = Dialog<UIfriendxinxiBox1>("UI Icons");
 		box.gameObject.AddComponent<UIDialogBoxButton_evdevan>().dialogBox = box;
 		for (int i = 0; i < box.touxiangback.Length; i++)
 		{
 			box.touxiangback[i] = Make.Add<UISprite>("Icon" + (i + 1), box);
 			Make.Button<UIbutton_sc>("changetoubutton", box.touxiangback[i]).UIBname = UIbutton_sc.UIbutton_scname.b1 + i;
+		}
+		return box.gameObject;
+	}
+
+	/// <summary>The avatar's frames; the second is locked until the achievement reward37 passes 100.</summary>
+	static GameObject Frames()
+	{
+		UIfriendxinxiBox2 box = Dialog<UIfriendxinxiBox2>("UI Confirmation_sc");
+		box.invoved2 = Make.Obj("Frame2", box);
+		box.invoved2.SetActive(false);
+		box.locked2 = Make.Add<UISprite>("Frame2 Locked", box).gameObject;
+		for (int i = 0; i < box.frameblack.Length; i++)
+		{
+			Transform frame = i == 1 ? box.invoved2.transform : Make.Obj("Frame" + (i + 1), box).transform;
+			box.touxiangback[i] = Make.Add<UISprite>("Frame", frame);
+			box.frameblack[i] = Make.Add<UISprite>("Chosen", frame);
+			Make.Button<UIbutton_sc>("changetoubutton", frame).UIBname = UIbutton_sc.UIbutton_scname.f1 + i;
 		}
 		return box.gameObject;
 	}
@@ -314,8 +351,24 @@ public static class Screens
 		shop.amounttestLabelsz2 = sales[5];
 		shop.amounttestLabelsz3 = sales[6];
 		shop.amounttestLabelsz4 = sales[7];
+		shop.freeOfferDialogPrefab = Make.Prefab(ref freeOffers, FreeOffers);
+		Accepts("Free Offers", shop, -1);
 		Button("Close", shop, -1);
 		return shop.gameObject;
+	}
+
+	/// <summary>UICoinShoppe.freeOfferDialogPrefab: coins for following the game on each network (billing answers nothing for them) and the platform's offer wall.</summary>
+	static GameObject FreeOffers()
+	{
+		UIFreeOffers offers = Dialog<UIFreeOffers>("UI Free Offers");
+		offers.offers = new[] { InventoryManager.SpecialEvents.FacebookLike, InventoryManager.SpecialEvents.TwitterFollow, InventoryManager.SpecialEvents.GooglePlus1 }.Select((e, i) =>
+		{
+			GameObject root = Button(e.ToString(), offers, i);
+			return new UIFreeOffers.SocialNetworkOffer { sku = (PurchaseManager.SKUType)i, eventType = e, root = root, amount = Label("Amount", root.transform), completed = Make.Obj(e + " Done", offers) };
+		}).ToArray();
+		Accepts("Offer Wall", offers, -1);
+		Button("Close", offers, -1);
+		return offers.gameObject;
 	}
 
 	/// <summary>test.taozhuangScreen: the princess suit for money.</summary>
@@ -337,7 +390,31 @@ public static class Screens
 		card.button = card.lingqu.AddComponent<UISprite>();
 		card.wenzi = Make.Add<UISprite>("Text", card.lingqu.transform);
 		card.leftdays = Label("Days", card);
+		card.lingqu.AddComponent<ZhoukaCheckisget>().wenzi = card.wenzi;
+		Button("Close", card, -1);
 		return card.gameObject;
+	}
+
+	/// <summary>UIMainMenu.GameGonggao: the game's notice.</summary>
+	static GameObject Notice()
+	{
+		UIgamegonggaoScreen notice = Dialog<UIgamegonggaoScreen>("UI Game Gonggao");
+		Label("Description", notice, "欢迎来到游戏！");
+		notice.sbarFram = Make.Add<UIScrollBar>("Scroll Bar", notice);
+		notice.sbarkuang = notice.sbarFram.gameObject.AddComponent<UISprite>();
+		notice.sbar = Make.Add<UISprite>("Thumb", notice.sbarFram);
+		notice.accept = Label("Label", Button("AcceptButton", notice, 0).transform);
+		return notice.gameObject;
+	}
+
+	/// <summary>UIManager.achievementHUD: the toast of an achievement reached.</summary>
+	static GameObject AchievementHud()
+	{
+		AchievementParams hud = Make.Add<AchievementParams>("UI Achievement");
+		hud.tweenScale = hud.gameObject.AddComponent<TweenPosition>();
+		hud.titleLabel = Label("Title", hud);
+		hud.iconSprite = Make.Add<UISprite>("Icon", hud);
+		return hud.gameObject;
 	}
 
 	static GameObject Unlock()
@@ -359,9 +436,18 @@ public static class Screens
 		more.amazonGameCircleSprite = Make.Obj("GameCircle", more);
 		more.gameCenterSprite = Make.Obj("Game Center", more);
 		more.deviceLogIn = Button("Sign In", more, 6);
+		more.infoDialogBox = Make.Prefab(ref info, Info);
+		more.faceBookLink = "http://www.facebook.com/example";
+		more.twitterLink = "http://twitter.com/example";
+		more.googlePlusLink = "http://plus.google.com/example";
 		Button("Credits", more, 1);
+		Button("Info", more, 2);
+		Button("Facebook", more, 3);
+		Button("Twitter", more, 4);
+		Button("Google+", more, 5);
 		more.moreGamesButtonLabel = Label("Label", Button("Controller", more, 7).transform);
 		Button("Help", more, 8);
+		Button("About", more, 9);
 		Toggle<ToggleMusicButton>("Music", more);
 		Toggle<ToggleSFXButton>("Sound", more);
 		Toggle<ToggleHardcoreModeButton>("Hardcore", more);
@@ -383,9 +469,30 @@ public static class Screens
 	{
 		UICreditsDialog credits = Dialog<UICreditsDialog>("UI Credits");
 		credits.androidMoreGamesString = "market://search?q=pub:example";
+		credits.japaneseLocLink = "http://www.example.com/ja/";
 		Button("More Games", credits, 1);
+		Button("Localization", credits, 2);
 		Button("Close", credits, -1);
 		return credits.gameObject;
+	}
+
+	/// <summary>UIMoreDialog.infoDialogBox: the version, support, the privacy policy and restoring purchases.</summary>
+	static GameObject Info()
+	{
+		UIInfoScreen screen = Dialog<UIInfoScreen>("UI Info");
+		screen.versionLabel = Label("Version", screen);
+		screen.privacyPolicyString = "http://www.example.com/privacy";
+		screen.restoringTransactionsPrefab = Make.Prefab(ref restoring, () =>
+		{
+			UIDialogBox box = Dialog<UIDialogBox>("UI Restoring");
+			Label("Description", box, "正在恢复购买记录……");
+			return box.gameObject;
+		});
+		Button("Support", screen, 0);
+		Button("Privacy", screen, 1);
+		Button("Restore", screen, 2);
+		Button("Close", screen, -1);
+		return screen.gameObject;
 	}
 
 	static GameObject Help()
@@ -409,6 +516,7 @@ public static class Screens
 			button.label = Label("Label", button);
 			button.background = button.gameObject.AddComponent<UISprite>();
 		}
+		Button("Default", setup, 0);
 		Button("Close", setup, -1);
 		return setup.gameObject;
 	}
@@ -431,6 +539,8 @@ public static class Screens
 		manager.equipButton.gameObject.SetActive(false);
 		manager.equipArmorSFX = manager.equipWeaponSFX = Sound(manager.gameObject);
 		manager.GetMoreNotesPrefab = Make.Prefab(ref moreCoins, () => GetMore("UI Get More Coins", "金币不足，去买些金币吗？"));
+		manager.GetMorezuanshiPrefab = Make.Prefab(ref moreCrystals, () => GetMore("UI Get More Crystals", "钻石不足，去买些钻石吗？"));
+		manager.confirmationPrefab = Confirm();
 		manager.defaultHeadItem = "helm_feathered";
 		manager.defaultBodyItem = "body_tunic";
 		manager.defaultSwordItem = "weapon_sword";

@@ -85,8 +85,9 @@ public class Jingjichang : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A level starts: the server charges its stamina, and the helper's assist when assist_id names
-	/// one, and hands back what is left; entered runs once it agrees.
+	/// A level starts: the server charges its stamina (the tournament's for level_id 888), and the
+	/// helper's assist when assist_id names one, and hands back what is left; entered runs once it
+	/// agrees.
 	/// </summary>
 	public static IEnumerator dravanixEnterLevel (uint level_id, uint assist_id, System.Action entered)
 	{
@@ -99,7 +100,11 @@ public class Jingjichang : MonoBehaviour
 		if (!Register.Reply (getData, CmdId.EnterLevel + 1, ref EnterLevel_a)) {
 			yield break;
 		}
-		TimeManager.tilizhi_PVE = (int)EnterLevel_a.strlength_left;
+		if (level_id == CmdId.ArenaLevel) {
+			TimeManager.tilizhi = (int)EnterLevel_a.strlength_left;
+		} else {
+			TimeManager.tilizhi_PVE = (int)EnterLevel_a.strlength_left;
+		}
 		Register.intance.leftxiezhucishu = (int)EnterLevel_a.assist_left;
 		entered ();
 	}

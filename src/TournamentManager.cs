@@ -1,5 +1,6 @@
 using System.Collections;
 using UnityEngine;
+using com.elvodor.model;
 
 /// <summary>
 /// The tournament run: whether one is on, the stage reached (indexadd), the score carried from
@@ -26,8 +27,8 @@ public class TournamentManager : Singleton<TournamentManager>
 	public string[] levels = new string[0];
 
 	/// <summary>
-	/// The tournament screen's play: a run costs a point of the tournament's stamina (without one
-	/// the offer to buy it shows). It starts on stage 1 with no score, at the table's revive
+	/// The tournament screen's play: a run costs a point of the tournament's stamina, which the
+	/// server takes (without one the offer to buy it shows). It starts on stage 1 with no score, at the table's revive
 	/// price, on a stage list picked from the table.
 	/// </summary>
 	public void StartTournament()
@@ -37,14 +38,16 @@ public class TournamentManager : Singleton<TournamentManager>
 			test.intance.showTilisetscreen();
 			return;
 		}
-		TimeManager.tilizhi--;
-		TournamentActive = true;
-		indexadd = 1;
-		LastScore = 0;
-		costToContinue = GM.intance.TourFuhuo[1];
-		GM.intance.randomFunindex(GM.intance.TourindexKey);
-		Singleton<ObjectivesManager>.Instance.SelectedObjective = ObjectivesManager.ObjectiveType.Tournament;
-		StartCoroutine(LoadStage());
+		StartCoroutine(Jingjichang.dravanixEnterLevel(CmdId.ArenaLevel, 0, () =>
+		{
+			TournamentActive = true;
+			indexadd = 1;
+			LastScore = 0;
+			costToContinue = GM.intance.TourFuhuo[1];
+			GM.intance.randomFunindex(GM.intance.TourindexKey);
+			Singleton<ObjectivesManager>.Instance.SelectedObjective = ObjectivesManager.ObjectiveType.Tournament;
+			StartCoroutine(LoadStage());
+		}));
 	}
 
 	/// <summary>

@@ -17,6 +17,8 @@ public class GameServer
 	const string Config = "<root><version minversion=\"1.0.11\" dataversion=\"1\" /><downloads /></root>";
 	/// <summary>The stamina a level's start costs, and the helpers' assists a player has each day.</summary>
 	const uint LevelCost = 1, AssistsADay = 3;
+	/// <summary>The most stamina of the levels and of the tournament (arena): CommLevelSetting, the tournament screen.</summary>
+	const uint LevelMax = 30, ArenaMax = 3;
 
 	class Player
 	{
@@ -184,8 +186,8 @@ public class GameServer
 			return 0;
 		case CmdId.EnterLevel:
 			EnterLevel_r_Parameters enter = Read<EnterLevel_r_Parameters>(cmd);
-			StrlengthInfo levelStrlength = info.comm_strlength_info;
-			Recover(levelStrlength, now);
+			StrlengthInfo levelStrlength = enter.level_id == CmdId.ArenaLevel ? info.arena_strlength_info : info.comm_strlength_info;
+			Recover(levelStrlength, now, enter.level_id == CmdId.ArenaLevel);
 			if (levelStrlength.cur_strlength < LevelCost) return CmdId.NotEnoughStrlength;
 			if (enter.assist_id != 0)
 			{
@@ -315,6 +317,8 @@ public class GameServer
 			StrlengthInfo strlength = recover.level_id == CmdId.ArenaLevel ? info.arena_strlength_info : info.comm_strlength_info;
 			strlength.strlength_buy_count = recover.recover_count;
 			strlength.strlength_buy_time = now;
+			strlength.cur_strlength = recover.level_id == CmdId.ArenaLevel ? ArenaMax : LevelMax;
+			strlength.last_update_strlength_time = now;
 			reply = new Strlength_Recover_a_Parameter { recover_count = recover.recover_count, level_id = recover.level_id };
 			return 0;
 		case CmdId.ActivityStatus:
@@ -354,19 +358,18 @@ public class GameServer
 	}
 
 	/// <summary>
-	/// The levels' stamina as the game's table (CommLevelSetting) has it: a point back each 600 s,
-	/// up to 30, counted from when it last rose; while full the count does not run.
+	/// The stamina as the game's table (CommLevelSetting) has it: the levels' a point back each 600 s
+	/// up to 30, the tournament's (arena) each 1200 s up to the 3 of its screen, counted from when it
+	/// last rose; while full (also once full again) the count does not run.
 	/// </summary>
-	static void Recover(StrlengthInfo strlength, ulong now)
+	static void Recover(StrlengthInfo strlength, ulong now, bool arena = false)
 	{
-		if (strlength.cur_strlength >= 30)
-		{
-			strlength.last_update_strlength_time = now;
-			return;
-		}
-		ulong points = (now - strlength.last_update_strlength_time) / 600;
-		strlength.last_update_strlength_time += points * 600;
-		strlength.cur_strlength = (uint)Math.Min(strlength.cur_strlength + points, 30);
+		uint max = arena ? ArenaMax : LevelMax;
+		ulong speed = arena ? 1200u : 600u;
+		ulong points = strlength.cur_strlength >= max ? 0 : (now - strlength.last_update_strlength_time) / speed;
+		strlength.last_update_strlength_time += points * speed;
+		strlength.cur_strlength = (uint)Math.Min(strlength.cur_strlength + points, max);
+		if (strlength.cur_strlength >= max) strlength.last_update_strlength_time = now;
 	}
 
 	static bool Pay(UserInfo info, Money cost)

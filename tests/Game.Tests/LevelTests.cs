@@ -178,7 +178,7 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
-	public void ATournamentLevelEndsWithTheReviveOffer()
+	public void ATournamentLevelEndsWithTheReviveOfferAndItsStaminaStaysSpentAfterARestart()
 	{
 		Play.Tournament();
 		Assert.Equal("Tournament1", Application.loadedLevelName);
@@ -190,6 +190,13 @@ public class LevelTests : IDisposable
 		EngineHost.Frames(20);
 		Assert.InRange(Play.X, 11, 11.5f);
 		Assert.Equal(0, test.deadtimes);
+
+		EngineHost.Reset();
+		GM.isFirst = true;
+		GameStart.Boot();
+		Assert.True(GameStart.Settle());
+		Play.Tap("Tournament Button");
+		Assert.Contains("Stamina: 2/3", GameStart.Screen());
 	}
 
 	[Fact]

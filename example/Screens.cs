@@ -348,8 +348,10 @@ public static class Screens
 		tili.Deslabend = Label("Title", box);
 		tili.Descriptlab = Label("Description", box);
 		tili.currentcoin = Make.Add<UISprite>("Currency", box);
-		tili.button1 = Make.Obj("AcceptButtonTili", box);
-		tili.button2 = Make.Obj("AcceptButtonTili_PVE", box);
+		tili.button1 = Make.Button<UIbutton_sc>("AcceptButtonTili", box).gameObject;
+		tili.button1.AddComponent<UIDialogBoxButton_changeName>().dialogBox = box;
+		tili.button2 = Make.Button<UIDialogBoxButton_changeName>("AcceptButtonTili_PVE", box).gameObject;
+		tili.button2.GetComponent<UIDialogBoxButton_changeName>().dialogBox = box;
 		tili.button3 = Make.Button<UIbutton_sc>("AcceptButtonFuhuo_PVE", box).gameObject;
 		Make.Button<UIbutton_sc>("AcceptButton_fuhuo_pve", tili.button3.transform);
 		tili.button_cancel1 = Button("CancelButton", box, -1);
@@ -357,6 +359,7 @@ public static class Screens
 		refuse.dialogBox = box;
 		refuse.action = UIDialogBoxButton_changeName.Action.Cancel;
 		tili.button_cancel2 = refuse.gameObject;
+		tili.coinshop = tili.zuanshishop = Make.Prefab(ref shop, Shop);
 		return box.gameObject;
 	}
 

@@ -274,6 +274,8 @@ static class Social
 		screen.gameCenterButton = Make.Obj("Game Center", screen);
 		screen.googlePlayButton = Make.Obj("Google Play", screen);
 		screen.amazonAppStoreButton = Make.Obj("Amazon", screen);
+		Button("AcceptButton", screen).AddComponent<UIbutton_sc>();
+		Button("PLAYERSHOWOWN", screen).AddComponent<UIbutton_sc>();
 		Close(screen);
 		return screen.gameObject;
 	}
@@ -288,6 +290,7 @@ static class Social
 		row.frame = Sprite("Frame", row);
 		row.icon = Sprite("Avatar", row);
 		row.background = row.gameObject.AddComponent<UISprite>();
+		Button("PLAYERSHOW", row).AddComponent<UIbutton_sc>();
 		return row.gameObject;
 	}
 
@@ -326,8 +329,10 @@ static class Social
 		offer.button2 = Button("AcceptButtonTili_PVE", box);
 		offer.button3 = Button("AcceptButtonFuhuo_PVE", box);
 		foreach (GameObject accept in new[] { offer.button1, offer.button2, offer.button3 }) accept.AddComponent<UIbutton_sc>();
+		foreach (GameObject accept in new[] { offer.button1, offer.button2 }) accept.AddComponent<UIDialogBoxButton_changeName>().dialogBox = box;
 		offer.button_cancel1 = Close(box);
 		offer.button_cancel2 = Button("Cancel Revive", box);
+		offer.coinshop = offer.zuanshishop = test.intance.shopScreen;
 		return box.gameObject;
 	}
 

@@ -85,8 +85,9 @@ public class Jingjichang : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A level starts: the server charges its stamina, and the helper's assist when assist_id names
-	/// one, and hands back what is left; entered runs once it agrees.
+	/// A level starts: the server charges its stamina (the tournament's for level_id 888), and the
+	/// helper's assist when assist_id names one, and hands back what is left; entered runs once it
+	/// agrees.
 	/// </summary>
 	public static IEnumerator dravanixEnterLevel (uint level_id, uint assist_id, System.Action entered)
 	{
@@ -99,17 +100,47 @@ public class Jingjichang : MonoBehaviour
 		if (!Register.Reply (getData, CmdId.EnterLevel + 1, ref EnterLevel_a)) {
 			yield break;
 		}
-		TimeManager.tilizhi_PVE = (int)EnterLevel_a.strlength_left;
+		if (level_id == CmdId.ArenaLevel) {
+			TimeManager.tilizhi = (int)EnterLevel_a.strlength_left;
+		} else {
+			TimeManager.tilizhi_PVE = (int)EnterLevel_a.strlength_left;
+		}
 		Register.intance.leftxiezhucishu = (int)EnterLevel_a.assist_left;
 		entered ();
 	}
 
 	/// <summary>
-	/// Buys stamina back to full: level_id 888 is the tournament's stamina, any other the levels'.
-	/// recover_count is the how-many-th purchase it is.
+	/// A tournament run's end: the server keeps the player's best run (chapter_id, the stages
+	/// reached) for the ranking; then back to the tournament screen. On a failure the confirm
+	/// (AcceptButton_sure) goes back.
+	/// </summary>
+	public static IEnumerator dravanixArena_Chapter_Finish (int chapter_count)
+	{
+		Register.intance.where = "dravanixArena_Chapter_Finish";
+		test.intance.Loading_Screenshow ();
+		Arena_Chapter_Finish_r_Parameter Arena_Chapter_Finish = new Arena_Chapter_Finish_r_Parameter ();
+		Arena_Chapter_Finish.chapter_id = (uint)chapter_count;
+		WWW getData = Register.Post (CmdId.ArenaChapterFinish, Arena_Chapter_Finish);
+		yield return getData;
+		if (Register.Reply (getData, CmdId.ArenaChapterFinish + 1, ref Arena_Chapter_Finish)) {
+			test.intance.Loading_Screenunshow ();
+			Register.intance.where = string.Empty;
+			Singleton<TournamentManager>.Instance.QuitTournament ();
+		}
+	}
+
+	/// <summary>
+	/// Tells the server of stamina bought back to full: level_id 888 is the tournament's stamina,
+	/// any other the levels'. recover_count is the how-many-th purchase it is. The offer's button
+	/// pays in the same tap (UIDialogBoxButton_changeName fills the stamina it was paid for), so
+	/// nothing is sent when the stamina is still short after it.
 	/// </summary>
 	public static IEnumerator dravanixStrlengthrecover (int recover_count, int level_id)
 	{
+		yield return null;
+		if (level_id == CmdId.ArenaLevel ? TimeManager.tilizhi < TimeManager.intance.tilishangxian : TimeManager.tilizhi_PVE < TimeManager.intance.tilishangxian_PVE) {
+			yield break;
+		}
 		Strlength_Recover_r_Parameter Strlength_Recover_r = new Strlength_Recover_r_Parameter ();
 		Strlength_Recover_r.recover_count = (uint)recover_count;
 		Strlength_Recover_r.level_id = (uint)level_id;

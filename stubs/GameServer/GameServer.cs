@@ -17,6 +17,8 @@ public class GameServer
 	const string Config = "<root><version minversion=\"1.0.11\" dataversion=\"1\" /><downloads /></root>";
 	/// <summary>The stamina a level's start costs, and the helpers' assists a player has each day.</summary>
 	const uint LevelCost = 1, AssistsADay = 3;
+	/// <summary>The most stamina of the levels and of the tournament (arena): CommLevelSetting, the tournament screen.</summary>
+	const uint LevelMax = 30, ArenaMax = 3;
 
 	class Player
 	{
@@ -27,6 +29,8 @@ public class GameServer
 		public ulong lastMail;
 		/// <summary>When stamina was last sent to each friend.</summary>
 		public Dictionary<uint, ulong> sent = new Dictionary<uint, ulong>();
+		/// <summary>The most stages of a tournament run.</summary>
+		public uint bestChapter;
 	}
 
 	readonly HttpListener listener = new HttpListener();
@@ -175,10 +179,15 @@ public class GameServer
 			if (!Pay(info, cost)) return CmdId.NotEnoughCrystals;
 			reply = new Arena_Revive_a_Parameters { revive_count = revive.revive_count, revive_cost = cost };
 			return 0;
+		case CmdId.ArenaChapterFinish:
+			Arena_Chapter_Finish_r_Parameter finish = Read<Arena_Chapter_Finish_r_Parameter>(cmd);
+			me.bestChapter = Math.Max(me.bestChapter, finish.chapter_id);
+			reply = finish;
+			return 0;
 		case CmdId.EnterLevel:
 			EnterLevel_r_Parameters enter = Read<EnterLevel_r_Parameters>(cmd);
-			StrlengthInfo levelStrlength = info.comm_strlength_info;
-			Recover(levelStrlength, now);
+			StrlengthInfo levelStrlength = enter.level_id == CmdId.ArenaLevel ? info.arena_strlength_info : info.comm_strlength_info;
+			Recover(levelStrlength, now, enter.level_id == CmdId.ArenaLevel);
 			if (levelStrlength.cur_strlength < LevelCost) return CmdId.NotEnoughStrlength;
 			if (enter.assist_id != 0)
 			{
@@ -193,12 +202,12 @@ public class GameServer
 		case CmdId.Rank:
 			Rank_r_Parameters rank = Read<Rank_r_Parameters>(cmd);
 			List<Player> ranked = new List<Player>(players);
-			ranked.Sort((a, b) => b.info.arena_score.CompareTo(a.info.arena_score));
+			ranked.Sort((a, b) => a.bestChapter != b.bestChapter ? b.bestChapter.CompareTo(a.bestChapter) : b.info.arena_score.CompareTo(a.info.arena_score));
 			Rank_a_Parameters ranks = new Rank_a_Parameters { level_id = rank.level_id, rank_from = rank.rank_from };
 			for (int i = 0; i < ranked.Count; i++)
 			{
 				UserInfo u = ranked[i].info;
-				Rank_Unit unit = new Rank_Unit { user_id = u.user_id, nickname = u.nickname, level_score = u.arena_score, icon_id = u.icon_id, rank_index = i + 1 };
+				Rank_Unit unit = new Rank_Unit { user_id = u.user_id, nickname = u.nickname, level_score = u.arena_score, icon_id = u.icon_id, rank_index = i + 1, chapter_count = ranked[i].bestChapter };
 				if (u.top_arena_rank == 0 || u.top_arena_rank > i + 1) u.top_arena_rank = (uint)(i + 1);
 				if (i + 1 >= rank.rank_from && i + 1 <= rank.rank_to) ranks.rank_list.Add(unit);
 				if (u == info) ranks.self_rank = unit;
@@ -308,6 +317,8 @@ public class GameServer
 			StrlengthInfo strlength = recover.level_id == CmdId.ArenaLevel ? info.arena_strlength_info : info.comm_strlength_info;
 			strlength.strlength_buy_count = recover.recover_count;
 			strlength.strlength_buy_time = now;
+			strlength.cur_strlength = recover.level_id == CmdId.ArenaLevel ? ArenaMax : LevelMax;
+			strlength.last_update_strlength_time = now;
 			reply = new Strlength_Recover_a_Parameter { recover_count = recover.recover_count, level_id = recover.level_id };
 			return 0;
 		case CmdId.ActivityStatus:
@@ -347,19 +358,18 @@ public class GameServer
 	}
 
 	/// <summary>
-	/// The levels' stamina as the game's table (CommLevelSetting) has it: a point back each 600 s,
-	/// up to 30, counted from when it last rose; while full the count does not run.
+	/// The stamina as the game's table (CommLevelSetting) has it: the levels' a point back each 600 s
+	/// up to 30, the tournament's (arena) each 1200 s up to the 3 of its screen, counted from when it
+	/// last rose; while full (also once full again) the count does not run.
 	/// </summary>
-	static void Recover(StrlengthInfo strlength, ulong now)
+	static void Recover(StrlengthInfo strlength, ulong now, bool arena = false)
 	{
-		if (strlength.cur_strlength >= 30)
-		{
-			strlength.last_update_strlength_time = now;
-			return;
-		}
-		ulong points = (now - strlength.last_update_strlength_time) / 600;
-		strlength.last_update_strlength_time += points * 600;
-		strlength.cur_strlength = (uint)Math.Min(strlength.cur_strlength + points, 30);
+		uint max = arena ? ArenaMax : LevelMax;
+		ulong speed = arena ? 1200u : 600u;
+		ulong points = strlength.cur_strlength >= max ? 0 : (now - strlength.last_update_strlength_time) / speed;
+		strlength.last_update_strlength_time += points * speed;
+		strlength.cur_strlength = (uint)Math.Min(strlength.cur_strlength + points, max);
+		if (strlength.cur_strlength >= max) strlength.last_update_strlength_time = now;
 	}
 
 	static bool Pay(UserInfo info, Money cost)

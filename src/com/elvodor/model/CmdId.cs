@@ -32,6 +32,8 @@ namespace com.elvodor.model
 		public const uint ArenaRevive = 45;
 		/// <summary>A level's start: EnterLevel_r/a, the server charges the stamina and a helper's assist.</summary>
 		public const uint EnterLevel = 47;
+		/// <summary>A tournament run's end: Arena_Chapter_Finish_r_Parameter both ways, chapter_id the stages it reached.</summary>
+		public const uint ArenaChapterFinish = 49;
 		public const uint UpdateEquip = 51;
 		public const uint AssistList = 57;
 		/// <summary>State commands carry KnightmareSaveData; the load reply carries the saved bytes.</summary>

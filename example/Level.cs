@@ -285,7 +285,9 @@ public static class Level
 			floor.gameObject.layer = (int)Constants.Layers.SolidToPlayer;
 			floor.transform.position = new Vector3(5 + 20 * i, -0.5f, 0);
 			floor.size = new Vector3(20, 1, 1);
-			TrackTrigger trigger = Box<TrackTrigger>("Trigger", floor.transform, 20 * i - 5, 0.5f, true);
+			// Two segments past its own floor's start, so a segment moves on only once the knight is 40 past its end and
+			// no checkpoint behind the knight loses its floor.
+			TrackTrigger trigger = Box<TrackTrigger>("Trigger", floor.transform, 20 * i + 35, 0.5f, true);
 			trigger.trackID = i;
 			trigger.trackManager = track;
 			track.tracks[i] = floor.gameObject;

@@ -42,7 +42,8 @@ public class TutorialGameObject : Singleton<TutorialGameObject>
 	void NextStep()
 	{
 		InventoryManager inventory = Singleton<InventoryManager>.Instance;
-		if (inventory.GetotherData("TutorialState") > 7)
+		// Only the game's guide moves it, not one left from before a restart.
+		if (this != Instance || inventory.GetotherData("TutorialState") > 7)
 			return;
 		uint now = inventory.GetotherData("NowTutorialState");
 		int next = System.Array.FindIndex(steps, step => Common_clamp.get_liner_hash(step, 0) == now) + 1;

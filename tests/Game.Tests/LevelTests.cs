@@ -31,7 +31,7 @@ static class Play
 	public static void Tournament(string device = null)
 	{
 		Boot(device);
-		InventoryManager.Instance.SetotherData("TutorialState", 8);
+		Guide.WalkTo(8);
 		Tap("Tournament Button");
 		Tap("Play Button");
 	}
@@ -232,7 +232,7 @@ public class LevelTests : IDisposable
 	{
 		Play.Tournament();
 		Assert.Equal("Tournament1", Application.loadedLevelName);
-		Assert.Equal(2, TimeManager.tilizhi);
+		Assert.Equal(1, TimeManager.tilizhi);
 		Assert.NotNull(GameObject.Find("Pinata(Clone)"));
 		Play.RunTo(8);
 		Level.Key("right");
@@ -250,7 +250,7 @@ public class LevelTests : IDisposable
 		GameStart.Boot();
 		Assert.True(GameStart.Settle());
 		Play.Tap("Tournament Button");
-		Assert.Contains("Stamina: 2/3", GameStart.Screen());
+		Assert.Contains("Stamina: 1/3", GameStart.Screen());
 	}
 
 	[Fact]

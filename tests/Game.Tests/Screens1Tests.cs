@@ -68,7 +68,7 @@ public class Screens1Tests
 		Assert.Equal("head2", test.intance.iconplayer);
 
 		Tap("Back Arrow");
-		Inventory.SetotherData("TutorialState", 7);
+		Guide.WalkTo(7);
 		Tap("Tournament Button");
 		Tap("Button - Info_paihang");
 		Tap(UI + "UI Tournament Screen paihangbang(Clone)/Close Button");
@@ -110,7 +110,8 @@ public class Screens1Tests
 		Start();
 		Assert.Contains("UI Tutorial WeiJieSuo(Clone)\n    Description: 通过新手关卡后开放", Tap("Store Button"));
 		Tap(UI + "UI Tutorial WeiJieSuo(Clone)/AcceptButton");
-		Inventory.SetotherData("TutorialState", 3);
+		Guide.WalkTo(3);
+		uint walked = Inventory.GetWallet();
 		Inventory.Addcoin(3, 5000, "test");
 		Tap("Store Button");
 		Tap("05");
@@ -123,7 +124,7 @@ public class Screens1Tests
 		Inventory.Addcoin(3, 8000, "test");
 		Assert.True(GameStart.Settle());
 		screen = Tap("BUY");
-		Assert.Equal(5000u, Inventory.GetWallet());
+		Assert.Equal(walked + 5000, Inventory.GetWallet());
 		Assert.True(Inventory.GetEquipped("weapon_butterflyNet"));
 		Assert.Contains("Equipped", screen);
 		Assert.DoesNotContain("BUY", screen);
@@ -139,7 +140,7 @@ public class Screens1Tests
 		screen = Tap(Strengthen + "Quanghuabutton");
 		Assert.Contains("Level: 长剑 Lv2", screen);
 		Assert.Contains("Cost: 20钻石", screen);
-		Assert.Equal(0u, Inventory.GetWallet());
+		Assert.Equal(walked, Inventory.GetWallet());
 		Tap(Strengthen + "Cancel Button");
 		Tap("QiangHua");
 		Assert.Contains("UI Coin Shoppe(Clone)", Tap(Strengthen + "Quanghuabutton"));
@@ -285,8 +286,7 @@ public class Screens1Tests
 	{
 		Start();
 		Assert.DoesNotContain("UI Game Gonggao", GameStart.Screen());
-		Inventory.SetotherData("TutorialState", 8); // until the guide
-		Assert.True(GameStart.Settle());
+		Guide.WalkTo(8);
 		EngineHost.Reset();
 		GM.isFirst = UIMainMenu.isshow = true; // a new run
 		GameStart.Boot();

@@ -136,7 +136,7 @@ public class Screens2Tests
 		Start("device-b");
 		Start("device-a");
 		TournamentManager.indexadd = 0;
-		InventoryManager.Instance.SetotherData("TutorialState", 7);
+		Guide.WalkTo(7);
 		string screen = Tap("Tournament Button");
 		Assert.Equal("Tournament", Application.loadedLevelName);
 		Assert.Contains("Light2 [ui_anniu02]\n      Stamina Time:     max\n      Stamina: 3/3", screen);
@@ -162,12 +162,15 @@ public class Screens2Tests
 		Assert.True(GameStart.Settle());
 		screen = Tap("Fresh");
 		Assert.Contains("Description: 花费2000\n    Title: 补充挑战次数", screen);
+		uint coins = Coins;
+		Assert.Contains("Stamina: 3/3", Tap("AcceptButtonTili"));
+		Assert.Equal(coins - 2000, Coins);
+		TimeManager.tilizhi = 0;
+		Assert.True(GameStart.Settle());
+		Tap("Fresh");
 		screen = Tap("AcceptButtonTili");
 		Assert.Contains("Stamina: 0/3", screen);
 		Assert.Contains("UI Coin Shoppe(Clone)", screen);
-		InventoryManager.Instance.Addcoin(3, 2500, "test");
-		Assert.Contains("Stamina: 3/3", Tap("AcceptButtonTili"));
-		Assert.Equal(500u, Coins);
 
 		TournamentManager.indexadd = 4;
 		Singleton<TournamentManager>.Instance.QuitTournament();

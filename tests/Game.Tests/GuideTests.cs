@@ -92,17 +92,24 @@ static class Guide
 
 public class GuideTests
 {
+	const string UI = "UI Root Default (2D)(Clone)/";
+
 	[Fact]
 	public void ANewPlayerWalksTheGuideToTheStoreAndTheTournamentWhichTheServerKeeps()
 	{
 		Play.Boot();
 		Assert.Contains("Description: 通过新手关卡后开放", TapScreen("Store Button"));
-		Play.Tap("UI Root Default (2D)(Clone)/UI Tutorial WeiJieSuo(Clone)/AcceptButton");
+		Play.Tap(UI + "UI Tutorial WeiJieSuo(Clone)/AcceptButton");
 		Guide.WalkTo(3);
 		Assert.Contains("UI Store Screen(Clone)", TapScreen("Store Button"));
 		Play.Tap("Back Arrow1");
+		Play.Tap("Tasks Button");
+		Play.Tap(UI + "UI Task Screen(Clone)/Rows/Record2/DragDropItem1");
+		Assert.Contains("Description: 第一次通过关卡\n          State: 已领取", TapScreen(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu"));
+		Play.Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
+		Play.Tap(UI + "UI Task Screen(Clone)/Close Button");
 		Assert.Contains("Description: 通过新手关卡后开放", TapScreen("Tournament Button"));
-		Play.Tap("UI Root Default (2D)(Clone)/UI Tutorial WeiJieSuo(Clone)/AcceptButton");
+		Play.Tap(UI + "UI Tutorial WeiJieSuo(Clone)/AcceptButton");
 		Guide.WalkTo(8);
 		Assert.False(TutorialGameObject.Instance.m_IsTutorialOn);
 

@@ -88,8 +88,7 @@ public static class Screens
 
 	static void Playershow()
 	{
-		GameObject back = Make.Button<BoxCollider>("Back Arrow", Root()).gameObject;
-		back.AddComponent<GoToPreviousLevelButton>();
+		GameObject back = Make.Button<GoToPreviousLevelButton>("Back Arrow", Root()).gameObject;
 		back.AddComponent<UIbutton_sc>();
 		Opens(Make.Obj("Info Button", back.transform.parent), Make.Prefab(ref profile, Profile));
 		Make.Add<playershowmanager>("playershowmanager", back.transform.parent).camerashow = Make.Obj("Knight Camera", back.transform.parent);
@@ -338,7 +337,7 @@ public static class Screens
 		return box.gameObject;
 	}
 
-	/// <summary>test.tilisetScreen: the offer to buy stamina back. In a level (GameFlowController) the
+	/// <summary>test.tilisetScreen: the offer to buy stamina back, the tournament's too. In a level (GameFlowController) the
 	/// same offer, named so that its close puts the HUD back, is the revive: for crystals, with a potion
 	/// (AcceptButton_fuhuo_pve), or refused (CancelButton2).</summary>
 	public static GameObject Stamina(string name = "UI Tili")

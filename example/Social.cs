@@ -52,7 +52,7 @@ static class Social
 		screen.Touxiangframe = Sprite("Frame", screen);
 		screen.playbutton = Button("Play Button", screen);
 		screen.playbutton.AddComponent<UIbutton_sc>();
-		screen.Fresh = Opens("Fresh", screen, Make.Prefab(ref stamina, Stamina));
+		screen.Fresh = Opens("Fresh", screen, Make.Prefab(ref stamina, () => Screens.Stamina("UI Tournament Continue Screen tili")));
 		Opens("Button - Info_paihang", screen, Make.Prefab(ref ranking, Ranking)).AddComponent<UIbutton_sc>();
 		Opens("Rules Button", screen, Make.Prefab(ref rules, Rules));
 		UITournamentlevelend_record record = Make.Add<UITournamentlevelend_record>("Record", screen);
@@ -315,25 +315,6 @@ static class Social
 		screen.sbar = Sprite("Thumb", screen.sbarFram);
 		Close(screen);
 		return screen.gameObject;
-	}
-
-	/// <summary>The offer to buy the tournament's stamina back.</summary>
-	static GameObject Stamina()
-	{
-		UIDialogBox box = Dialog<UIDialogBox>("UI Tournament Continue Screen tili");
-		UITournamenttili offer = box.gameObject.AddComponent<UITournamenttili>();
-		offer.Descriptlab = Label("Description", box);
-		offer.Deslabend = Label("Title", box);
-		offer.currentcoin = Sprite("Currency", box);
-		offer.button1 = Button("AcceptButtonTili", box);
-		offer.button2 = Button("AcceptButtonTili_PVE", box);
-		offer.button3 = Button("AcceptButtonFuhuo_PVE", box);
-		foreach (GameObject accept in new[] { offer.button1, offer.button2, offer.button3 }) accept.AddComponent<UIbutton_sc>();
-		foreach (GameObject accept in new[] { offer.button1, offer.button2 }) accept.AddComponent<UIDialogBoxButton_changeName>().dialogBox = box;
-		offer.button_cancel1 = Close(box);
-		offer.button_cancel2 = Button("Cancel Revive", box);
-		offer.coinshop = offer.zuanshishop = test.intance.shopScreen;
-		return box.gameObject;
 	}
 
 	/// <summary>A dialog's root, shown by WindowManager; prefabs are kept hidden until shown.</summary>

@@ -57,7 +57,6 @@ public class TutorialGameObject : Singleton<TutorialGameObject>
 			inventory.SetotherData("NowTutorialState", Common_clamp.get_liner_hash(steps[next], 0));
 			inventory.SetotherData("TutorialState", steps[next][steps[next].IndexOfAny("0123456789".ToCharArray())] - '0');
 		}
-		m_IsTutorialOn = next < steps.Length;
 	}
 
 	/// <summary>

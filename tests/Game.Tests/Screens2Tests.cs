@@ -161,7 +161,7 @@ public class Screens2Tests
 		TimeManager.tilizhi = 0;
 		Assert.True(GameStart.Settle());
 		screen = Tap("Fresh");
-		Assert.Contains("Description: 花费2000\n    Title: 补充挑战次数", screen);
+		Assert.Contains("Title: 补充挑战次数\n    Description: 花费2000", screen);
 		uint coins = Coins;
 		Assert.Contains("Stamina: 3/3", Tap("AcceptButtonTili"));
 		Assert.Equal(coins - 2000, Coins);

@@ -103,7 +103,9 @@ public static class Level
 		TriggerTweenOnCollision lever = Box<TriggerTweenOnCollision>("Lever", level, 5, 0.5f, true);
 		lever.tween = new UITweener[] { Tween(gate, new Vector3(10, 3, 0), 0.5f, false) };
 		lever.soundFX = Sound(lever.gameObject);
-		for (int i = 0; i < 3; i++) Box<LevelCheckpoint>("Checkpoint", level, new[] { 8, 38, 52 }[i], 0.5f, true);
+		// The second sits where the line that lights its station, or a restart there, leaves the knight one line of the
+		// start's input short of the rock, and a jump on that line clears it.
+		for (int i = 0; i < 3; i++) Box<LevelCheckpoint>("Checkpoint", level, new[] { 8, 39, 52 }[i], 0.5f, true);
 
 		GuillotineHazard guillotine = Make.Add<GuillotineHazard>("Guillotine", level);
 		guillotine.transform.position = new Vector3(13, 0, 0);

@@ -168,35 +168,46 @@ public class LevelTests : IDisposable
 		Assert.NotNull(Play.Find("UI Root Default (2D)(Clone)/UI Coin Shoppe(Clone)"));
 	}
 
-	[Fact]
-	public void TheSecondLevelsHazardsAndTriggersDoTheirPartAndItsResultsOpenTheFirstLevelsOtherObjectives()
+	/// <summary>Lines of the start's input that are keys, each delivered and settled as the start does.</summary>
+	static void Lines(params string[] lines)
 	{
-		Play.Start("EasyBounce", ObjectivesManager.ObjectiveType.CompleteLevel);
-		LevelEnd.instance.levelendshow();
-		Singleton<GameProgression>.Instance.GoToLevel("GoingUp");
-		EngineHost.Frames(2);
+		foreach (string line in lines)
+		{
+			Assert.True(Level.Deliver(line));
+			Assert.True(GameStart.Settle());
+		}
+	}
+
+	[Fact]
+	public void TheSecondLevelPlayedLineByLineFromTheStartPassesItsHazardsToItsResultsWhichOpenTheFirstLevelsOtherObjectives()
+	{
+		Play.Boot();
+		Guide.WalkTo(3);
+		Play.Tap("Play Button");
+		Play.Tap("Next Level");
+		Play.Tap("levelstartaccept");
+		Assert.Equal("GoingUp", Application.loadedLevelName);
 		Assert.NotNull(Play.Find("UI Base Game(Clone)/Stations/station3"));
-		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Rock Stop") == null, 5));
-		Assert.NotEqual(Play.Knight.transform.position + new Vector3(0, 2, -10), Camera.main.transform.position);
-		Assert.True(GameObject.Find("Rock").rigidbody.isKinematic);
+		Assert.NotNull(Play.Find("UI Base Game(Clone)/Stations/station1/station1"));
 		Assert.Equal(3f, GameObject.Find("Gate").transform.position.y);
 		Assert.Equal(3f, GameObject.Find("Blade").transform.position.y);
-		Play.RunTo(9);
-		Assert.NotNull(Play.Find("UI Base Game(Clone)/Stations/station1/station1"));
 
-		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Bat").transform.position.y < 2, 5));
-		Level.Key("right");
-		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Bat") == null, 1));
-		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Arrow(Clone)") is GameObject arrow && arrow.transform.position.x - Play.X < 3, 5));
-		Level.Key("left");
-		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Arrow(Clone)") == null, 1));
-		Play.RunTo(40.2f);
-		Level.Key("up");
-		Play.RunTo(50);
+		Lines("key f1", "key f1", "key f1", "key f1", "key right");
+		Assert.Null(GameObject.Find("Bat"));
+		Lines("key f1", "key f1", "key left");
+		Assert.Null(GameObject.Find("Arrow(Clone)"));
+		Lines("key f1", "key f1", "key f1", "key f1");
+		Assert.NotNull(Play.Find("UI Base Game(Clone)/Stations/station2/station1"));
+		Assert.Null(GameObject.Find("Rock Stop"));
+		Assert.True(GameObject.Find("Rock").rigidbody.isKinematic);
+		Lines("key up", "key f1", "key f1", "key f1", "key f1");
+		Assert.NotNull(Play.Find("UI Base Game(Clone)/Stations/station3/station1"));
 		Assert.True(EngineHost.RunUntil(() => Camera.main.transform.position != Play.Knight.transform.position + new Vector3(0, 2, -10), 5));
 		Assert.Equal(0, test.deadtimes);
 
 		Assert.True(EngineHost.RunUntil(() => GameObject.Find("Level Select Button") != null, 20));
+		Assert.True(GameStart.Settle());
+		Assert.Equal("gradeS", Play.Sprite("UI Results(Clone)/Grade"));
 		Play.Tap("Level Select Button");
 		Play.Tap("Next Level");
 		Play.Tap("Crest RedCoins");

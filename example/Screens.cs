@@ -42,7 +42,7 @@ public static class Screens
 		TutorialGameObject guide = Make.Add<TutorialGameObject>("TutorialGameObject", managers);
 		guide.m_Tutorial_WeiJieSuo = Make.Prefab(ref locked, Locked);
 		guide.m_Tutorial_4_2 = Make.Prefab(ref tutorial4_2, () => Make.Obj("UI Tutorial 4_2"));
-		guide.m_CiShuBuZu = Make.Prefab(ref tooFewTries, () => Make.Obj("UI Tutorial CiShuBuZu"));
+		guide.m_CiShuBuZu = Make.Prefab(ref tooFewTries, () => { DieAfterTime popup = Make.Add<DieAfterTime>("UI Tutorial CiShuBuZu"); popup.lifeTime = 2; return popup.gameObject; });
 		guide.m_Tutorial_selObj = Make.Prefab(ref objectiveTip, ObjectiveTip);
 		Make.Add<PurchaseManager>("PurchaseManager", managers).skus = Enumerable.Range(3, 10)
 			.Select(i => new PurchaseManager.SKU { skuType = (PurchaseManager.SKUType)i, identifier = "sku" + i }).ToArray();
@@ -216,6 +216,8 @@ public static class Screens
 		Opens(info.buttonobj[2], Make.Prefab(ref frames, Frames));
 		info.buttonobj[3].AddComponent<UIbutton_sc>();
 		Label("Label", info.buttonobj[3].transform, "加为好友");
+		Button("Close", info, -1);
+		info.gameObject.AddComponent<PlayerShowInInfo>();
 		return info.gameObject;
 	}
 
@@ -627,5 +629,16 @@ public static class Screens
 		strengthen.qianghuabutton = Make.Button<UIbutton_sc>("Quanghuabutton", box).gameObject;
 		Button("Cancel Button", box, -1).AddComponent<UIbutton_sc>();
 		return box.gameObject;
+	}
+}
+
+/// <summary>On the player info: the player show's knight, which UIManager puts up beside it, is moved under it when it
+/// opens, as the scene holds it, so that it closes and opens again with the info.</summary>
+class PlayerShowInInfo : MonoBehaviour
+{
+	void OnEnable()
+	{
+		GameObject knight = GameObject.Find("Player Show(Clone)");
+		if (knight != null) knight.transform.parent = transform;
 	}
 }

@@ -25,10 +25,12 @@ public class HUDManager : Singleton<HUDManager>
 		objectiveSprite.spriteName = Singleton<ObjectivesManager>.Instance.ObjectiveSpriteName(objective, true, false);
 	}
 
-	public void SetTotalCollects(int total, bool show)
+	/// <summary>
+	/// The count out of the total, or with no total to show (a tournament) the count alone.
+	/// </summary>
+	public void SetTotalCollects(int total, bool showTotal)
 	{
-		this.total = total;
-		collectedLabel.gameObject.SetActive(show);
+		this.total = showTotal ? total : 0;
 		UpdateCollected(0);
 	}
 

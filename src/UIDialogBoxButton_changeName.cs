@@ -114,7 +114,6 @@ public class UIDialogBoxButton_changeName : MonoBehaviour
 						{
 							if(Singleton<InventoryManager>.Instance.Buycontinue(3,(uint)GM.intance.tilihuifuKey_pve[_buy_count].Price))
 							{
-								Singleton<InventoryManager>.Instance.SetotherData("strlength_buy_count",(uint)_buy_count);
 								StartCoroutine(Jingjichang.dravanixStrlengthrecover(_buy_count,1));
 								TimeManager.tilizhi_PVE=TimeManager.intance.tilishangxian_PVE;
 								UnityEngine.Debug.Log("---------------------------------->tttttttttttttttttttt"+GM.intance.tilihuifuKey_pve[_buy_count].Price);
@@ -131,7 +130,6 @@ public class UIDialogBoxButton_changeName : MonoBehaviour
 						{
 							if(Singleton<InventoryManager>.Instance.Buycontinue(1,(uint)GM.intance.tilihuifuKey_pve[_buy_count].Price))
 							{
-								Singleton<InventoryManager>.Instance.SetotherData("strlength_buy_count",_buy_count);
 								StartCoroutine(Jingjichang.dravanixStrlengthrecover(_buy_count,1));
 								TimeManager.tilizhi_PVE=TimeManager.intance.tilishangxian_PVE;
 							}

@@ -360,7 +360,8 @@ public class GameServer
 	/// <summary>
 	/// The stamina as the game's table (CommLevelSetting) has it: the levels' a point back each 600 s
 	/// up to 30, the tournament's (arena) each 1200 s up to the 3 of its screen, counted from when it
-	/// last rose; while full (also once full again) the count does not run.
+	/// last rose; while full (also once full again) the count does not run, and stamina over the top
+	/// (a friend's gift) stays until it is spent.
 	/// </summary>
 	static void Recover(StrlengthInfo strlength, ulong now, bool arena = false)
 	{
@@ -368,7 +369,7 @@ public class GameServer
 		ulong speed = arena ? 1200u : 600u;
 		ulong points = strlength.cur_strlength >= max ? 0 : (now - strlength.last_update_strlength_time) / speed;
 		strlength.last_update_strlength_time += points * speed;
-		strlength.cur_strlength = (uint)Math.Min(strlength.cur_strlength + points, max);
+		if (points > 0) strlength.cur_strlength = (uint)Math.Min(strlength.cur_strlength + points, max);
 		if (strlength.cur_strlength >= max) strlength.last_update_strlength_time = now;
 	}
 

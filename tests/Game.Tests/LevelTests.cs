@@ -248,6 +248,7 @@ public class LevelTests : IDisposable
 		Play.RunTo(8);
 		Level.Key("right");
 		Assert.True(EngineHost.RunUntil(() => Singleton<TrackObjectives>.Instance.Total == 3, 1));
+		Assert.Equal("3", Play.Label("Collected"));
 		Assert.InRange(Play.X, 8, 9.5f);
 
 		Play.RunTo(11);

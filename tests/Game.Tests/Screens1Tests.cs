@@ -186,7 +186,7 @@ public class Screens1Tests
 		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
 		Tap(UI + "UI Task Screen(Clone)/Close Button");
 		screen = Tap("Profile Button");
-		Assert.Contains("Weapon [weapon_butterflyNet]\n    Shield [shield_pacifism]", screen);
+		Assert.Contains("Weapon [weapon_butterflyNet]\n      Shield [shield_pacifism]", screen);
 		Start("device-other");
 		Tap("Friends Button");
 		Tap("Addfriends");
@@ -196,6 +196,9 @@ public class Screens1Tests
 		Assert.Contains("Shield [shield_pacifism]", screen);
 		Assert.Contains("Name: 10001\n    ID: 玩家ID：10001", screen);
 		Assert.Contains("Description: 好友申请已发送", Tap(UI + "UI PlayerInfo(Clone)/buttonsq"));
+		screen = Tap(UI + "UI PlayerInfo(Clone)/Close");
+		Assert.DoesNotContain("Player Show", screen);
+		Assert.DoesNotContain("UI PlayerInfo", screen);
 	}
 
 	[Fact]

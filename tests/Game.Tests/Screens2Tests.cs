@@ -93,12 +93,27 @@ public class Screens2Tests
 		Assert.Contains("Player Show(Clone)\n    Head [helm_feathered]", screen);
 		Assert.Contains("Revives [UI_MainLayer_FriendsHelp]\n        Label: X1", screen);
 		Assert.Equal(2, Register.intance.leftxiezhucishu);
+		Assert.Equal(stamina, TimeManager.tilizhi_PVE);
 
 		Play.Knight.transform.position = new Vector3(51, 0.5f, 0);
 		Assert.True(EngineHost.RunUntil(() => Play.Find(UI + "UI ShenQingFHScreen (Clone)/Title")?.GetComponent<UILabel>().text == "10003", 3));
 		screen = Tap(UI + "UI ShenQingFHScreen (Clone)/querenshengqing");
 		Assert.Contains("UI Results(Clone)", screen);
 		Assert.Contains("Description: 好友申请已发送", screen);
+
+		for (int i = 0; i < 3; i++)
+		{
+			Start("device-b");
+			Tap("Play Button");
+			Tap("Next Level");
+			Tap("xiezhuButton");
+			if (i == 2) break;
+			Tap("Ach00");
+			Tap("AcceptButton_HF");
+			Tap(UI + "UI Tili(Clone)/CancelButton");
+		}
+		Assert.Contains("UI Tutorial CiShuBuZu(Clone)", Tap("Ach00"));
+		Assert.True(EngineHost.RunUntil(() => GameObject.Find("UI Tutorial CiShuBuZu(Clone)") == null, 3));
 	}
 
 	[Fact]
@@ -157,6 +172,20 @@ public class Screens2Tests
 		Assert.Contains("My Reward0: 26\n    My Reward1: 13000\n    My Reward2: 1300", screen);
 		Assert.Contains("hguizetext10\n      Rank: 第10名\n      Crystals: 10\n      Coins: 5000\n      Arena Scores: 500", screen);
 		Tap(UI + "UI Tournament Rules(Clone)/Close Button");
+		Tap("Back Button");
+		Tap("Tasks Button");
+		Tap(UI + "UI Task Screen(Clone)/Rows/Record2/DragDropItem1");
+		Tap(UI + "UI Confirmation_sc(Clone)/Rewards/reward_lingqu");
+		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");
+		Tap(UI + "UI Task Screen(Clone)/Close Button");
+		Tap("Play Button");
+		Tap("Next Level");
+		Tap("xiezhuButton");
+		Tap("Ach00");
+		Tap("AcceptButton_HF");
+		Assert.Contains("Stamina: 30/30", Tap(UI + "UI Tili(Clone)/AcceptButtonTili_PVE"));
+		Start("device-a");
+		Tap("Tournament Button");
 
 		TimeManager.tilizhi = 0;
 		Assert.True(GameStart.Settle());

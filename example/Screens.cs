@@ -37,7 +37,8 @@ public static class Screens
 		managers.GetComponentInChildren<GameProgression>().levels = new[] { "EasyBounce", "GoingUp" };
 		Make.Add<ItemDatabase>("ItemDatabase", managers).itemList = new[] { Item("helm_feathered", ItemDatabase.AttachPoint.Head),
 			Item("body_tunic", ItemDatabase.AttachPoint.Body), Item("weapon_sword", ItemDatabase.AttachPoint.Weapon), Item("shield_wood", ItemDatabase.AttachPoint.Shield),
-			Item("trail_dust", ItemDatabase.AttachPoint.Trail), Item("weapon_butterflyNet", ItemDatabase.AttachPoint.Weapon), Item("shield_pacifism", ItemDatabase.AttachPoint.Shield) };
+			Item("trail_dust", ItemDatabase.AttachPoint.Trail), Item("weapon_butterflyNet", ItemDatabase.AttachPoint.Weapon), Item("shield_pacifism", ItemDatabase.AttachPoint.Shield),
+			Item("helm_roll_kills_enemies", ItemDatabase.AttachPoint.Head) };
 		Make.Add<RavenDatabase>("RavenDatabase", managers).ravens = new[] { new RavenDatabase.RavenInfo { text = "举盾可以挡住飞来的东西。", levelIndex = 1 } };
 		TutorialGameObject guide = Make.Add<TutorialGameObject>("TutorialGameObject", managers);
 		guide.m_Tutorial_WeiJieSuo = Make.Prefab(ref locked, Locked);

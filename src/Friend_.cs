@@ -137,6 +137,7 @@ public class Friend_ : MonoBehaviour
 		yield return getData;
 		MailRead_a_Parameters MailRead_a = null;
 		if (Register.Reply (getData, CmdId.MailRead + 1, ref MailRead_a)) {
+			FriendsScreenManager.intance.ischangeyeshu = true;
 			yield return vigossfriend_reqmail ();
 		}
 	}
@@ -152,6 +153,7 @@ public class Friend_ : MonoBehaviour
 		yield return getData;
 		MailDel_a_Parameters MailDel_a = null;
 		if (Register.Reply (getData, CmdId.MailDel + 1, ref MailDel_a)) {
+			FriendsScreenManager.intance.ischangeyeshu = true;
 			yield return vigossfriend_reqmail ();
 		}
 	}
@@ -167,6 +169,7 @@ public class Friend_ : MonoBehaviour
 		if (Register.Reply (getData, CmdId.MailRead + 1, ref MailRead_a)) {
 			TimeManager.tilizhi_PVE++;
 			Register.intance.jieshoutilicount++;
+			FriendsScreenManager.intance.ischangeyeshu = true;
 			yield return vigossfriend_interactivemail ();
 		}
 	}
@@ -205,8 +208,9 @@ public class Friend_ : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Pages a list just fetched on the friends screen, when it is open; the request list
-	/// (mails) fills its rows from the request arrays.
+	/// Pages a list just fetched on the friends screen, when it is open, at the page shown (one back
+	/// when a taken row emptied the last page); the request list (mails) fills its rows from the
+	/// request arrays.
 	/// </summary>
 	public static void ShowList (int count, bool mails)
 	{
@@ -215,6 +219,7 @@ public class Friend_ : MonoBehaviour
 		}
 		FriendsScreenManager.intance.hasnoshenqing.SetActive (count == 0);
 		if (count == 0) {
+			FriendsScreenManager.intance.ischangeyeshu = false;
 			FriendsScreenManager.intance.setupSelctlist ();
 			FriendsScreenManager.intance.pageShow_hasnoshuji ();
 		} else if (mails) {

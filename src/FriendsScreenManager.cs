@@ -128,7 +128,7 @@ public class FriendsScreenManager : UIDialogBox
 		this.pageShowtext.text = string.Format(Localization.Localize("pageshowtext"), this.pageselect, this.pagecount);
 		this.earliest = true;
 		this.setupSelctlist();
-		this.updateSelctlist(1);
+		this.updateSelctlist(this.pageselect);
 	}
 
 	public void haoyouliebiao()
@@ -136,7 +136,7 @@ public class FriendsScreenManager : UIDialogBox
 		Debug.Log(";;;;;;;;;;;;;;;;;;;" + this.pageselect);
 		this.pageShowtext.text = string.Format(Localization.Localize("pageshowtext"), this.pageselect, this.pagecount);
 		this.setupSelctlist();
-		this.updateSelctlist(1);
+		this.updateSelctlist(this.pageselect);
 	}
 
 	private void shenqinglist()

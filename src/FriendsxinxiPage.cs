@@ -111,10 +111,9 @@ public class FriendsxinxiPage : MonoBehaviour
 		if (!mbutton_)
 		{
 			this.fasong_cd_obj.SetActive(true);
-			DateTime now = DateTime.Now;
-			// The epoch is converted to local time so the difference from DateTime.Now, which is
-			// also local, stays correct.
-			DateTime dateTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+			DateTime now = DateTime.UtcNow;
+			// Seconds since the epoch in UTC, as cd_time is, whatever the zone and summer time.
+			DateTime dateTime = new DateTime(1970, 1, 1);
 			int num = (int)(now - dateTime).TotalSeconds;
 			Debug.Log("                  result" + num);
 			// The cooldown is one hour from cd_time. Example: sent 600 s ago gives 3000 s left. A

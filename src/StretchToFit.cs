@@ -34,4 +34,10 @@ public class StretchToFit : MonoBehaviour
     {
         ApplyStretch();
     }
+
+    // Again each frame, so the widget still fits once the screen's size or orientation changes
+    private void Update()
+    {
+        ApplyStretch();
+    }
 }

@@ -9,7 +9,7 @@ public class UIButtonActivateWhenPressed : MonoBehaviour
 	{
 	    if ((target != null))
 		{
-			NGUITools.SetActive(target, false);
+			NGUITools.SetActive(target, !state);
 		}
 	}
 	

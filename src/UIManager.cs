@@ -158,7 +158,7 @@ public class UIManager : Singleton<UIManager>
 	
 	/// <summary>
 	/// Only one toast shows at a time. A title that arrives while one is showing is added to
-	/// achievementStack instead.
+	/// achievementStack instead, and shown in turn once the toast closes.
 	/// </summary>
 	public void ShowAchievement( string title )
 	{		
@@ -239,6 +239,12 @@ public class UIManager : Singleton<UIManager>
 			}
 			spawnedAchievementHUD.SetActive( false );
 			canShowAchievement = true;
+			if( achievementStack.Count > 0 )
+			{
+				string next = achievementStack[ 0 ];
+				achievementStack.RemoveAt( 0 );
+				ShowAchievement( next );
+			}
 		}
 		
 		yield return null;
@@ -271,9 +277,8 @@ public class UIManager : Singleton<UIManager>
 
 	public void DisableInput()
 	{
-		// A mask of -1 is the marker for disabled input; GetInputEnabled tests for exactly this
-		// value.
-		UICamera.eventHandler.eventReceiverMask = -1;
+		// A mask of 0 takes no layer, which GetInputEnabled tests for; -1 would take every layer.
+		UICamera.eventHandler.eventReceiverMask = 0;
 	}
 
 	public void EnableInput()
@@ -283,7 +288,7 @@ public class UIManager : Singleton<UIManager>
 
 	public bool GetInputEnabled()
 	{
-		return UICamera.eventHandler.eventReceiverMask != -1 ;
+		return UICamera.eventHandler.eventReceiverMask != 0 ;
 	}
 
 	public void ShowDialog( string descriptionText, string acceptText, string acceptText2 = null, string titleText = null, System.Action< int > acceptCallback = null )

@@ -373,15 +373,16 @@ public class UIbutton_sc : MonoBehaviour {
 				}
 				else
 				{
-					// The flag is set to true before the self check. After the first click, later
-					// clicks take the direct request path above, which has no self check.
-					Register.intance.isrecommend_addfriend =true;
+					// A search result may be the player's own entry, so the self check comes first.
+					// The flag is set only past it; later clicks then take the direct request path
+					// above, which has no self check.
 					if(transform.parent.gameObject.GetComponent<FriendsxinxiPage>().userid == Singleton<BackendInterface>.Instance.GetUserID())
 					{
 						test.intance.TipsScreenshow("不能添加自己为好友", string.Empty);
 					}
 					else
 					{
+						Register.intance.isrecommend_addfriend =true;
 						StartCoroutine(Register.intance.DravanixFriend_invite_add(transform.parent.gameObject.GetComponent<FriendsxinxiPage>().userid,
 					                                                        transform.parent.gameObject.GetComponent<FriendsxinxiPage>().mbuttonlabel,
 					                                                        transform.parent.gameObject.GetComponent<FriendsxinxiPage>().iconbutton,

@@ -39,9 +39,8 @@ public class UIbutton_xinxisc : MonoBehaviour
 			// Read state is stored under the mail id minus one; for mail id 5 the key is "4".
 			string hah=((GetComponent<GonggaoItemset>().Mails_id-1).ToString());
 			uint testdeta=Singleton<InventoryManager>.Instance.GetotherData(hah);
-			// The uint is compared with the string "2", and Equals across those types is never
-			// true, so this branch never runs and the unread count is always decremented.
-			if(testdeta.Equals(2.ToString()))
+			// A read state of 2 marks a mail already read, so the unread count is not decremented again.
+			if(testdeta==2)
 			{
 			Debug.Log("yijingchakanleyijingchakanleyijingchakanleyijingchakanleyijingchakanleyijingchakanle   jiangli");
 			}
@@ -60,7 +59,7 @@ public class UIbutton_xinxisc : MonoBehaviour
 				GetComponent<Collider>().enabled=true;
 			string hah=((GetComponent<GonggaoItemset>().Mails_id-1).ToString());
 			uint testdeta=Singleton<InventoryManager>.Instance.GetotherData(hah);
-			if(testdeta.Equals(2.ToString()))
+			if(testdeta==2)
 			{
 				Debug.Log("yijingchakanleyijingchakanleyijingchakanleyijingchakanleyijingchakanleyijingchakanle   gonggao");
 			}

@@ -50,8 +50,8 @@ public class UIgonggaoManager : UIDialogBox
 				tempchild.transform.localPosition=new Vector3(0,170*(-(float)i),0);
 				
 				System.DateTime start=new System.DateTime(1970,1,1);
-				System.TimeSpan stop=System.DateTime.Now-start;
-				// Seconds since 1970 counted from the local clock; subtracting the item time gives
+				System.TimeSpan stop=System.DateTime.UtcNow-start;
+				// Seconds since 1970 in UTC, as the item time is; subtracting the item time gives
 				// its age.
 				long stoptp=(long)(stop.Seconds+stop.Minutes*60+stop.Hours*3600+stop.Days*86400);
 				// Reward rows pass their index i as the last argument; announcement rows pass -1.
@@ -71,7 +71,7 @@ public class UIgonggaoManager : UIDialogBox
 				tempchild.transform.localPosition=new Vector3(0,170*(-(float)i),0);
 				
 				System.DateTime start=new System.DateTime(1970,1,1);
-				System.TimeSpan stop=System.DateTime.Now-start;
+				System.TimeSpan stop=System.DateTime.UtcNow-start;
 				long stoptp=(long)(stop.Seconds+stop.Minutes*60+stop.Hours*3600+stop.Days*86400);
 				
 				tempchild.GetComponent<GonggaoItemset>().SetUp(string.Empty,LevelSelectUIController.gonggaotitle[i],LevelSelectUIController.gonggaocontent[i],stoptp-LevelSelectUIController.gonggaotime[i],LevelSelectUIController.gonggaoid[i],false,0,0,0,0,-1);
@@ -90,7 +90,7 @@ public class UIgonggaoManager : UIDialogBox
 				tempchild.transform.localPosition=new Vector3(0,200*(-(float)i),0);
 				
 				System.DateTime start=new System.DateTime(1970,1,1);
-				System.TimeSpan stop=System.DateTime.Now-start;
+				System.TimeSpan stop=System.DateTime.UtcNow-start;
 				long stoptp=(long)(stop.Seconds+stop.Minutes*60+stop.Hours*3600+stop.Days*86400);
 				
 				tempchild.GetComponent<GonggaoItemset>().SetUp(string.Empty,LevelSelectUIController.gonggaotitle[i],LevelSelectUIController.gonggaocontent[i],stoptp-LevelSelectUIController.gonggaotime[i],LevelSelectUIController.gonggaoid[i],false,0,0,0,0,-1);

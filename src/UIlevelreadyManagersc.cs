@@ -104,9 +104,8 @@ public class UIlevelreadyManagersc : MonoBehaviour
 	
 	void OnEnable()
 	{
-		// Random.Range with ints excludes the upper bound, so indices 0 to 5 are chosen and case 6
-		// never shows.
-		int indexNow=Random.Range(0,6);
+		// Random.Range with ints excludes the upper bound, so 7 picks one of the indices 0 to 6.
+		int indexNow=Random.Range(0,7);
 		tipIndex(indexNow);
 	}
 }

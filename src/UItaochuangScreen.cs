@@ -36,8 +36,9 @@ public class UItaochuangScreen : UIDialogBox
 	
 	public override void Accept(int value)
 	{
-		// The handler is added on every Accept call, including values that buy nothing, and
-		// removed only once in CloseWithValue, so repeated clicks stack handlers.
+		// The handler is taken off before it is added, so repeated clicks keep one, which
+		// CloseWithValue removes.
+		test.intance.testEvent-=new test.testdelegateHandle(exit);
 		test.intance.testEvent+=new test.testdelegateHandle(exit);
 		if(value==3)
 		{

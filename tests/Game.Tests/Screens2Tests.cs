@@ -39,6 +39,16 @@ public class Screens2Tests
 
 	static uint Coins { get { return InventoryManager.Instance.GetWallet(); } }
 
+	/// <summary>The device's clock in a zone now in its summer time, which it did not keep in 1970, then back.</summary>
+	static void InSummerTime(Action action)
+	{
+		string zone = TimeZoneInfo.FindSystemTimeZoneById("Australia/Sydney").IsDaylightSavingTime(DateTime.UtcNow) ? "Australia/Sydney" : "Europe/Berlin";
+		Environment.SetEnvironmentVariable("TZ", zone);
+		TimeZoneInfo.ClearCachedData();
+		try { action(); }
+		finally { Environment.SetEnvironmentVariable("TZ", null); TimeZoneInfo.ClearCachedData(); }
+	}
+
 	[Fact]
 	public void FriendsArePagedSearchedInvitedAcceptedSendStaminaAndHelpInALevel()
 	{
@@ -50,17 +60,23 @@ public class Screens2Tests
 		Assert.Contains("mButton [buttonBlueGrey]\n          Label: 已申请", Tap(Row + "mButton"));
 		Assert.True(GameStart.Type(Friends + "Add Friend/Player ID", "10001"));
 		Assert.Contains("UI Friends Screen friendsxinxiforsearch\n        Name: 10001", Tap("frsearch"));
-		for (int i = 0; i < 6; i++) Invite("device-c" + i, 10001);
+		for (int i = 0; i < 7; i++) Invite("device-c" + i, 10001);
 
 		Start("device-a");
 		string screen = Tap("Friends Button");
 		Assert.Contains("Page: 1/2", screen);
 		Assert.Equal(6, screen.Split("friendsxinxi(Clone)").Length - 1);
 		Assert.Contains("Name: 10002", screen);
-		screen = Tap("nextpageButton");
+		Assert.Equal(2, Tap("nextpageButton").Split("friendsxinxi(Clone)").Length - 1);
+		screen = Tap(Row + "Request/accepunButton");
 		Assert.Contains("Page: 2/2", screen);
 		Assert.Equal(1, screen.Split("friendsxinxi(Clone)").Length - 1);
+		Assert.DoesNotContain("Name: 10002", screen);
 		Assert.Contains("Name: 10002", Tap("uppageButton"));
+		Tap("nextpageButton");
+		screen = Tap(Row + "Request/accepunButton");
+		Assert.Contains("Page: 1/1", screen);
+		Assert.Equal(6, screen.Split("friendsxinxi(Clone)").Length - 1);
 		Assert.Contains("Page: 1/1", Tap(Row + "Request/accepButton"));
 		Assert.DoesNotContain("Name: 10002", GameStart.Screen());
 		Assert.Contains("Name: 10002\n        Login: 在线", Tap("Friendslist").Replace("\r", ""));
@@ -68,6 +84,7 @@ public class Screens2Tests
 		screen = Tap(Row + "mButton");
 		Assert.DoesNotContain("mButton", screen);
 		Assert.Contains("Countdown: 59：5", screen);
+		InSummerTime(() => Assert.Contains("Countdown: 59：5", Tap("Friendslist")));
 
 		Start("device-b");
 		Tap("Friends Button");
@@ -123,7 +140,7 @@ public class Screens2Tests
 		Start("device-a");
 		Invite("device-b", 10001);
 		Start("device-a");
-		Assert.Contains("DragDropItem []\n        Title: 欢迎", Tap("Mail Button"));
+		InSummerTime(() => Assert.Matches("DragDropItem \\[\\]\n        Title: 欢迎\n        Age: \\d+秒前", Tap("Mail Button")));
 		string screen = Tap("DragDropItem");
 		Assert.Contains("UI Confirmation_sc(Clone)\n    Title: 公告\n    Description: 欢迎来到游戏！\n    AcceptButton", screen);
 		Tap(UI + "UI Confirmation_sc(Clone)/AcceptButton");

@@ -193,7 +193,7 @@ public class GearParams : MonoBehaviour
 
 		// The key animation runs backwards, scaled by the multiplier, only while the bar still has
 		// to grow.
-		if (targetWidth > barSprite.width)
+		if ((int)Mathf.Min(targetWidth, clampedMaxWidth) > barSprite.width)
 		{
 			keyAnimation[keyAnimation.clip.name].speed = -1 * windUpAnimationSpeedMultiplier;
 		}

@@ -114,7 +114,7 @@ public class TrackBossProjectileHazard : MonoBehaviour
 
 				clone.rigidbody.velocity = velocity;
 
-				float scale = Random.value * Random.Range(minScatterScale, maxScatterScale);
+				float scale = Random.Range(minScatterScale, maxScatterScale);
 				clone.transform.localScale = Vector3.one * scale;
 
 				clone.rigidbody.angularVelocity = Random.onUnitSphere * Random.Range(minScatterRotation, maxScatterRotation);

@@ -389,7 +389,7 @@ public class TrackObjectives : Singleton<TrackObjectives> {
 		{
 			bool success = false;
 			duration -= Time.deltaTime;
-			if(duration >= rollTarget)
+			if(duration <= 0)
 			{
 				success = true;
 			}

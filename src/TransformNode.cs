@@ -55,7 +55,8 @@ public class TransformNode : SelriRixBehavior
 		{
 			visitedNodes = new List<TransformNode>();
 		}
-		// Marking this node visited before recursing stops cycles from looping forever.
+		// Marking this node visited before recursing stops cycles from looping forever; unmarking it
+		// once searched lets a shorter branch reach it again.
 		visitedNodes.Add(this);
 		List<Transform> foundList = null;
 		bool found = false;
@@ -75,7 +76,7 @@ public class TransformNode : SelriRixBehavior
 			{
 				for (int i = 0; i < m_linkNodes.Length; i++)
 				{
-					if (!visitedNodes.Contains(m_linkNodes[i].m_linkNode))
+					if (m_linkNodes[i] != null && m_linkNodes[i].m_linkNode != null && !visitedNodes.Contains(m_linkNodes[i].m_linkNode))
 					{
 						foundList = m_linkNodes[i].m_linkNode.SearchChildren(linkNode, currentDepth + 1, maxDepth, visitedNodes);
 						if(foundList != null)
@@ -94,6 +95,7 @@ public class TransformNode : SelriRixBehavior
 				}
 			}
 		}
+		visitedNodes.Remove(this);
 			
 		return foundList;
 	}

@@ -8,8 +8,8 @@ public class TriggerCameraShake : MonoBehaviour
 		Logger.Log(other + " collidre");
 		GameObject go = other.gameObject;
 		
-		// Expects the collider to have a parent; only rolling rocks shake the camera.
-		RollingRock rock = go.transform.parent.GetComponent<RollingRock>();
+		// Only rolling rocks shake the camera; a collider with no parent is none.
+		RollingRock rock = go.transform.parent != null ? go.transform.parent.GetComponent<RollingRock>() : null;
 		if(rock != null)
 		{
 			if( stopRolling )

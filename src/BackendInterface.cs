@@ -542,21 +542,21 @@ public class BackendInterface : Singleton<BackendInterface> {
 
 	void SaveGameStateResult(HTTP.Request request) {
 		bool processingQueue = false;
-		// Any reply without a transport exception counts as processed, including a non-200 status
-		// or a nonzero result code. In that case local transactions are cleared and the head of
-		// the queue is dropped anyway.
-		if (request.exception == null) {
-			InventoryManager.Instance.NetworkSaveCompletedWithoutUpdates();
-			InventoryManager.Instance.ClearTransactions();
-			processingQueue = true;
-			if(request.response.status == 200) {
+		// Only a 200 reply with result code 0 counts as processed: then local transactions are
+		// cleared and the head of the queue is dropped. A save the server rejects keeps both.
+		if (request.exception == null && request.response.status == 200) {
         byte[] bytes = request.response.Bytes;
         uint result = CheckResult(request.response.Bytes,62, ref bytes);
         if (result != 0)
         {
             Logger.Log("Save failed! ");
         }
-			}
+        else
+        {
+            InventoryManager.Instance.NetworkSaveCompletedWithoutUpdates();
+            InventoryManager.Instance.ClearTransactions();
+            processingQueue = true;
+        }
 		}
 		waitingForStateWriteAck = false;
 		

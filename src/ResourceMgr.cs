@@ -117,9 +117,16 @@ public class ResourceMgr : MonoBehaviour
         if (www.error == null)
         {
             ParseConfig(www.bytes);
-            www.Dispose ();
+            if (m_state != State.REQUIRE_UPDATE)
+            {
+                SetState(State.READY_ONLINE);
+            }
         }
-
+        else
+        {
+            SetState(State.READY_OFFLINE);
+        }
+        www.Dispose ();
     }
 
     public IEnumerator DownloadText (string url)
@@ -141,6 +148,10 @@ public class ResourceMgr : MonoBehaviour
 
             yield return new WaitForSeconds(1);
 
+            if (bundle != null)
+            {
+                bundle.Unload(false);
+            }
 
         }
 
@@ -152,7 +163,7 @@ public class ResourceMgr : MonoBehaviour
         XmlDocument xml = new XmlDocument();
         xml.XmlResolver = null;
         xml.Load(new System.IO.MemoryStream(text));
-        XmlNodeList rootChild = xml.SelectSingleNode("root").ChildNodes;
+        XmlNodeList rootChild = xml.SelectSingleNode("root").SelectNodes("*");
 
         foreach (XmlElement child in rootChild)
         {
@@ -167,7 +178,7 @@ public class ResourceMgr : MonoBehaviour
                         Debug.Log("minversion:" + eachAttr.Value);
 
                         // 游戏主版本过低，需要更新
-                        if (0 > string.Compare(m_strVersion, eachAttr.Value))
+                        if (0 > new System.Version(m_strVersion).CompareTo(new System.Version(eachAttr.Value)))
                         {
                             SetState(State.REQUIRE_UPDATE);
                         }
@@ -180,7 +191,7 @@ public class ResourceMgr : MonoBehaviour
             }
             else if ("downloads" == child.Name)
             {
-                foreach (XmlElement down in child.ChildNodes)
+                foreach (XmlElement down in child.SelectNodes("*"))
                 {
                     string url = string.Empty;
                     int version = 0;

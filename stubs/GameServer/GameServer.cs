@@ -14,7 +14,6 @@ using ProtoBuf;
 
 public class GameServer
 {
-	const string Config = "<root><version minversion=\"1.0.11\" dataversion=\"1\" /><downloads /></root>";
 	/// <summary>The stamina a level's start costs, and the helpers' assists a player has each day.</summary>
 	const uint LevelCost = 1, AssistsADay = 3;
 	/// <summary>The most stamina of the levels and of the tournament (arena): CommLevelSetting, the tournament screen.</summary>
@@ -37,6 +36,8 @@ public class GameServer
 	readonly List<Player> players = new List<Player>();
 	/// <summary>Days added to the clock, so that a test can move the server to a later day.</summary>
 	public ulong daysLater;
+	/// <summary>The config.xml it serves, so that a test can serve another.</summary>
+	public string config = "<root><version minversion=\"1.0.11\" dataversion=\"1\" /><downloads /></root>";
 
 	public GameServer(int port)
 	{
@@ -66,7 +67,7 @@ public class GameServer
 				if (context.Request.HttpMethod == "GET")
 				{
 					context.Response.StatusCode = context.Request.Url.AbsolutePath == "/config.xml" ? 200 : 404;
-					reply = context.Response.StatusCode == 200 ? Encoding.UTF8.GetBytes(Config) : new byte[0];
+					reply = context.Response.StatusCode == 200 ? Encoding.UTF8.GetBytes(config) : new byte[0];
 				}
 				else
 				{

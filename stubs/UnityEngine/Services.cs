@@ -92,7 +92,7 @@ namespace UnityEngine
 
 	public class Texture : Object { public int width, height; }
 	public class Texture2D : Texture { }
-	public class AssetBundle : Object { }
+	public class AssetBundle : Object { public void Unload(bool unloadAllLoadedObjects) { } }
 	public class Shader : Object { public static Shader Find(string name) { return new Shader { name = name }; } }
 	public class Material : Object { public Shader shader; public Vector2 mainTextureOffset; }
 

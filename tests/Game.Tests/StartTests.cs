@@ -44,6 +44,24 @@ public class StartTests
 	}
 
 	[Fact]
+	public void TheStartReadsAConfigWithAComment()
+	{
+		Net.NewServer();
+		Net.server.config = "<root><!-- versions --><version minversion=\"1.0.11\" dataversion=\"1\" /><downloads /></root>";
+		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
+		List<string> log = new List<string>();
+		Debug.Output += log.Add;
+		EngineHost.Reset();
+		GM.isFirst = true;
+		ResourceMgr.m_instance = null;
+		GameStart.Boot();
+		Assert.True(GameStart.Settle());
+		Debug.Output -= log.Add;
+
+		Assert.Contains("minversion:1.0.11", log);
+	}
+
+	[Fact]
 	public void TheStartTakesKeysByTheirFullNameTapsOnlyWhereACollidersTakesThemAndEndsWhenTheGameQuits()
 	{
 		Net.NewServer();

@@ -10,12 +10,14 @@ public class StartTests
 	public void TheStartReachesTheMainMenuAndASecondRunIsTheSamePlayer()
 	{
 		Net.NewServer();
+		Net.server.config = "<root><!-- versions --><version minversion=\"1.0.11\" dataversion=\"1\" /><downloads /></root>";
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
 		Environment.SetEnvironmentVariable("GAME_DEVICE_ID", "device-start");
 		List<string> log = new List<string>();
 		Debug.Output += log.Add;
 		EngineHost.Reset();
 		GM.isFirst = true;
+		ResourceMgr.m_instance = null;
 		GameStart.Boot();
 		Assert.True(GameStart.Settle());
 		Debug.Output -= log.Add;
@@ -41,24 +43,6 @@ public class StartTests
 		Assert.Equal(30u, InventoryManager.Instance.GetWalletZuan());
 		Assert.Equal(trial, InventoryManager.Instance.GetOfferTimeStart());
 		Assert.Equal(screen, GameStart.Screen());
-	}
-
-	[Fact]
-	public void TheStartReadsAConfigWithAComment()
-	{
-		Net.NewServer();
-		Net.server.config = "<root><!-- versions --><version minversion=\"1.0.11\" dataversion=\"1\" /><downloads /></root>";
-		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Directory.CreateTempSubdirectory().FullName);
-		List<string> log = new List<string>();
-		Debug.Output += log.Add;
-		EngineHost.Reset();
-		GM.isFirst = true;
-		ResourceMgr.m_instance = null;
-		GameStart.Boot();
-		Assert.True(GameStart.Settle());
-		Debug.Output -= log.Add;
-
-		Assert.Contains("minversion:1.0.11", log);
 	}
 
 	[Fact]

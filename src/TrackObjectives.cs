@@ -19,8 +19,8 @@ public class TrackObjectives : Singleton<TrackObjectives> {
 
 	private KnightInventory inventory=null;
 
-	private int ctx;
-	private int ccx;
+	private int negatedCollectTotal;
+	private int negatedCollectCurrent;
 
 	private int newTotal;
 
@@ -32,14 +32,14 @@ public class TrackObjectives : Singleton<TrackObjectives> {
 
 	private int collectTotal
 	{
-		get { return -ctx; }
-		set { ctx = -value; }
+		get { return -negatedCollectTotal; }
+		set { negatedCollectTotal = -value; }
 	}
 
 	private int collectCurrent
 	{
-		get { return -ccx; }
-		set { ccx = -value; }
+		get { return -negatedCollectCurrent; }
+		set { negatedCollectCurrent = -value; }
 	}
 
 	public int Total

@@ -34,7 +34,7 @@ public class GravityCollectible : HitObject
             // The effect spawns only when both the prefab and the FX pool are set.
             if (deathEffect && fxPool)
             {
-                GameObject spawn = (GameObject)fxPool.PoolInstantiate(
+                fxPool.PoolInstantiate(
                     deathEffect, this.transform.position, Quaternion.identity);
             }
 
@@ -63,7 +63,7 @@ public class GravityCollectible : HitObject
 			collectionSFX.Play();
 			if(deathEffect && fxPool)
             {
-				GameObject spawn = (GameObject)fxPool.PoolInstantiate(
+				fxPool.PoolInstantiate(
 					deathEffect, this.transform.position, Quaternion.identity);
 			}
 			

@@ -49,7 +49,7 @@ public class Player_assist : MonoBehaviour
 		a8.user_id = myid;
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();		
-		cmd.cmd_id = 57;
+		cmd.cmd_id = CmdId.AssistList;
 		a8.cmd_list.Add (cmd);
 		MemoryStream streamA8 = new MemoryStream ();			
 		ProtoBuf.Serializer.Serialize<A8_CMD> (streamA8, a8);
@@ -71,7 +71,7 @@ public class Player_assist : MonoBehaviour
 				CMD rec_c = rec_cmd.cmd_list [i];
 				Debug.Log ("cmd_resultcmd_resultcmd_result" + rec_c.cmd_result);
 				if (rec_c.cmd_result == 0) {
-					if (rec_c.cmd_id == 58) {
+					if (rec_c.cmd_id == CmdId.AssistList + 1) {
 						byte[] buff = rec_c.cmd_parameter;					
 						Stream oo = new MemoryStream (buff);				
 						Player_Assist_List_a_Parameter Player_Assist_List_a = ProtoBuf.Serializer.Deserialize<Player_Assist_List_a_Parameter> (oo);

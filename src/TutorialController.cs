@@ -31,9 +31,9 @@ public class TutorialController : CheckpointBehavior {
 		triggered = false;
 		movementRestored = false;
 		
-		GameObject pg = GameObject.FindWithTag("Player");
-		playerMotion = pg.GetComponent<KnightMotion>();
-		playerInventory = pg.GetComponent<KnightInventory>();
+		GameObject player = GameObject.FindWithTag("Player");
+		playerMotion = player.GetComponent<KnightMotion>();
+		playerInventory = player.GetComponent<KnightInventory>();
 		gameCamera = Camera.main.gameObject;
 		
 		// Jump, DoubleJump and WallJump all close on Jump. Windup maps to Menu_Back, which also

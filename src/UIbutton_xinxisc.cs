@@ -37,10 +37,10 @@ public class UIbutton_xinxisc : MonoBehaviour
 			if(GetComponent<GonggaoItemset>().Isshowcoins)
 			{
 			// Read state is stored under the mail id minus one; for mail id 5 the key is "4".
-			string hah=((GetComponent<GonggaoItemset>().Mails_id-1).ToString());
-			uint testdeta=Singleton<InventoryManager>.Instance.GetotherData(hah);
+			string readStateKey=((GetComponent<GonggaoItemset>().Mails_id-1).ToString());
+			uint readState=Singleton<InventoryManager>.Instance.GetotherData(readStateKey);
 			// A read state of 2 marks a mail already read, so the unread count is not decremented again.
-			if(testdeta==2)
+			if(readState==2)
 			{
 			Debug.Log("yijingchakanleyijingchakanleyijingchakanleyijingchakanleyijingchakanleyijingchakanle   jiangli");
 			}
@@ -57,9 +57,9 @@ public class UIbutton_xinxisc : MonoBehaviour
 				// In the announcement branch the dialog opens either way; only the unread counter
 				// depends on the read state.
 				GetComponent<Collider>().enabled=true;
-			string hah=((GetComponent<GonggaoItemset>().Mails_id-1).ToString());
-			uint testdeta=Singleton<InventoryManager>.Instance.GetotherData(hah);
-			if(testdeta==2)
+			string readStateKey=((GetComponent<GonggaoItemset>().Mails_id-1).ToString());
+			uint readState=Singleton<InventoryManager>.Instance.GetotherData(readStateKey);
+			if(readState==2)
 			{
 				Debug.Log("yijingchakanleyijingchakanleyijingchakanleyijingchakanleyijingchakanleyijingchakanle   gonggao");
 			}

@@ -113,18 +113,18 @@ public class FriendsxinxiPage : MonoBehaviour
 			this.fasong_cd_obj.SetActive(true);
 			DateTime now = DateTime.UtcNow;
 			// Seconds since the epoch in UTC, as cd_time is, whatever the zone and summer time.
-			DateTime dateTime = new DateTime(1970, 1, 1);
-			int num = (int)(now - dateTime).TotalSeconds;
-			Debug.Log("                  result" + num);
+			DateTime epoch = new DateTime(1970, 1, 1);
+			int nowSeconds = (int)(now - epoch).TotalSeconds;
+			Debug.Log("                  result" + nowSeconds);
 			// The cooldown is one hour from cd_time. Example: sent 600 s ago gives 3000 s left. A
 			// cd_time in the future would give more than an hour, so it is capped at 3600.
-			int num2 = 3600 - (num - cd_time);
-			Debug.Log("                  result" + num2);
-			if (num2 > 3600)
+			int secondsLeft = 3600 - (nowSeconds - cd_time);
+			Debug.Log("                  result" + secondsLeft);
+			if (secondsLeft > 3600)
 			{
-				num2 = 3600;
+				secondsLeft = 3600;
 			}
-			base.StartCoroutine(this.Countdownm(num2, this.fasong_cd, this.mbutton));
+			base.StartCoroutine(this.Countdownm(secondsLeft, this.fasong_cd, this.mbutton));
 		}
 		this.userid = user_id;
 	}
@@ -133,15 +133,15 @@ public class FriendsxinxiPage : MonoBehaviour
 	/// Ticks once per second and shows minutes and seconds. Minutes wrap at 60, which the 3600 cap
 	/// keeps from ever mattering. At zero or a negative start, the button is shown right away.
 	/// </summary>
-	public IEnumerator Countdownm(int time, UILabel mm, GameObject mbutton_)
+	public IEnumerator Countdownm(int time, UILabel label, GameObject mbutton_)
 	{
 		while (time > 0)
 		{
 			time--;
-			mm.text = (time / 60 % 60).ToString() + "：" + (time % 60).ToString().PadLeft(2, '0');
+			label.text = (time / 60 % 60).ToString() + "：" + (time % 60).ToString().PadLeft(2, '0');
 			yield return new WaitForSeconds(1f);
 		}
-		mm.text = string.Empty;
+		label.text = string.Empty;
 		mbutton_.SetActive(true);
 		yield break;
 	}

@@ -38,11 +38,11 @@ public class UITournament : MonoBehaviour
 		/// </summary>
 		public void ShowTiliLight ()
 		{
-				int q = TimeManager.tilizhi;
+				int staminaLeft = TimeManager.tilizhi;
 				for (int i = 0; i < 3; i++) {
-						if (q > 0) {
+						if (staminaLeft > 0) {
 								icon_light [i].spriteName = "ui_anniu02";
-								q -= 1;
+								staminaLeft -= 1;
 						} else {
 								icon_light [i].spriteName = "ui_anniu01";	  
 						}

@@ -61,46 +61,46 @@ public class FriendsHelp2vManager : UIDialogBox
 	/// </summary>
 	public void pageForTutorial()
 	{
-		GameObject gameObject = null;
+		GameObject firstEntry = null;
 		for (int i = 0; i < 5; i++)
 		{
-			GameObject gameObject2 = NGUITools.AddChild(this.panel.gameObject, this.achievementEntry);
+			GameObject entry = NGUITools.AddChild(this.panel.gameObject, this.achievementEntry);
 			// The first entry is kept so it can be selected after layout. SelectChild runs after
 			// ArrangeChildren.
 			if (i == 0)
 			{
-				gameObject = gameObject2;
+				firstEntry = entry;
 			}
-			gameObject2.name = "Ach" + i.ToString("00");
-			UIFriendzhuangbeixinxi componentInChildren = gameObject2.GetComponentInChildren<UIFriendzhuangbeixinxi>();
+			entry.name = "Ach" + i.ToString("00");
+			UIFriendzhuangbeixinxi helper = entry.GetComponentInChildren<UIFriendzhuangbeixinxi>();
 			if (i == 3)
 			{
-				componentInChildren.Setup(string.Empty, "黄蜂侠", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_6", 6, 7, 9, 8, 16, 12345, 0);
+				helper.Setup(string.Empty, "黄蜂侠", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_6", 6, 7, 9, 8, 16, 12345, 0);
 			}
 			if (i == 4)
 			{
-				componentInChildren.Setup(string.Empty, "JOKER", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_9", 29, 41, 92, 26, 16, 12346, 0);
+				helper.Setup(string.Empty, "JOKER", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_9", 29, 41, 92, 26, 16, 12346, 0);
 			}
 			if (i == 0)
 			{
-				componentInChildren.Setup(string.Empty, "红心王子", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_9", 29, 41, 92, 26, 18, 12347, 0);
+				helper.Setup(string.Empty, "红心王子", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_9", 29, 41, 92, 26, 18, 12347, 0);
 			}
 			if (i == 1)
 			{
-				componentInChildren.Setup(string.Empty, "米迦勒", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_7", 32, 67, 92, 101, 22, 12348, 0);
+				helper.Setup(string.Empty, "米迦勒", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_7", 32, 67, 92, 101, 22, 12348, 0);
 			}
 			if (i == 2)
 			{
-				componentInChildren.Setup(string.Empty, "路西法", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_10", 52, 27, 87, 30, 15, 12349, 0);
+				helper.Setup(string.Empty, "路西法", "99关", "10000", "UI_Heroes_Frame_01", "UI_PlayerAvatar_10", 52, 27, 87, 30, 15, 12349, 0);
 			}
-			ScrollingPanelContents componentInChildren2 = gameObject2.GetComponentInChildren<ScrollingPanelContents>();
-			if (componentInChildren2)
+			ScrollingPanelContents entryContents = entry.GetComponentInChildren<ScrollingPanelContents>();
+			if (entryContents)
 			{
-				componentInChildren2.scrollingPanel = this.panel.gameObject.GetComponent<ScrollingPanel>();
+				entryContents.scrollingPanel = this.panel.gameObject.GetComponent<ScrollingPanel>();
 			}
 		}
 		this.panel.ArrangeChildren();
-		this.panel.SelectChild(gameObject, true);
+		this.panel.SelectChild(firstEntry, true);
 	}
 
 	/// <summary>
@@ -111,32 +111,32 @@ public class FriendsHelp2vManager : UIDialogBox
 	public void pageFor(int pagestart, int pageend)
 	{
 		Debug.Log("                       page                :" + pageend);
-		GameObject gameObject = null;
+		GameObject firstEntry = null;
 		for (int i = pagestart; i < pageend; i++)
 		{
-			GameObject gameObject2 = NGUITools.AddChild(this.panel.gameObject, this.achievementEntry);
+			GameObject entry = NGUITools.AddChild(this.panel.gameObject, this.achievementEntry);
 			if (i == 0)
 			{
-				gameObject = gameObject2;
+				firstEntry = entry;
 			}
-			gameObject2.name = "Ach" + i.ToString("00");
-			UIFriendzhuangbeixinxi componentInChildren = gameObject2.GetComponentInChildren<UIFriendzhuangbeixinxi>();
-			if (componentInChildren)
+			entry.name = "Ach" + i.ToString("00");
+			UIFriendzhuangbeixinxi helper = entry.GetComponentInChildren<UIFriendzhuangbeixinxi>();
+			if (helper)
 			{
 				// A helper with an empty nickname is shown by numeric user id instead.
 				if (!Player_assist.nick_name[i].Equals(string.Empty))
 				{
-					componentInChildren.Setup((i + 1).ToString(), test.intance.CutUsername(Player_assist.nick_name[i]), "99关", "10000", string.Empty, Player_assist.icon_id[i], Player_assist.user_equip_head[i], Player_assist.user_equip_body[i], Player_assist.user_equip_weapon[i], Player_assist.user_equip_shield[i], Player_assist.user_equip_trail[i], Player_assist.userid[i], Player_assist.is_friend[i]);
+					helper.Setup((i + 1).ToString(), test.intance.CutUsername(Player_assist.nick_name[i]), "99关", "10000", string.Empty, Player_assist.icon_id[i], Player_assist.user_equip_head[i], Player_assist.user_equip_body[i], Player_assist.user_equip_weapon[i], Player_assist.user_equip_shield[i], Player_assist.user_equip_trail[i], Player_assist.userid[i], Player_assist.is_friend[i]);
 				}
 				else
 				{
-					componentInChildren.Setup((i + 1).ToString(), Player_assist.userid[i].ToString(), "99关", "10000", string.Empty, Player_assist.icon_id[i], Player_assist.user_equip_head[i], Player_assist.user_equip_body[i], Player_assist.user_equip_weapon[i], Player_assist.user_equip_shield[i], Player_assist.user_equip_trail[i], Player_assist.userid[i], Player_assist.is_friend[i]);
+					helper.Setup((i + 1).ToString(), Player_assist.userid[i].ToString(), "99关", "10000", string.Empty, Player_assist.icon_id[i], Player_assist.user_equip_head[i], Player_assist.user_equip_body[i], Player_assist.user_equip_weapon[i], Player_assist.user_equip_shield[i], Player_assist.user_equip_trail[i], Player_assist.userid[i], Player_assist.is_friend[i]);
 				}
 			}
-			ScrollingPanelContents componentInChildren2 = gameObject2.GetComponentInChildren<ScrollingPanelContents>();
-			if (componentInChildren2)
+			ScrollingPanelContents entryContents = entry.GetComponentInChildren<ScrollingPanelContents>();
+			if (entryContents)
 			{
-				componentInChildren2.scrollingPanel = this.panel.gameObject.GetComponent<ScrollingPanel>();
+				entryContents.scrollingPanel = this.panel.gameObject.GetComponent<ScrollingPanel>();
 			}
 		}
 		this.panel.ArrangeChildren();

@@ -177,10 +177,10 @@ public class FriendsScreenManager : UIDialogBox
 				{
 					this.fmxinxiP[i, j] = new Vector3((float)i * 380f, (float)j * -125f, 0f);
 				}
-				GameObject gameObject = UnityEngine.Object.Instantiate(this.FriendsxinxiPrefab) as GameObject;
-				gameObject.transform.parent = this.FxinxiParent.transform;
-				gameObject.transform.localPosition = this.fmxinxiP[i, j];
-				gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+				GameObject row = UnityEngine.Object.Instantiate(this.FriendsxinxiPrefab) as GameObject;
+				row.transform.parent = this.FxinxiParent.transform;
+				row.transform.localPosition = this.fmxinxiP[i, j];
+				row.transform.localScale = new Vector3(1f, 1f, 1f);
 				// When earliest is set, every row is first filled from the friend-request arrays.
 				// The switch below then fills the same row again for "fl", "ads" and "tm", so only
 				// "sql" keeps the request data.
@@ -188,11 +188,11 @@ public class FriendsScreenManager : UIDialogBox
 				{
 					if (i == 0)
 					{
-						gameObject.GetComponent<FriendsxinxiPage>().Setupmailhaoyou(test.intance.CutUsername(Friend_.Friend_list_nick_name[j + (yeshu - 1) * 6]), string.Empty, string.Empty, Friend_.strhaoyou_shenqing_touxiang[j + (yeshu - 1) * 6], string.Empty, string.Empty, true, Friend_.Friend_list_userid[j + (yeshu - 1) * 6], Friend_.Friend_Mail_id[j + (yeshu - 1) * 6], j + (yeshu - 1) * 6);
+						row.GetComponent<FriendsxinxiPage>().Setupmailhaoyou(test.intance.CutUsername(Friend_.Friend_list_nick_name[j + (yeshu - 1) * 6]), string.Empty, string.Empty, Friend_.strhaoyou_shenqing_touxiang[j + (yeshu - 1) * 6], string.Empty, string.Empty, true, Friend_.Friend_list_userid[j + (yeshu - 1) * 6], Friend_.Friend_Mail_id[j + (yeshu - 1) * 6], j + (yeshu - 1) * 6);
 					}
 					else
 					{
-						gameObject.GetComponent<FriendsxinxiPage>().Setupmailhaoyou(test.intance.CutUsername(Friend_.Friend_list_nick_name[j + 3 + (yeshu - 1) * 6]), string.Empty, string.Empty, Friend_.strhaoyou_shenqing_touxiang[j + 3 + (yeshu - 1) * 6], string.Empty, string.Empty, true, Friend_.Friend_list_userid[j + 3 + (yeshu - 1) * 6], Friend_.Friend_Mail_id[j + 3 + (yeshu - 1) * 6], j + 3 + (yeshu - 1) * 6);
+						row.GetComponent<FriendsxinxiPage>().Setupmailhaoyou(test.intance.CutUsername(Friend_.Friend_list_nick_name[j + 3 + (yeshu - 1) * 6]), string.Empty, string.Empty, Friend_.strhaoyou_shenqing_touxiang[j + 3 + (yeshu - 1) * 6], string.Empty, string.Empty, true, Friend_.Friend_list_userid[j + 3 + (yeshu - 1) * 6], Friend_.Friend_Mail_id[j + 3 + (yeshu - 1) * 6], j + 3 + (yeshu - 1) * 6);
 					}
 				}
 				switch (this.buttonlistSect)
@@ -204,20 +204,20 @@ public class FriendsScreenManager : UIDialogBox
 						// other value gets a last-login prefix.
 						if (Friend_.Friendlast_login_timeeeeeeee[j + (yeshu - 1) * 6].Equals("在线"))
 						{
-							gameObject.GetComponent<FriendsxinxiPage>().Setupsongtili(test.intance.CutUsername(Friend_.Friendlistnickname[j + (yeshu - 1) * 6]), string.Empty, Friend_.Friendlast_login_timeeeeeeee[j + (yeshu - 1) * 6], Friend_.strhaoyou_list_touxiang[j + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Gift ", false, Friend_.can_interactive[j + (yeshu - 1) * 6], Friend_.Friendlistuserid[j + (yeshu - 1) * 6], Friend_.last_interactive_time[j + (yeshu - 1) * 6]);
+							row.GetComponent<FriendsxinxiPage>().Setupsongtili(test.intance.CutUsername(Friend_.Friendlistnickname[j + (yeshu - 1) * 6]), string.Empty, Friend_.Friendlast_login_timeeeeeeee[j + (yeshu - 1) * 6], Friend_.strhaoyou_list_touxiang[j + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Gift ", false, Friend_.can_interactive[j + (yeshu - 1) * 6], Friend_.Friendlistuserid[j + (yeshu - 1) * 6], Friend_.last_interactive_time[j + (yeshu - 1) * 6]);
 						}
 						else
 						{
-							gameObject.GetComponent<FriendsxinxiPage>().Setupsongtili(test.intance.CutUsername(Friend_.Friendlistnickname[j + (yeshu - 1) * 6]), string.Empty, "最后登录：" + Friend_.Friendlast_login_timeeeeeeee[j + (yeshu - 1) * 6], Friend_.strhaoyou_list_touxiang[j + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Gift ", false, Friend_.can_interactive[j + (yeshu - 1) * 6], Friend_.Friendlistuserid[j + (yeshu - 1) * 6], Friend_.last_interactive_time[j + (yeshu - 1) * 6]);
+							row.GetComponent<FriendsxinxiPage>().Setupsongtili(test.intance.CutUsername(Friend_.Friendlistnickname[j + (yeshu - 1) * 6]), string.Empty, "最后登录：" + Friend_.Friendlast_login_timeeeeeeee[j + (yeshu - 1) * 6], Friend_.strhaoyou_list_touxiang[j + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Gift ", false, Friend_.can_interactive[j + (yeshu - 1) * 6], Friend_.Friendlistuserid[j + (yeshu - 1) * 6], Friend_.last_interactive_time[j + (yeshu - 1) * 6]);
 						}
 					}
 					else if (Friend_.Friendlast_login_timeeeeeeee[j + 3 + (yeshu - 1) * 6].Equals("在线"))
 					{
-						gameObject.GetComponent<FriendsxinxiPage>().Setupsongtili(test.intance.CutUsername(Friend_.Friendlistnickname[j + 3 + (yeshu - 1) * 6]), string.Empty, Friend_.Friendlast_login_timeeeeeeee[j + 3 + (yeshu - 1) * 6], Friend_.strhaoyou_list_touxiang[j + 3 + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Gift ", false, Friend_.can_interactive[j + 3 + (yeshu - 1) * 6], Friend_.Friendlistuserid[j + 3 + (yeshu - 1) * 6], Friend_.last_interactive_time[j + 3 + (yeshu - 1) * 6]);
+						row.GetComponent<FriendsxinxiPage>().Setupsongtili(test.intance.CutUsername(Friend_.Friendlistnickname[j + 3 + (yeshu - 1) * 6]), string.Empty, Friend_.Friendlast_login_timeeeeeeee[j + 3 + (yeshu - 1) * 6], Friend_.strhaoyou_list_touxiang[j + 3 + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Gift ", false, Friend_.can_interactive[j + 3 + (yeshu - 1) * 6], Friend_.Friendlistuserid[j + 3 + (yeshu - 1) * 6], Friend_.last_interactive_time[j + 3 + (yeshu - 1) * 6]);
 					}
 					else
 					{
-						gameObject.GetComponent<FriendsxinxiPage>().Setupsongtili(test.intance.CutUsername(Friend_.Friendlistnickname[j + 3 + (yeshu - 1) * 6]), string.Empty, "最后登录：" + Friend_.Friendlast_login_timeeeeeeee[j + 3 + (yeshu - 1) * 6], Friend_.strhaoyou_list_touxiang[j + 3 + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Gift ", false, Friend_.can_interactive[j + 3 + (yeshu - 1) * 6], Friend_.Friendlistuserid[j + 3 + (yeshu - 1) * 6], Friend_.last_interactive_time[j + 3 + (yeshu - 1) * 6]);
+						row.GetComponent<FriendsxinxiPage>().Setupsongtili(test.intance.CutUsername(Friend_.Friendlistnickname[j + 3 + (yeshu - 1) * 6]), string.Empty, "最后登录：" + Friend_.Friendlast_login_timeeeeeeee[j + 3 + (yeshu - 1) * 6], Friend_.strhaoyou_list_touxiang[j + 3 + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Gift ", false, Friend_.can_interactive[j + 3 + (yeshu - 1) * 6], Friend_.Friendlistuserid[j + 3 + (yeshu - 1) * 6], Friend_.last_interactive_time[j + 3 + (yeshu - 1) * 6]);
 					}
 					break;
 				case "sql":
@@ -228,30 +228,30 @@ public class FriendsScreenManager : UIDialogBox
 						// An empty nickname falls back to showing the numeric user id.
 						if (!Register.intance.strhaoyou_tuijian_nickname[j + (yeshu - 1) * 6].Equals(string.Empty))
 						{
-							gameObject.GetComponent<FriendsxinxiPage>().Setup(Register.intance.strhaoyou_tuijian_nickname[j + (yeshu - 1) * 6], "申请", string.Empty, Register.intance.strhaoyou_add_touxiang[j + (yeshu - 1) * 6], "buttonGreen", string.Empty, false, Register.intance.strhaoyou_tuijian_userid[j + (yeshu - 1) * 6]);
+							row.GetComponent<FriendsxinxiPage>().Setup(Register.intance.strhaoyou_tuijian_nickname[j + (yeshu - 1) * 6], "申请", string.Empty, Register.intance.strhaoyou_add_touxiang[j + (yeshu - 1) * 6], "buttonGreen", string.Empty, false, Register.intance.strhaoyou_tuijian_userid[j + (yeshu - 1) * 6]);
 						}
 						else
 						{
-							gameObject.GetComponent<FriendsxinxiPage>().Setup(Register.intance.strhaoyou_tuijian_userid[j + (yeshu - 1) * 6].ToString(), "申请", string.Empty, Register.intance.strhaoyou_add_touxiang[j + (yeshu - 1) * 6], "buttonGreen", string.Empty, false, Register.intance.strhaoyou_tuijian_userid[j + (yeshu - 1) * 6]);
+							row.GetComponent<FriendsxinxiPage>().Setup(Register.intance.strhaoyou_tuijian_userid[j + (yeshu - 1) * 6].ToString(), "申请", string.Empty, Register.intance.strhaoyou_add_touxiang[j + (yeshu - 1) * 6], "buttonGreen", string.Empty, false, Register.intance.strhaoyou_tuijian_userid[j + (yeshu - 1) * 6]);
 						}
 					}
 					else if (!Register.intance.strhaoyou_tuijian_nickname[j + 3 + (yeshu - 1) * 6].Equals(string.Empty))
 					{
-						gameObject.GetComponent<FriendsxinxiPage>().Setup(Register.intance.strhaoyou_tuijian_nickname[j + 3 + (yeshu - 1) * 6], "申请", string.Empty, Register.intance.strhaoyou_add_touxiang[j + 3 + (yeshu - 1) * 6], "buttonGreen", string.Empty, false, Register.intance.strhaoyou_tuijian_userid[j + 3 + (yeshu - 1) * 6]);
+						row.GetComponent<FriendsxinxiPage>().Setup(Register.intance.strhaoyou_tuijian_nickname[j + 3 + (yeshu - 1) * 6], "申请", string.Empty, Register.intance.strhaoyou_add_touxiang[j + 3 + (yeshu - 1) * 6], "buttonGreen", string.Empty, false, Register.intance.strhaoyou_tuijian_userid[j + 3 + (yeshu - 1) * 6]);
 					}
 					else
 					{
-						gameObject.GetComponent<FriendsxinxiPage>().Setup(Register.intance.strhaoyou_tuijian_userid[j + 3 + (yeshu - 1) * 6].ToString(), "申请", string.Empty, Register.intance.strhaoyou_add_touxiang[j + 3 + (yeshu - 1) * 6], "buttonGreen", string.Empty, false, Register.intance.strhaoyou_tuijian_userid[j + 3 + (yeshu - 1) * 6]);
+						row.GetComponent<FriendsxinxiPage>().Setup(Register.intance.strhaoyou_tuijian_userid[j + 3 + (yeshu - 1) * 6].ToString(), "申请", string.Empty, Register.intance.strhaoyou_add_touxiang[j + 3 + (yeshu - 1) * 6], "buttonGreen", string.Empty, false, Register.intance.strhaoyou_tuijian_userid[j + 3 + (yeshu - 1) * 6]);
 					}
 					break;
 				case "tm":
 					if (i == 0)
 					{
-						gameObject.GetComponent<FriendsxinxiPage>().Setupmailhaoyou(test.intance.CutUsername(Friend_.strtili_sender_name[j + (yeshu - 1) * 6]), string.Empty, "剩余时间：" + Friend_.strstrtili_expired_time[j + (yeshu - 1) * 6], Friend_.strstrtili_touxiang[j + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Add", false, Friend_.strtili_sender_id[j + (yeshu - 1) * 6], Friend_.strstrtili_mailid[j + (yeshu - 1) * 6], j + (yeshu - 1) * 6);
+						row.GetComponent<FriendsxinxiPage>().Setupmailhaoyou(test.intance.CutUsername(Friend_.strtili_sender_name[j + (yeshu - 1) * 6]), string.Empty, "剩余时间：" + Friend_.strstrtili_expired_time[j + (yeshu - 1) * 6], Friend_.strstrtili_touxiang[j + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Add", false, Friend_.strtili_sender_id[j + (yeshu - 1) * 6], Friend_.strstrtili_mailid[j + (yeshu - 1) * 6], j + (yeshu - 1) * 6);
 					}
 					else
 					{
-						gameObject.GetComponent<FriendsxinxiPage>().Setupmailhaoyou(test.intance.CutUsername(Friend_.strtili_sender_name[j + 3 + (yeshu - 1) * 6]), string.Empty, "剩余时间：" + Friend_.strstrtili_expired_time[j + 3 + (yeshu - 1) * 6], Friend_.strstrtili_touxiang[j + 3 + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Add", false, Friend_.strtili_sender_id[j + 3 + (yeshu - 1) * 6], Friend_.strstrtili_mailid[j + 3 + (yeshu - 1) * 6], j + 3 + (yeshu - 1) * 6);
+						row.GetComponent<FriendsxinxiPage>().Setupmailhaoyou(test.intance.CutUsername(Friend_.strtili_sender_name[j + 3 + (yeshu - 1) * 6]), string.Empty, "剩余时间：" + Friend_.strstrtili_expired_time[j + 3 + (yeshu - 1) * 6], Friend_.strstrtili_touxiang[j + 3 + (yeshu - 1) * 6], string.Empty, "UI_Friends_Physical_Add", false, Friend_.strtili_sender_id[j + 3 + (yeshu - 1) * 6], Friend_.strstrtili_mailid[j + 3 + (yeshu - 1) * 6], j + 3 + (yeshu - 1) * 6);
 					}
 					break;
 				}
@@ -316,16 +316,16 @@ public class FriendsScreenManager : UIDialogBox
 		// true, so the rows are drawn only when isshow was set elsewhere.
 		if (this.startlistfresh)
 		{
-			string text = this.buttonlistSect;
-			if (text != null)
+			string section = this.buttonlistSect;
+			if (section != null)
 			{
-				if (!(text == "fl"))
+				if (!(section == "fl"))
 				{
-					if (!(text == "sql"))
+					if (!(section == "sql"))
 					{
-						if (!(text == "ads"))
+						if (!(section == "ads"))
 						{
-							if (text == "tm")
+							if (section == "tm")
 							{
 								this.jieshoutili.SetActive(true);
 								this.isshow = false;

@@ -171,11 +171,11 @@ public class FriendsScreenManager : UIDialogBox
 				// AddfrObj.
 				if (this.buttonlistSect.Equals("ads"))
 				{
-					this.fmxinxiP[i, j] = new Vector3((float)i * 380f, (float)j * -125f - 125f, 0f);
+					this.fmxinxiP[i, j] = new Vector3(i * 380f, j * -125f - 125f, 0f);
 				}
 				else
 				{
-					this.fmxinxiP[i, j] = new Vector3((float)i * 380f, (float)j * -125f, 0f);
+					this.fmxinxiP[i, j] = new Vector3(i * 380f, j * -125f, 0f);
 				}
 				GameObject row = UnityEngine.Object.Instantiate(this.FriendsxinxiPrefab) as GameObject;
 				row.transform.parent = this.FxinxiParent.transform;

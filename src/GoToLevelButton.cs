@@ -46,7 +46,7 @@ public class GoToLevelButton : MonoBehaviour
                     // dialog is shown instead.
                     if (Singleton<InventoryManager>.Instance.GetotherData("TutorialState") < 3)
                     {
-                        GameObject obj = (GameObject)Singleton<UIManager>.Instance.SpawnPrefab(TutorialGameObject.Instance.m_Tutorial_WeiJieSuo);
+                        GameObject obj = Singleton<UIManager>.Instance.SpawnPrefab(TutorialGameObject.Instance.m_Tutorial_WeiJieSuo);
                         UIDialogBox box = obj.GetComponent<UIDialogBox>();
                         Singleton<WindowManager>.Instance.ShowDialog(box);
                     }
@@ -60,7 +60,7 @@ public class GoToLevelButton : MonoBehaviour
                     // dialog is shown.
                     if (Singleton<InventoryManager>.Instance.GetotherData("TutorialState") < 7)
                     {
-                        GameObject obj = (GameObject)Singleton<UIManager>.Instance.SpawnPrefab(TutorialGameObject.Instance.m_Tutorial_WeiJieSuo);
+                        GameObject obj = Singleton<UIManager>.Instance.SpawnPrefab(TutorialGameObject.Instance.m_Tutorial_WeiJieSuo);
                         UIDialogBox box = obj.GetComponent<UIDialogBox>();
                         Singleton<WindowManager>.Instance.ShowDialog(box);
                     }

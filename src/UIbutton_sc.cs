@@ -237,7 +237,7 @@ public class UIbutton_sc : MonoBehaviour {
 		case "PLAYERSHOWOWN":
 			// The player's own id is read from PlayerPrefs. If the key is missing, GetInt returns
 			// 0.
-			test.intance.askforinfo_((int) PlayerPrefs.GetInt("self_rankuser_id"));
+			test.intance.askforinfo_(PlayerPrefs.GetInt("self_rankuser_id"));
 			Register.intance.where="askforinfo";
 			test.intance.takePlayershowownT1 = true;
 
@@ -402,7 +402,7 @@ public class UIbutton_sc : MonoBehaviour {
 			if(FriendsScreenManager.intance.buttonlistSect == "tm")
 			{
 				Register.intance.where = "jieshoutili";
-				StartCoroutine(Friend_.vigossreadmail_tili((int)transform.parent.gameObject.GetComponent<FriendsxinxiPage>().Mailid, transform.parent.gameObject.GetComponent<FriendsxinxiPage>().Dijige));
+				StartCoroutine(Friend_.vigossreadmail_tili(transform.parent.gameObject.GetComponent<FriendsxinxiPage>().Mailid, transform.parent.gameObject.GetComponent<FriendsxinxiPage>().Dijige));
 			}
 			break;
 		case "buttonsq":
@@ -430,12 +430,12 @@ public class UIbutton_sc : MonoBehaviour {
 		case "accepButton":
 			Register.intance.where = "tongyifriend";
 			Debug.Log("tongyijiaweihaoyoutongyijiaweihaoyou" +transform.parent.parent.gameObject.GetComponent<FriendsxinxiPage>().Mailid);
-			StartCoroutine(Friend_.vigossreadmail_friend((int)transform.parent.parent.gameObject.GetComponent<FriendsxinxiPage>().Mailid,transform.parent.parent.gameObject.GetComponent<FriendsxinxiPage>().Dijige));
+			StartCoroutine(Friend_.vigossreadmail_friend(transform.parent.parent.gameObject.GetComponent<FriendsxinxiPage>().Mailid,transform.parent.parent.gameObject.GetComponent<FriendsxinxiPage>().Dijige));
 			break;
 		case "accepunButton":
 			Debug.Log("bububutongyijiaweihaoyoutongyijiaweihaoyou");
 			Register.intance.where = "jujuefriend";
-			StartCoroutine(Friend_.vigossdelmail_friend((int)transform.parent.parent.gameObject.GetComponent<FriendsxinxiPage>().Mailid,transform.parent.parent.gameObject.GetComponent<FriendsxinxiPage>().Dijige));
+			StartCoroutine(Friend_.vigossdelmail_friend(transform.parent.parent.gameObject.GetComponent<FriendsxinxiPage>().Mailid,transform.parent.parent.gameObject.GetComponent<FriendsxinxiPage>().Dijige));
 			break;
 		case "Friendslist":
 			FriendsScreenManager.intance.AddfrObj.SetActive(false);

@@ -257,15 +257,15 @@ public class UIbutton_sc : MonoBehaviour {
 			// empty names. Only a name that passes both checks is sent to the server.
 			if(test.intance.FindPingbiFonts(UIfriendxinxiBox.intance.username.text)!=string.Empty)
 			{
-				string title = String.Format(Localization.Localize("pingbiname"), test.intance.FindPingbiFonts(UIfriendxinxiBox.intance.username.text));
-				string conte = "   ";
-				test.intance.TipsScreenshow(title,conte);
+				string message = String.Format(Localization.Localize("pingbiname"), test.intance.FindPingbiFonts(UIfriendxinxiBox.intance.username.text));
+				string tipTitle = "   ";
+				test.intance.TipsScreenshow(message,tipTitle);
  			}
 			else if(UIfriendxinxiBox.intance.username.text==string.Empty)
 			{
-				string title = String.Format(Localization.Localize("pingbiname2"), test.intance.FindPingbiFonts(UIfriendxinxiBox.intance.username.text));
-				string conte = "   ";
-				test.intance.TipsScreenshow(title,conte);
+				string message = String.Format(Localization.Localize("pingbiname2"), test.intance.FindPingbiFonts(UIfriendxinxiBox.intance.username.text));
+				string tipTitle = "   ";
+				test.intance.TipsScreenshow(message,tipTitle);
 			}
 			else
 			{
@@ -285,9 +285,9 @@ public class UIbutton_sc : MonoBehaviour {
 		case "nameInfoRanm":
 			// A random name is built from one random surname plus one random given name.
 			// Random.Range with ints excludes the upper bound, so both indices stay in range.
-			string tem = test.intance.randomusernameXing[UnityEngine.Random.Range(0, test.intance.randomusernameXing.Length)] + test.intance.randomusername[UnityEngine.Random.Range(0, test.intance.randomusername.Length)];
-			UIfriendxinxiBox.intance.username.text = tem;
-			UIfriendxinxiBox.intance.usernameInput.value = tem;
+			string randomName = test.intance.randomusernameXing[UnityEngine.Random.Range(0, test.intance.randomusernameXing.Length)] + test.intance.randomusername[UnityEngine.Random.Range(0, test.intance.randomusername.Length)];
+			UIfriendxinxiBox.intance.username.text = randomName;
+			UIfriendxinxiBox.intance.usernameInput.value = randomName;
 			break;
 
 		case "AcceptButton":
@@ -529,20 +529,20 @@ public class UIbutton_sc : MonoBehaviour {
 			// The description dialog is keyed by item name from ItemGetKey. Items with StrenYes 1
 			// format their text with the function value for their current level and show "Lv" in
 			// the title. Other items show plain text.
-			GameObject dc = Singleton<UIManager>.Instance.SpawnPrefab(UIFriendzhuangbeixinxi.intance.dialogboxObj);
-			UIshowitemHFBox UIset = dc.GetComponent<UIshowitemHFBox>();
-			UIset.SetUpSprite(null,ItemDatabase.nowSpritename[GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name]);
+			GameObject dialogObject = Singleton<UIManager>.Instance.SpawnPrefab(UIFriendzhuangbeixinxi.intance.dialogboxObj);
+			UIshowitemHFBox itemBox = dialogObject.GetComponent<UIshowitemHFBox>();
+			itemBox.SetUpSprite(null,ItemDatabase.nowSpritename[GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name]);
 			if(GM.intance.StrenYes[GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name]==1)
 			{
-				String st=string.Format(Localization.Localize(ItemDatabase.nowItemdes[GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name]),GM.intance.ItemKey[GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name+GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Level].fnctionvalue);
-				UIset.SetUp(st,"EndTournament","" ,Localization.Localize(GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name)+"Lv"+GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Level,null);
+				String description=string.Format(Localization.Localize(ItemDatabase.nowItemdes[GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name]),GM.intance.ItemKey[GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name+GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Level].fnctionvalue);
+				itemBox.SetUp(description,"EndTournament","" ,Localization.Localize(GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name)+"Lv"+GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Level,null);
 				
 			}
 			else
 			{
-				UIset.SetUp(ItemDatabase.nowItemdes[GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name],"EndTournament","" ,Localization.Localize(GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name),null);
+				itemBox.SetUp(ItemDatabase.nowItemdes[GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name],"EndTournament","" ,Localization.Localize(GM.intance.ItemGetKey[GetComponent<ShowitemFH>().show_itemID].Name),null);
 			}
-			Singleton<WindowManager>.Instance.ShowDialog(UIset);
+			Singleton<WindowManager>.Instance.ShowDialog(itemBox);
 			break;
 			
 		case "Back Arrow1":

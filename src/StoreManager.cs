@@ -438,7 +438,6 @@ public class StoreManager : Singleton<StoreManager>
     /// </summary>
     static readonly float POINT_REFRESH_DELAY = 2.0f;
     float pointRefreshTimer;
-	static System.Action<int> hr;
 	
 	
     void Update()

@@ -10,7 +10,6 @@ public class UIbuttonFriendlist_sc : MonoBehaviour
 	public UISprite backgroundSprites;
 	private UITweener tweener;
 	public UILabel buttontext;
-	static Dictionary <string, int> iz;
 	/// <summary>
 	/// Holds up to ten known tabs; GameObject.Find returns null for any tab that is inactive or not
 	/// in the scene at Start.

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace com.elvodor.model
 {
         /// <summary>
-        /// The file name differs from the class name; the contract is bound by the class and the
+        /// The contract is bound by the class and the
         /// Name given here, not by the file. Field tags 1 to 4 match Reward_Info_Parameters
         /// exactly.
         /// </summary>

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace com.elvodor.model
 {
         /// <summary>
-        /// Defined in a file named after another type. Its fields mirror Mail_Attachment_Parameters
+        /// Its fields mirror Mail_Attachment_Parameters
         /// tag for tag, so bytes written by one parse as the other.
         /// </summary>
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Reward_Info_Parameters")]

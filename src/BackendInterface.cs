@@ -337,7 +337,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 			// being fetched. GetStateResult clears it.
 			waitingForStateWriteAck = true;
 	        A8_CMD a8 = new A8_CMD();
-	        byte[] buffer = S_CMD(ref a8, 63);
+	        byte[] buffer = S_CMD(ref a8, CmdId.LoadState);
 			HTTP.Request request = new HTTP.Request("POST", srv_url, buffer);
 			
 			StartCoroutine(RunRequest(request, GetStateResult));
@@ -352,7 +352,7 @@ public class BackendInterface : Singleton<BackendInterface> {
     KnightmareSaveData t = InventoryManager.Instance.GetForceData();
   
     A8_CMD a8 = new A8_CMD();
-    byte[] buffer = S_CMD<KnightmareSaveData>(ref a8, 65, ref t);
+    byte[] buffer = S_CMD<KnightmareSaveData>(ref a8, CmdId.ForceSave, ref t);
     HTTP.Request request = new HTTP.Request("POST", srv_url, buffer);
     StartCoroutine(RunRequest(request, ForceSaveGameStateResult));
   }
@@ -367,7 +367,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 			KnightmareSaveData t = InventoryManager.Instance.GetSaveData();
 
       A8_CMD a8 = new A8_CMD();
-      byte[] buffer = S_CMD<KnightmareSaveData>(ref a8, 61, ref t);
+      byte[] buffer = S_CMD<KnightmareSaveData>(ref a8, CmdId.SaveState, ref t);
 			HTTP.Request request = new HTTP.Request("POST", srv_url, buffer);
 			
 			waitingForStateWriteAck = true;
@@ -381,7 +381,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 		if(userID.Length > 0 && Debug.isDebugBuild) {
 
       A8_CMD a8 = new A8_CMD();
-      byte[] buffer = S_CMD(ref a8, 8888);
+      byte[] buffer = S_CMD(ref a8, CmdId.ClearState);
 			HTTP.Request request = new HTTP.Request("POST", srv_url, buffer);
 			
 			StartCoroutine(RunRequest(request, ClearStateResult));
@@ -511,7 +511,7 @@ public class BackendInterface : Singleton<BackendInterface> {
     if (request.exception == null && request.response.status == 200)
     {
 			byte[] b = request.response.Bytes;
-      uint result = CheckResult(request.response.Bytes, 64, ref b);
+      uint result = CheckResult(request.response.Bytes, CmdId.LoadState + 1, ref b);
       if (result == 0)
       {
 				if (b == null || b.Length == 0) 
@@ -532,7 +532,7 @@ public class BackendInterface : Singleton<BackendInterface> {
       if (request.exception == null && request.response.status == 200)
       {
         byte[] bytes = request.response.Bytes;
-        uint result = CheckResult(request.response.Bytes,66, ref bytes);
+        uint result = CheckResult(request.response.Bytes, CmdId.ForceSave + 1, ref bytes);
         if (result != 0)
         {
             Logger.Log("Force Save failed! ");
@@ -546,7 +546,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 		// cleared and the head of the queue is dropped. A save the server rejects keeps both.
 		if (request.exception == null && request.response.status == 200) {
         byte[] bytes = request.response.Bytes;
-        uint result = CheckResult(request.response.Bytes,62, ref bytes);
+        uint result = CheckResult(request.response.Bytes, CmdId.SaveState + 1, ref bytes);
         if (result != 0)
         {
             Logger.Log("Save failed! ");
@@ -589,7 +589,7 @@ public class BackendInterface : Singleton<BackendInterface> {
     if (request.exception == null && request.response.status == 200)
     {
         byte[] bytes = request.response.Bytes;
-        uint result = CheckResult(request.response.Bytes, 8889, ref bytes);
+        uint result = CheckResult(request.response.Bytes, CmdId.ClearState + 1, ref bytes);
         if (result == 0)
         {
             InventoryManager.Instance.Clear();

@@ -42,7 +42,7 @@ public class Updateuserinfo : MonoBehaviour
 		CMD cmd = new CMD ();
 		// Command 25 asks for a user's info; a successful reply comes back as command 26, which
 		// the loop below checks for.
-		cmd.cmd_id = 25;
+		cmd.cmd_id = CmdId.UserInfo;
 
 		UserInfo_r_Parameters UserInfo_r = new UserInfo_r_Parameters ();
 		UserInfo_r.req_id = ((uint)(id));
@@ -82,7 +82,7 @@ public class Updateuserinfo : MonoBehaviour
 				CMD rec_c = rec_cmd.cmd_list [i];
 				Debug.Log ("cmd_result" + rec_c.cmd_result);
 				if (rec_c.cmd_result == 0) {
-					if (rec_c.cmd_id == 26) {
+					if (rec_c.cmd_id == CmdId.UserInfo + 1) {
 						byte[] buff = rec_c.cmd_parameter;
 						Stream oo = new MemoryStream (buff);
 						UserInfo_a_Parameters UserInfo_a;
@@ -125,7 +125,7 @@ public class Updateuserinfo : MonoBehaviour
 		a8.user_id = b;
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
-		cmd.cmd_id = 25;
+		cmd.cmd_id = CmdId.UserInfo;
 		
 		UserInfo_r_Parameters UserInfo_r = new UserInfo_r_Parameters ();
 		UserInfo_r.req_id = ((uint)(id));
@@ -157,7 +157,7 @@ public class Updateuserinfo : MonoBehaviour
 				CMD rec_c = rec_cmd.cmd_list [i];
 				Debug.Log ("cmd_result" + rec_c.cmd_result);
 				if (rec_c.cmd_result == 0) {
-					if (rec_c.cmd_id == 26) {
+					if (rec_c.cmd_id == CmdId.UserInfo + 1) {
 						byte[] buff = rec_c.cmd_parameter;
 						Stream oo = new MemoryStream (buff);
 						UserInfo_a_Parameters UserInfo_a;
@@ -228,7 +228,7 @@ public class Updateuserinfo : MonoBehaviour
 		a8.user_id = b;
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
-		cmd.cmd_id = 15;
+		cmd.cmd_id = CmdId.UpdateName;
 		
 		UpdateName_r_Parameters UpdateName_r = new UpdateName_r_Parameters ();
 		UpdateName_r.nickname = Encoding.UTF8.GetBytes(t);
@@ -263,7 +263,7 @@ public class Updateuserinfo : MonoBehaviour
 				CMD rec_c = rec_cmd.cmd_list [i];
 				Debug.Log ("cmd_result" + rec_c.cmd_result);
 				if (rec_c.cmd_result == 0) {
-					if (rec_c.cmd_id == 16) {
+					if (rec_c.cmd_id == CmdId.UpdateName + 1) {
 						byte[] buff = rec_c.cmd_parameter;
 						Stream oo = new MemoryStream (buff);
 						UpdateName_a_Parameters UpdateName_a;
@@ -304,7 +304,7 @@ public class Updateuserinfo : MonoBehaviour
 		a8.user_id = b;
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
-		cmd.cmd_id = 19;
+		cmd.cmd_id = CmdId.UpdateIcon;
 		
 		UpdateIcon_r_Parameters UpdateIcon_r = new UpdateIcon_r_Parameters ();
 		UpdateIcon_r.icon_id = t;
@@ -339,7 +339,7 @@ public class Updateuserinfo : MonoBehaviour
 				CMD rec_c = rec_cmd.cmd_list [i];
 				Debug.Log ("cmd_result" + rec_c.cmd_result);
 				if (rec_c.cmd_result == 0) {
-					if (rec_c.cmd_id == 20) {
+					if (rec_c.cmd_id == CmdId.UpdateIcon + 1) {
 						byte[] buff = rec_c.cmd_parameter;
 						Stream oo = new MemoryStream (buff);
 						UpdateIcon_a_Parameters UpdateIcon_a;

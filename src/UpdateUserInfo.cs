@@ -36,8 +36,7 @@ public class Updateuserinfo : MonoBehaviour
 		DeviceInfo device = new DeviceInfo ();
 		device.Unique_id = Load1.intance.key;
 		A8_CMD a8 = new A8_CMD ();
-		uint b = Singleton<BackendInterface>.Instance.GetUserID ();
-		a8.user_id = b;
+		a8.user_id = Singleton<BackendInterface>.Instance.GetUserID ();
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
 		// Command 25 asks for a user's info; a successful reply comes back as command 26, which
@@ -121,8 +120,7 @@ public class Updateuserinfo : MonoBehaviour
 		DeviceInfo device = new DeviceInfo ();
 		device.Unique_id = Load1.intance.key;
 		A8_CMD a8 = new A8_CMD ();
-		uint b = Singleton<BackendInterface>.Instance.GetUserID ();
-		a8.user_id = b;
+		a8.user_id = Singleton<BackendInterface>.Instance.GetUserID ();
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
 		cmd.cmd_id = CmdId.UserInfo;
@@ -218,20 +216,19 @@ public class Updateuserinfo : MonoBehaviour
 	/// <summary>
 	/// Sends a nickname change (command 15, reply 16), with the nickname sent as UTF-8 bytes.
 	/// </summary>
-	public static IEnumerator dravanixUpdateName (string t)
+	public static IEnumerator dravanixUpdateName (string nickname)
 	{
 		test.intance.Loading_Screenshow ();
 		DeviceInfo device = new DeviceInfo ();
 		device.Unique_id = Load1.intance.key;
 		A8_CMD a8 = new A8_CMD ();
-		uint b = Singleton<BackendInterface>.Instance.GetUserID ();
-		a8.user_id = b;
+		a8.user_id = Singleton<BackendInterface>.Instance.GetUserID ();
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
 		cmd.cmd_id = CmdId.UpdateName;
 		
 		UpdateName_r_Parameters UpdateName_r = new UpdateName_r_Parameters ();
-		UpdateName_r.nickname = Encoding.UTF8.GetBytes(t);
+		UpdateName_r.nickname = Encoding.UTF8.GetBytes(nickname);
 		Stream parameters = new MemoryStream ();
 		Serializer.Serialize (parameters, UpdateName_r);
 		parameters.Position = 0;
@@ -293,21 +290,20 @@ public class Updateuserinfo : MonoBehaviour
 	/// <summary>
 	/// Sends an avatar change (command 19, reply 20) with the chosen icon id.
 	/// </summary>
-	public static IEnumerator dravanixUpdateicon (uint t)
+	public static IEnumerator dravanixUpdateicon (uint iconId)
 	{
 		test.intance.Loading_Screenshow ();
 		DeviceInfo device = new DeviceInfo ();
 		device.Unique_id = Load1.intance.key;
 		A8_CMD a8 = new A8_CMD ();
 		Debug.Log ("                test                   "+Singleton<InventoryManager>.Instance.GetotherData ("dravanix"));
-		uint b = Singleton<BackendInterface>.Instance.GetUserID ();
-		a8.user_id = b;
+		a8.user_id = Singleton<BackendInterface>.Instance.GetUserID ();
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
 		cmd.cmd_id = CmdId.UpdateIcon;
 		
 		UpdateIcon_r_Parameters UpdateIcon_r = new UpdateIcon_r_Parameters ();
-		UpdateIcon_r.icon_id = t;
+		UpdateIcon_r.icon_id = iconId;
 		Stream parameters = new MemoryStream ();
 		Serializer.Serialize (parameters, UpdateIcon_r);
 		parameters.Position = 0;

@@ -52,10 +52,10 @@ public class Updateuserinfo : MonoBehaviour
 		// Rewind before reading, otherwise Read starts at the end of the stream and copies
 		// nothing.
 		parameters.Position = 0;
-		int length1 = ((int)(parameters.Length));
-		byte[] buffer1 = new byte[length1];
-		parameters.Read (buffer1, 0, length1);
-		cmd.cmd_parameter = buffer1;
+		int parametersLength = ((int)(parameters.Length));
+		byte[] parametersBytes = new byte[parametersLength];
+		parameters.Read (parametersBytes, 0, parametersLength);
+		cmd.cmd_parameter = parametersBytes;
 		a8.cmd_list.Add (cmd);
 		Stream streamA8 = new MemoryStream ();
 		Serializer.Serialize (streamA8, a8);
@@ -83,9 +83,9 @@ public class Updateuserinfo : MonoBehaviour
 				if (rec_c.cmd_result == 0) {
 					if (rec_c.cmd_id == CmdId.UserInfo + 1) {
 						byte[] buff = rec_c.cmd_parameter;
-						Stream oo = new MemoryStream (buff);
+						Stream replyParameters = new MemoryStream (buff);
 						UserInfo_a_Parameters UserInfo_a;
-						UserInfo_a = Serializer.Deserialize<UserInfo_a_Parameters> (oo);
+						UserInfo_a = Serializer.Deserialize<UserInfo_a_Parameters> (replyParameters);
 						string touxiang = string.Empty;
 						// icon_id is used directly as an index into touxiangSpriteName, so an id
 						// outside that array throws here.
@@ -130,10 +130,10 @@ public class Updateuserinfo : MonoBehaviour
 		Stream parameters = new MemoryStream ();
 		Serializer.Serialize (parameters, UserInfo_r);
 		parameters.Position = 0;
-		int length1 = ((int)(parameters.Length));
-		byte[] buffer1 = new byte[length1];
-		parameters.Read (buffer1, 0, length1);
-		cmd.cmd_parameter = buffer1;
+		int parametersLength = ((int)(parameters.Length));
+		byte[] parametersBytes = new byte[parametersLength];
+		parameters.Read (parametersBytes, 0, parametersLength);
+		cmd.cmd_parameter = parametersBytes;
 		a8.cmd_list.Add (cmd);
 		Stream streamA8 = new MemoryStream ();
 		Serializer.Serialize (streamA8, a8);
@@ -157,9 +157,9 @@ public class Updateuserinfo : MonoBehaviour
 				if (rec_c.cmd_result == 0) {
 					if (rec_c.cmd_id == CmdId.UserInfo + 1) {
 						byte[] buff = rec_c.cmd_parameter;
-						Stream oo = new MemoryStream (buff);
+						Stream replyParameters = new MemoryStream (buff);
 						UserInfo_a_Parameters UserInfo_a;
-						UserInfo_a = Serializer.Deserialize<UserInfo_a_Parameters> (oo);
+						UserInfo_a = Serializer.Deserialize<UserInfo_a_Parameters> (replyParameters);
 						// Stored as text for display.
 						Register.intance.jingjichangzuigaopaiming = UserInfo_a.req_info.top_arena_rank.ToString ();
 						if (UserInfo_a.req_info.nickname == null) {
@@ -232,10 +232,10 @@ public class Updateuserinfo : MonoBehaviour
 		Stream parameters = new MemoryStream ();
 		Serializer.Serialize (parameters, UpdateName_r);
 		parameters.Position = 0;
-		int length1 = ((int)(parameters.Length));
-		byte[] buffer1 = new byte[length1];
-		parameters.Read (buffer1, 0, length1);
-		cmd.cmd_parameter = buffer1;
+		int parametersLength = ((int)(parameters.Length));
+		byte[] parametersBytes = new byte[parametersLength];
+		parameters.Read (parametersBytes, 0, parametersLength);
+		cmd.cmd_parameter = parametersBytes;
 		a8.cmd_list.Add (cmd);
 		Stream streamA8 = new MemoryStream ();
 		Serializer.Serialize (streamA8, a8);
@@ -262,9 +262,9 @@ public class Updateuserinfo : MonoBehaviour
 				if (rec_c.cmd_result == 0) {
 					if (rec_c.cmd_id == CmdId.UpdateName + 1) {
 						byte[] buff = rec_c.cmd_parameter;
-						Stream oo = new MemoryStream (buff);
+						Stream replyParameters = new MemoryStream (buff);
 						UpdateName_a_Parameters UpdateName_a;
-						UpdateName_a = Serializer.Deserialize<UpdateName_a_Parameters> (oo);
+						UpdateName_a = Serializer.Deserialize<UpdateName_a_Parameters> (replyParameters);
 						Debug.Log (string.Empty+Encoding.Default.GetString(UpdateName_a.nickname));
 						// During the tutorial flow, success raises the callback event and ends the
 						// tutorial flag instead of showing the rename dialog.
@@ -307,10 +307,10 @@ public class Updateuserinfo : MonoBehaviour
 		Stream parameters = new MemoryStream ();
 		Serializer.Serialize (parameters, UpdateIcon_r);
 		parameters.Position = 0;
-		int length1 = ((int)(parameters.Length));
-		byte[] buffer1 = new byte[length1];
-		parameters.Read (buffer1, 0, length1);
-		cmd.cmd_parameter = buffer1;
+		int parametersLength = ((int)(parameters.Length));
+		byte[] parametersBytes = new byte[parametersLength];
+		parameters.Read (parametersBytes, 0, parametersLength);
+		cmd.cmd_parameter = parametersBytes;
 		a8.cmd_list.Add (cmd);
 		Stream streamA8 = new MemoryStream ();
 		Serializer.Serialize (streamA8, a8);
@@ -337,9 +337,9 @@ public class Updateuserinfo : MonoBehaviour
 				if (rec_c.cmd_result == 0) {
 					if (rec_c.cmd_id == CmdId.UpdateIcon + 1) {
 						byte[] buff = rec_c.cmd_parameter;
-						Stream oo = new MemoryStream (buff);
+						Stream replyParameters = new MemoryStream (buff);
 						UpdateIcon_a_Parameters UpdateIcon_a;
-						UpdateIcon_a = Serializer.Deserialize<UpdateIcon_a_Parameters> (oo);
+						UpdateIcon_a = Serializer.Deserialize<UpdateIcon_a_Parameters> (replyParameters);
 						Debug.Log ("icon_idicon_idicon_idicon_idicon_id"+UpdateIcon_a.icon_id);
 						// The confirmation dialog is skipped while the tutorial is running.
 						if(!Register.intance.where.Equals("xinshouyindao"))

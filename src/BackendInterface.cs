@@ -108,7 +108,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   {
       return m_User_info.user_id;
   }
-  public void F(ref A8_CMD a)
+  public void StampEnvelope(ref A8_CMD a)
   {
 	  a.user_id = m_User_info.user_id;
       a.key = System.Text.Encoding.UTF8.GetBytes(str_key);
@@ -134,7 +134,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   /// </summary>
   public byte[] S_CMD<P>(ref A8_CMD a, uint cmd_id, ref P p)
   {
-      F(ref a);
+      StampEnvelope(ref a);
       CMD cmd = new CMD();
       cmd.cmd_id = cmd_id;
       if (p != null)
@@ -146,7 +146,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   }
   public byte[] S_CMD(ref A8_CMD a, uint cmd_id)
   {
-      F(ref a);
+      StampEnvelope(ref a);
       CMD cmd = new CMD();
       cmd.cmd_id = cmd_id;
       a.cmd_list.Add(cmd);
@@ -155,7 +155,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 
   public byte[] S_CMD(ref A8_CMD a, uint cmd_id, byte[] para)
   {
-      F(ref a);
+      StampEnvelope(ref a);
       CMD cmd = new CMD();
       cmd.cmd_id = cmd_id;
       cmd.cmd_parameter = para;

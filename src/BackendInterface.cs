@@ -95,7 +95,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 	  com.elvodor.model.KnightmareSaveData save = new com.elvodor.model.KnightmareSaveData();
 	  if (m_User_info.user_bin != null)
 	  {
-		  save = DT<com.elvodor.model.KnightmareSaveData>(m_User_info.user_bin);
+		  save = FromBytes<com.elvodor.model.KnightmareSaveData>(m_User_info.user_bin);
 	  }
 	  InventoryManager.Instance.InitFromUserinfo(save, m_User_info);
   }
@@ -162,9 +162,9 @@ public class BackendInterface : Singleton<BackendInterface> {
       a.cmd_list.Add(cmd);
       return O2Bytes<A8_CMD>(ref a);
   }
-  public T DT<T>(byte[] o)
+  public T FromBytes<T>(byte[] bytes)
   {
-      Stream s = new MemoryStream(o);
+      Stream s = new MemoryStream(bytes);
       return Serializer.Deserialize<T>(s);
   }
   /// <summary>
@@ -174,7 +174,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   /// </summary>
   public UInt32 CheckResult<T>(byte[] bytes, uint cmd_id, ref T t)
   {
-      A8_CMD a = DT<A8_CMD>(bytes);
+      A8_CMD a = FromBytes<A8_CMD>(bytes);
       int length = a.cmd_list.Count;
       for (int i = 0; i < length; i++)
       {
@@ -183,7 +183,7 @@ public class BackendInterface : Singleton<BackendInterface> {
           {
               if (cmd.cmd_id == cmd_id)
               {
-                  t = DT<T>(cmd.cmd_parameter);
+                  t = FromBytes<T>(cmd.cmd_parameter);
                   return cmd.cmd_result;
               }
           }
@@ -201,7 +201,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   /// </summary>
   public UInt32 CheckResult(byte[] bytes, uint cmd_id, ref byte[] para)
   {
-      A8_CMD a = DT<A8_CMD>(bytes);
+      A8_CMD a = FromBytes<A8_CMD>(bytes);
       int length = a.cmd_list.Count;
       for (int i = 0; i < length; i++)
       {
@@ -510,15 +510,15 @@ public class BackendInterface : Singleton<BackendInterface> {
 
     if (request.exception == null && request.response.status == 200)
     {
-			byte[] b = request.response.Bytes;
-      uint result = CheckResult(request.response.Bytes, CmdId.LoadState + 1, ref b);
+			byte[] saved = request.response.Bytes;
+      uint result = CheckResult(request.response.Bytes, CmdId.LoadState + 1, ref saved);
       if (result == 0)
       {
-				if (b == null || b.Length == 0) 
+				if (saved == null || saved.Length == 0) 
 					return;
 						
 				try {
-					KnightmareSaveData data = DT<KnightmareSaveData>(b);
+					KnightmareSaveData data = FromBytes<KnightmareSaveData>(saved);
 					InventoryManager.Instance.FromNetData(data);
 				} catch (System.Exception e) {
 					Logger.Log(e);

@@ -66,7 +66,7 @@ public class LevelSelectUIController : MonoBehaviour
 			numberunreadmail += gonggao [i].mail_flag == 0 ? 1 : 0;
 		}
 		for (int i = 0; i < jiangli.Count; i++) {
-			Mail_Attachment_Parameters attachment = Singleton<BackendInterface>.Instance.DT<Mail_Attachment_Parameters> (jiangli [i].attachment);
+			Mail_Attachment_Parameters attachment = Singleton<BackendInterface>.Instance.FromBytes<Mail_Attachment_Parameters> (jiangli [i].attachment);
 			jianglititle [i] = Encoding.UTF8.GetString (jiangli [i].title);
 			jianglicontent [i] = Encoding.UTF8.GetString (jiangli [i].content);
 			jianglitime [i] = (long)jiangli [i].create_time;

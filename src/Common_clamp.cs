@@ -182,12 +182,10 @@ public class Common_clamp : MonoBehaviour {
             c += (uint)(encodedBytes[8] + (((uint)encodedBytes[9]) << 8) + (((uint)encodedBytes[10]) << 16) + (((uint)encodedBytes[11]) << 24));
             MIX(ref a, ref b, ref c);
             length -= 12;
-            // This is the same array reference, not a copy.
-            byte[] tempBytes = encodedBytes;
             // Shifts the unread bytes to the front so the next block is read from index 0 again.
             // Source and destination overlap, which Array.Copy handles as if through a temporary
             // buffer.
-            Array.Copy(tempBytes, 12, encodedBytes, 0, length);
+            Array.Copy(encodedBytes, 12, encodedBytes, 0, length);
         }
         // Adds the original byte count, not the remainder, so inputs that differ only in trailing
         // zero bytes still hash differently.
@@ -287,7 +285,7 @@ public class Common_clamp : MonoBehaviour {
         int end = array.Count - 1;
         while (first <= end)
         {
-            int mid = (int)((first + end) / 2);
+            int mid = (first + end) / 2;
             if (value == array[mid])
             {
                 return mid;

@@ -54,7 +54,7 @@ public class Common_clamp : MonoBehaviour {
             com.elvodor.model.CMD cmd = new com.elvodor.model.CMD();
          
             // Command 45 is the revive request; the matching reply is read under case 46 below.
-            cmd.cmd_id = 45u;
+            cmd.cmd_id = CmdId.ArenaRevive;
 
             com.elvodor.model.Arena_Revive_r_Parameters Arena_Revive_r = new com.elvodor.model.Arena_Revive_r_Parameters();
             Arena_Revive_r.revive_count = (uint)fuhuocishu;
@@ -108,7 +108,7 @@ public class Common_clamp : MonoBehaviour {
                     {
                         switch (rec_c.cmd_id)
                         {
-                            case 46u:
+                            case CmdId.ArenaRevive + 1:
                                 {
                                     byte[] buff = rec_c.cmd_parameter;
                                     Stream oo = new MemoryStream(buff);

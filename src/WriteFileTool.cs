@@ -14,15 +14,15 @@ public class WriteFileTool : MonoBehaviour {
 	private void CreateFile(string path,string name,string info)
 	{
 		StreamWriter sw;
-		FileInfo t =new FileInfo (path+"//"+name);
+		FileInfo file =new FileInfo (path+"//"+name);
 		// An existing file is appended to rather than overwritten. Each call adds one line.
-		if(!t.Exists)
+		if(!file.Exists)
 		{
-			sw = t.CreateText();
+			sw = file.CreateText();
 		}
 		else
 		{
-			sw = t.AppendText();
+			sw = file.AppendText();
 		}
 		sw.WriteLine (info);
 		sw.Close();

@@ -95,7 +95,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 	  com.elvodor.model.KnightmareSaveData save = new com.elvodor.model.KnightmareSaveData();
 	  if (m_User_info.user_bin != null)
 	  {
-		  save = DT<com.elvodor.model.KnightmareSaveData>(m_User_info.user_bin);
+		  save = FromBytes<com.elvodor.model.KnightmareSaveData>(m_User_info.user_bin);
 	  }
 	  InventoryManager.Instance.InitFromUserinfo(save, m_User_info);
   }
@@ -108,7 +108,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   {
       return m_User_info.user_id;
   }
-  public void F(ref A8_CMD a)
+  public void StampEnvelope(ref A8_CMD a)
   {
 	  a.user_id = m_User_info.user_id;
       a.key = System.Text.Encoding.UTF8.GetBytes(str_key);
@@ -134,7 +134,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   /// </summary>
   public byte[] S_CMD<P>(ref A8_CMD a, uint cmd_id, ref P p)
   {
-      F(ref a);
+      StampEnvelope(ref a);
       CMD cmd = new CMD();
       cmd.cmd_id = cmd_id;
       if (p != null)
@@ -146,7 +146,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   }
   public byte[] S_CMD(ref A8_CMD a, uint cmd_id)
   {
-      F(ref a);
+      StampEnvelope(ref a);
       CMD cmd = new CMD();
       cmd.cmd_id = cmd_id;
       a.cmd_list.Add(cmd);
@@ -155,16 +155,16 @@ public class BackendInterface : Singleton<BackendInterface> {
 
   public byte[] S_CMD(ref A8_CMD a, uint cmd_id, byte[] para)
   {
-      F(ref a);
+      StampEnvelope(ref a);
       CMD cmd = new CMD();
       cmd.cmd_id = cmd_id;
       cmd.cmd_parameter = para;
       a.cmd_list.Add(cmd);
       return O2Bytes<A8_CMD>(ref a);
   }
-  public T DT<T>(byte[] o)
+  public T FromBytes<T>(byte[] bytes)
   {
-      Stream s = new MemoryStream(o);
+      Stream s = new MemoryStream(bytes);
       return Serializer.Deserialize<T>(s);
   }
   /// <summary>
@@ -174,7 +174,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   /// </summary>
   public UInt32 CheckResult<T>(byte[] bytes, uint cmd_id, ref T t)
   {
-      A8_CMD a = DT<A8_CMD>(bytes);
+      A8_CMD a = FromBytes<A8_CMD>(bytes);
       int length = a.cmd_list.Count;
       for (int i = 0; i < length; i++)
       {
@@ -183,7 +183,7 @@ public class BackendInterface : Singleton<BackendInterface> {
           {
               if (cmd.cmd_id == cmd_id)
               {
-                  t = DT<T>(cmd.cmd_parameter);
+                  t = FromBytes<T>(cmd.cmd_parameter);
                   return cmd.cmd_result;
               }
           }
@@ -201,7 +201,7 @@ public class BackendInterface : Singleton<BackendInterface> {
   /// </summary>
   public UInt32 CheckResult(byte[] bytes, uint cmd_id, ref byte[] para)
   {
-      A8_CMD a = DT<A8_CMD>(bytes);
+      A8_CMD a = FromBytes<A8_CMD>(bytes);
       int length = a.cmd_list.Count;
       for (int i = 0; i < length; i++)
       {
@@ -337,7 +337,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 			// being fetched. GetStateResult clears it.
 			waitingForStateWriteAck = true;
 	        A8_CMD a8 = new A8_CMD();
-	        byte[] buffer = S_CMD(ref a8, 63);
+	        byte[] buffer = S_CMD(ref a8, CmdId.LoadState);
 			HTTP.Request request = new HTTP.Request("POST", srv_url, buffer);
 			
 			StartCoroutine(RunRequest(request, GetStateResult));
@@ -352,7 +352,7 @@ public class BackendInterface : Singleton<BackendInterface> {
     KnightmareSaveData t = InventoryManager.Instance.GetForceData();
   
     A8_CMD a8 = new A8_CMD();
-    byte[] buffer = S_CMD<KnightmareSaveData>(ref a8, 65, ref t);
+    byte[] buffer = S_CMD<KnightmareSaveData>(ref a8, CmdId.ForceSave, ref t);
     HTTP.Request request = new HTTP.Request("POST", srv_url, buffer);
     StartCoroutine(RunRequest(request, ForceSaveGameStateResult));
   }
@@ -367,7 +367,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 			KnightmareSaveData t = InventoryManager.Instance.GetSaveData();
 
       A8_CMD a8 = new A8_CMD();
-      byte[] buffer = S_CMD<KnightmareSaveData>(ref a8, 61, ref t);
+      byte[] buffer = S_CMD<KnightmareSaveData>(ref a8, CmdId.SaveState, ref t);
 			HTTP.Request request = new HTTP.Request("POST", srv_url, buffer);
 			
 			waitingForStateWriteAck = true;
@@ -381,7 +381,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 		if(userID.Length > 0 && Debug.isDebugBuild) {
 
       A8_CMD a8 = new A8_CMD();
-      byte[] buffer = S_CMD(ref a8, 8888);
+      byte[] buffer = S_CMD(ref a8, CmdId.ClearState);
 			HTTP.Request request = new HTTP.Request("POST", srv_url, buffer);
 			
 			StartCoroutine(RunRequest(request, ClearStateResult));
@@ -510,15 +510,15 @@ public class BackendInterface : Singleton<BackendInterface> {
 
     if (request.exception == null && request.response.status == 200)
     {
-			byte[] b = request.response.Bytes;
-      uint result = CheckResult(request.response.Bytes, 64, ref b);
+			byte[] saved = request.response.Bytes;
+      uint result = CheckResult(request.response.Bytes, CmdId.LoadState + 1, ref saved);
       if (result == 0)
       {
-				if (b == null || b.Length == 0) 
+				if (saved == null || saved.Length == 0) 
 					return;
 						
 				try {
-					KnightmareSaveData data = DT<KnightmareSaveData>(b);
+					KnightmareSaveData data = FromBytes<KnightmareSaveData>(saved);
 					InventoryManager.Instance.FromNetData(data);
 				} catch (System.Exception e) {
 					Logger.Log(e);
@@ -532,7 +532,7 @@ public class BackendInterface : Singleton<BackendInterface> {
       if (request.exception == null && request.response.status == 200)
       {
         byte[] bytes = request.response.Bytes;
-        uint result = CheckResult(request.response.Bytes,66, ref bytes);
+        uint result = CheckResult(request.response.Bytes, CmdId.ForceSave + 1, ref bytes);
         if (result != 0)
         {
             Logger.Log("Force Save failed! ");
@@ -546,7 +546,7 @@ public class BackendInterface : Singleton<BackendInterface> {
 		// cleared and the head of the queue is dropped. A save the server rejects keeps both.
 		if (request.exception == null && request.response.status == 200) {
         byte[] bytes = request.response.Bytes;
-        uint result = CheckResult(request.response.Bytes,62, ref bytes);
+        uint result = CheckResult(request.response.Bytes, CmdId.SaveState + 1, ref bytes);
         if (result != 0)
         {
             Logger.Log("Save failed! ");
@@ -589,7 +589,7 @@ public class BackendInterface : Singleton<BackendInterface> {
     if (request.exception == null && request.response.status == 200)
     {
         byte[] bytes = request.response.Bytes;
-        uint result = CheckResult(request.response.Bytes, 8889, ref bytes);
+        uint result = CheckResult(request.response.Bytes, CmdId.ClearState + 1, ref bytes);
         if (result == 0)
         {
             InventoryManager.Instance.Clear();

@@ -36,13 +36,12 @@ public class Updateuserinfo : MonoBehaviour
 		DeviceInfo device = new DeviceInfo ();
 		device.Unique_id = Load1.intance.key;
 		A8_CMD a8 = new A8_CMD ();
-		uint b = Singleton<BackendInterface>.Instance.GetUserID ();
-		a8.user_id = b;
+		a8.user_id = Singleton<BackendInterface>.Instance.GetUserID ();
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
 		// Command 25 asks for a user's info; a successful reply comes back as command 26, which
 		// the loop below checks for.
-		cmd.cmd_id = 25;
+		cmd.cmd_id = CmdId.UserInfo;
 
 		UserInfo_r_Parameters UserInfo_r = new UserInfo_r_Parameters ();
 		UserInfo_r.req_id = ((uint)(id));
@@ -53,10 +52,10 @@ public class Updateuserinfo : MonoBehaviour
 		// Rewind before reading, otherwise Read starts at the end of the stream and copies
 		// nothing.
 		parameters.Position = 0;
-		int length1 = ((int)(parameters.Length));
-		byte[] buffer1 = new byte[length1];
-		parameters.Read (buffer1, 0, length1);
-		cmd.cmd_parameter = buffer1;
+		int parametersLength = ((int)(parameters.Length));
+		byte[] parametersBytes = new byte[parametersLength];
+		parameters.Read (parametersBytes, 0, parametersLength);
+		cmd.cmd_parameter = parametersBytes;
 		a8.cmd_list.Add (cmd);
 		Stream streamA8 = new MemoryStream ();
 		Serializer.Serialize (streamA8, a8);
@@ -82,11 +81,11 @@ public class Updateuserinfo : MonoBehaviour
 				CMD rec_c = rec_cmd.cmd_list [i];
 				Debug.Log ("cmd_result" + rec_c.cmd_result);
 				if (rec_c.cmd_result == 0) {
-					if (rec_c.cmd_id == 26) {
+					if (rec_c.cmd_id == CmdId.UserInfo + 1) {
 						byte[] buff = rec_c.cmd_parameter;
-						Stream oo = new MemoryStream (buff);
+						Stream replyParameters = new MemoryStream (buff);
 						UserInfo_a_Parameters UserInfo_a;
-						UserInfo_a = Serializer.Deserialize<UserInfo_a_Parameters> (oo);
+						UserInfo_a = Serializer.Deserialize<UserInfo_a_Parameters> (replyParameters);
 						string touxiang = string.Empty;
 						// icon_id is used directly as an index into touxiangSpriteName, so an id
 						// outside that array throws here.
@@ -121,21 +120,20 @@ public class Updateuserinfo : MonoBehaviour
 		DeviceInfo device = new DeviceInfo ();
 		device.Unique_id = Load1.intance.key;
 		A8_CMD a8 = new A8_CMD ();
-		uint b = Singleton<BackendInterface>.Instance.GetUserID ();
-		a8.user_id = b;
+		a8.user_id = Singleton<BackendInterface>.Instance.GetUserID ();
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
-		cmd.cmd_id = 25;
+		cmd.cmd_id = CmdId.UserInfo;
 		
 		UserInfo_r_Parameters UserInfo_r = new UserInfo_r_Parameters ();
 		UserInfo_r.req_id = ((uint)(id));
 		Stream parameters = new MemoryStream ();
 		Serializer.Serialize (parameters, UserInfo_r);
 		parameters.Position = 0;
-		int length1 = ((int)(parameters.Length));
-		byte[] buffer1 = new byte[length1];
-		parameters.Read (buffer1, 0, length1);
-		cmd.cmd_parameter = buffer1;
+		int parametersLength = ((int)(parameters.Length));
+		byte[] parametersBytes = new byte[parametersLength];
+		parameters.Read (parametersBytes, 0, parametersLength);
+		cmd.cmd_parameter = parametersBytes;
 		a8.cmd_list.Add (cmd);
 		Stream streamA8 = new MemoryStream ();
 		Serializer.Serialize (streamA8, a8);
@@ -157,11 +155,11 @@ public class Updateuserinfo : MonoBehaviour
 				CMD rec_c = rec_cmd.cmd_list [i];
 				Debug.Log ("cmd_result" + rec_c.cmd_result);
 				if (rec_c.cmd_result == 0) {
-					if (rec_c.cmd_id == 26) {
+					if (rec_c.cmd_id == CmdId.UserInfo + 1) {
 						byte[] buff = rec_c.cmd_parameter;
-						Stream oo = new MemoryStream (buff);
+						Stream replyParameters = new MemoryStream (buff);
 						UserInfo_a_Parameters UserInfo_a;
-						UserInfo_a = Serializer.Deserialize<UserInfo_a_Parameters> (oo);
+						UserInfo_a = Serializer.Deserialize<UserInfo_a_Parameters> (replyParameters);
 						// Stored as text for display.
 						Register.intance.jingjichangzuigaopaiming = UserInfo_a.req_info.top_arena_rank.ToString ();
 						if (UserInfo_a.req_info.nickname == null) {
@@ -218,27 +216,26 @@ public class Updateuserinfo : MonoBehaviour
 	/// <summary>
 	/// Sends a nickname change (command 15, reply 16), with the nickname sent as UTF-8 bytes.
 	/// </summary>
-	public static IEnumerator dravanixUpdateName (string t)
+	public static IEnumerator dravanixUpdateName (string nickname)
 	{
 		test.intance.Loading_Screenshow ();
 		DeviceInfo device = new DeviceInfo ();
 		device.Unique_id = Load1.intance.key;
 		A8_CMD a8 = new A8_CMD ();
-		uint b = Singleton<BackendInterface>.Instance.GetUserID ();
-		a8.user_id = b;
+		a8.user_id = Singleton<BackendInterface>.Instance.GetUserID ();
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
-		cmd.cmd_id = 15;
+		cmd.cmd_id = CmdId.UpdateName;
 		
 		UpdateName_r_Parameters UpdateName_r = new UpdateName_r_Parameters ();
-		UpdateName_r.nickname = Encoding.UTF8.GetBytes(t);
+		UpdateName_r.nickname = Encoding.UTF8.GetBytes(nickname);
 		Stream parameters = new MemoryStream ();
 		Serializer.Serialize (parameters, UpdateName_r);
 		parameters.Position = 0;
-		int length1 = ((int)(parameters.Length));
-		byte[] buffer1 = new byte[length1];
-		parameters.Read (buffer1, 0, length1);
-		cmd.cmd_parameter = buffer1;
+		int parametersLength = ((int)(parameters.Length));
+		byte[] parametersBytes = new byte[parametersLength];
+		parameters.Read (parametersBytes, 0, parametersLength);
+		cmd.cmd_parameter = parametersBytes;
 		a8.cmd_list.Add (cmd);
 		Stream streamA8 = new MemoryStream ();
 		Serializer.Serialize (streamA8, a8);
@@ -263,11 +260,11 @@ public class Updateuserinfo : MonoBehaviour
 				CMD rec_c = rec_cmd.cmd_list [i];
 				Debug.Log ("cmd_result" + rec_c.cmd_result);
 				if (rec_c.cmd_result == 0) {
-					if (rec_c.cmd_id == 16) {
+					if (rec_c.cmd_id == CmdId.UpdateName + 1) {
 						byte[] buff = rec_c.cmd_parameter;
-						Stream oo = new MemoryStream (buff);
+						Stream replyParameters = new MemoryStream (buff);
 						UpdateName_a_Parameters UpdateName_a;
-						UpdateName_a = Serializer.Deserialize<UpdateName_a_Parameters> (oo);
+						UpdateName_a = Serializer.Deserialize<UpdateName_a_Parameters> (replyParameters);
 						Debug.Log (string.Empty+Encoding.Default.GetString(UpdateName_a.nickname));
 						// During the tutorial flow, success raises the callback event and ends the
 						// tutorial flag instead of showing the rename dialog.
@@ -293,28 +290,27 @@ public class Updateuserinfo : MonoBehaviour
 	/// <summary>
 	/// Sends an avatar change (command 19, reply 20) with the chosen icon id.
 	/// </summary>
-	public static IEnumerator dravanixUpdateicon (uint t)
+	public static IEnumerator dravanixUpdateicon (uint iconId)
 	{
 		test.intance.Loading_Screenshow ();
 		DeviceInfo device = new DeviceInfo ();
 		device.Unique_id = Load1.intance.key;
 		A8_CMD a8 = new A8_CMD ();
 		Debug.Log ("                test                   "+Singleton<InventoryManager>.Instance.GetotherData ("dravanix"));
-		uint b = Singleton<BackendInterface>.Instance.GetUserID ();
-		a8.user_id = b;
+		a8.user_id = Singleton<BackendInterface>.Instance.GetUserID ();
 		a8.key = device.Unique_id;
 		CMD cmd = new CMD ();
-		cmd.cmd_id = 19;
+		cmd.cmd_id = CmdId.UpdateIcon;
 		
 		UpdateIcon_r_Parameters UpdateIcon_r = new UpdateIcon_r_Parameters ();
-		UpdateIcon_r.icon_id = t;
+		UpdateIcon_r.icon_id = iconId;
 		Stream parameters = new MemoryStream ();
 		Serializer.Serialize (parameters, UpdateIcon_r);
 		parameters.Position = 0;
-		int length1 = ((int)(parameters.Length));
-		byte[] buffer1 = new byte[length1];
-		parameters.Read (buffer1, 0, length1);
-		cmd.cmd_parameter = buffer1;
+		int parametersLength = ((int)(parameters.Length));
+		byte[] parametersBytes = new byte[parametersLength];
+		parameters.Read (parametersBytes, 0, parametersLength);
+		cmd.cmd_parameter = parametersBytes;
 		a8.cmd_list.Add (cmd);
 		Stream streamA8 = new MemoryStream ();
 		Serializer.Serialize (streamA8, a8);
@@ -339,11 +335,11 @@ public class Updateuserinfo : MonoBehaviour
 				CMD rec_c = rec_cmd.cmd_list [i];
 				Debug.Log ("cmd_result" + rec_c.cmd_result);
 				if (rec_c.cmd_result == 0) {
-					if (rec_c.cmd_id == 20) {
+					if (rec_c.cmd_id == CmdId.UpdateIcon + 1) {
 						byte[] buff = rec_c.cmd_parameter;
-						Stream oo = new MemoryStream (buff);
+						Stream replyParameters = new MemoryStream (buff);
 						UpdateIcon_a_Parameters UpdateIcon_a;
-						UpdateIcon_a = Serializer.Deserialize<UpdateIcon_a_Parameters> (oo);
+						UpdateIcon_a = Serializer.Deserialize<UpdateIcon_a_Parameters> (replyParameters);
 						Debug.Log ("icon_idicon_idicon_idicon_idicon_id"+UpdateIcon_a.icon_id);
 						// The confirmation dialog is skipped while the tutorial is running.
 						if(!Register.intance.where.Equals("xinshouyindao"))

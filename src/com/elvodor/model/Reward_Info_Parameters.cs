@@ -6,22 +6,20 @@ using System.Collections.Generic;
 namespace com.elvodor.model
 {
         /// <summary>
-        /// The file name differs from the class name; the contract is bound by the class and the
-        /// Name given here, not by the file. Field tags 1 to 4 match Reward_Info_Parameters
-        /// exactly.
+        /// Its fields mirror Mail_Attachment_Parameters
+        /// tag for tag, so bytes written by one parse as the other.
         /// </summary>
-        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Mail_Attachment_Parameters")]
-  public class Mail_Attachment_Parameters : global::ProtoBuf.IExtensible
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Reward_Info_Parameters")]
+  public class Reward_Info_Parameters : global::ProtoBuf.IExtensible
   {
-    public Mail_Attachment_Parameters() {}
+    public Reward_Info_Parameters() {}
     
     private uint _coins;
     /// <summary>
-    /// Unsigned amounts, while UserInfo keeps coins and crystal as int; adding one to the other
-    /// needs a cast.
+    /// Zero values are omitted on the wire because of DefaultValue.
     /// </summary>
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"coins", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(uint))]
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"coins", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public uint coins
     {
       get { return _coins; }
@@ -36,8 +34,8 @@ namespace com.elvodor.model
       set { _crystals = value; }
     }
     private uint _arena_scores;
-    [global::System.ComponentModel.DefaultValue(default(uint))]
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"arena_scores", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
     public uint arena_scores
     {
       get { return _arena_scores; }
@@ -45,7 +43,7 @@ namespace com.elvodor.model
     }
     private readonly global::System.Collections.Generic.List<Item> _item_list = new global::System.Collections.Generic.List<Item>();
     /// <summary>
-    /// An empty list writes nothing for tag 4, and a missing tag leaves the list empty.
+    /// The list is readonly; callers fill it with Add rather than assigning a new one.
     /// </summary>
     [global::ProtoBuf.ProtoMember(4, Name=@"item_list", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<Item> item_list
@@ -60,4 +58,5 @@ namespace com.elvodor.model
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
+  
 }

@@ -6,20 +6,22 @@ using System.Collections.Generic;
 namespace com.elvodor.model
 {
         /// <summary>
-        /// Defined in a file named after another type. Its fields mirror Mail_Attachment_Parameters
-        /// tag for tag, so bytes written by one parse as the other.
+        /// The contract is bound by the class and the
+        /// Name given here, not by the file. Field tags 1 to 4 match Reward_Info_Parameters
+        /// exactly.
         /// </summary>
-        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Reward_Info_Parameters")]
-  public class Reward_Info_Parameters : global::ProtoBuf.IExtensible
+        [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Mail_Attachment_Parameters")]
+  public class Mail_Attachment_Parameters : global::ProtoBuf.IExtensible
   {
-    public Reward_Info_Parameters() {}
+    public Mail_Attachment_Parameters() {}
     
     private uint _coins;
     /// <summary>
-    /// Zero values are omitted on the wire because of DefaultValue.
+    /// Unsigned amounts, while UserInfo keeps coins and crystal as int; adding one to the other
+    /// needs a cast.
     /// </summary>
-    [global::System.ComponentModel.DefaultValue(default(uint))]
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"coins", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
     public uint coins
     {
       get { return _coins; }
@@ -34,8 +36,8 @@ namespace com.elvodor.model
       set { _crystals = value; }
     }
     private uint _arena_scores;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"arena_scores", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(uint))]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"arena_scores", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public uint arena_scores
     {
       get { return _arena_scores; }
@@ -43,7 +45,7 @@ namespace com.elvodor.model
     }
     private readonly global::System.Collections.Generic.List<Item> _item_list = new global::System.Collections.Generic.List<Item>();
     /// <summary>
-    /// The list is readonly; callers fill it with Add rather than assigning a new one.
+    /// An empty list writes nothing for tag 4, and a missing tag leaves the list empty.
     /// </summary>
     [global::ProtoBuf.ProtoMember(4, Name=@"item_list", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<Item> item_list
@@ -58,5 +60,4 @@ namespace com.elvodor.model
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   }
-  
 }

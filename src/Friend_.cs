@@ -137,7 +137,9 @@ public class Friend_ : MonoBehaviour
 		yield return getData;
 		MailRead_a_Parameters MailRead_a = null;
 		if (Register.Reply (getData, CmdId.MailRead + 1, ref MailRead_a)) {
-			FriendsScreenManager.intance.ischangeyeshu = true;
+			if (FriendsScreenManager.intance != null) {
+				FriendsScreenManager.intance.ischangeyeshu = true;
+			}
 			yield return vigossfriend_reqmail ();
 		}
 	}
@@ -153,7 +155,9 @@ public class Friend_ : MonoBehaviour
 		yield return getData;
 		MailDel_a_Parameters MailDel_a = null;
 		if (Register.Reply (getData, CmdId.MailDel + 1, ref MailDel_a)) {
-			FriendsScreenManager.intance.ischangeyeshu = true;
+			if (FriendsScreenManager.intance != null) {
+				FriendsScreenManager.intance.ischangeyeshu = true;
+			}
 			yield return vigossfriend_reqmail ();
 		}
 	}
@@ -169,7 +173,9 @@ public class Friend_ : MonoBehaviour
 		if (Register.Reply (getData, CmdId.MailRead + 1, ref MailRead_a)) {
 			TimeManager.tilizhi_PVE++;
 			Register.intance.jieshoutilicount++;
-			FriendsScreenManager.intance.ischangeyeshu = true;
+			if (FriendsScreenManager.intance != null) {
+				FriendsScreenManager.intance.ischangeyeshu = true;
+			}
 			yield return vigossfriend_interactivemail ();
 		}
 	}
